@@ -15,11 +15,13 @@ namespace DalsaBex.Forms.ErrorMgmt
     public static class Errors
     {
         /// <summary>
-        /// Flags, so both providers can be combined. The two-argument Report uses both.
+        /// Flags, so both providers can be combined. The two-argument Report uses both; Ignored
+        /// neither prompts nor logs.
         /// </summary>
         [Flags]
         public enum ErrorProvider
         {
+            Ignored = 0x00,
             PromptUser = 0x01,
             EventLog = 0x02
         };
