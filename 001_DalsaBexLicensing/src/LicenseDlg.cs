@@ -44,6 +44,10 @@ namespace DalsaBex.Licensing
             m_drRet = DialogResult.Cancel;
 		}
 
+        public LicenseDlg(XRLicense license) : this(license, null, MessageType.AddKey)
+        {
+        }
+
         public LicenseDlg(XRLicense license, XRLicenseKey licKey, MessageType Message) : this()
         {
             m_License = license;

@@ -213,7 +213,7 @@ namespace DalsaBex.Licensing
         protected void AddLicenseKey(XRLicenseKey licKey)
         {
             var comparer = new XrKeyComparer();
-            if (Keys.BinarySearch(licKey, comparer) >= 0) return;
+            if (Keys.Any(k => comparer.Compare(k, licKey) == 0)) return;
 
             Keys.Add(licKey);
             clientCount += licKey.ClientCount;
@@ -231,6 +231,7 @@ namespace DalsaBex.Licensing
         {
             clientCount = 0;
             textKey = string.Empty;
+            isTrial = true;
             foreach (XRLicenseKey licKey in Keys)
             {
                 clientCount += licKey.ClientCount;

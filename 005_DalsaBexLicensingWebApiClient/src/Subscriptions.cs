@@ -261,8 +261,9 @@ namespace DalsaBex.Licensing.WebApi.Client
                 return await Task.FromResult(false);
             }
 
-            // The user name goes into the query string as given, without URL encoding.
-            var response = await this.WebClient.GetAsync(string.Format("api/subscriptionkeys/?userName={0}&appid={1}", userName, applicationId.Value));
+            // The user name is escaped, so an address such as "a+b@example.com" reaches the
+            // server unchanged.
+            var response = await this.WebClient.GetAsync(string.Format("api/subscriptionkeys/?userName={0}&appid={1}", Uri.EscapeDataString(userName), applicationId.Value));
 
             try
             {
@@ -376,9 +377,9 @@ namespace DalsaBex.Licensing.WebApi.Client
 
         private static HttpClient GetHttpClient()
         {
-            // Every client points at this one base address, and the token request at "/Token"
-            // resolves against it. Each client asks only for JSON replies.
-            var client = new HttpClient { BaseAddress = new Uri("https://licensing.example/") };
+            // Every client points at the configured base address, and the token request at
+            // "/Token" resolves against it. Each client asks only for JSON replies.
+            var client = new HttpClient { BaseAddress = new Uri(Properties.Settings.Default.LicensingServiceAddress) };
             client.DefaultRequestHeaders.Accept.Clear();
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
 

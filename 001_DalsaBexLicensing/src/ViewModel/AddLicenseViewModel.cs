@@ -198,9 +198,8 @@ namespace DalsaBex.Licensing.ViewModel
 
         internal static bool IsValidLicenseKeyInput(string text)
         {
-            // Allows only hex digits A to H range and '-'; an empty string never matches because
-            // of '+'.
-            var regex = new System.Text.RegularExpressions.Regex(@"^[0-9A-Ha-h\-]+$");
+            // Allows only hex digits and '-'; an empty string never matches because of '+'.
+            var regex = new System.Text.RegularExpressions.Regex(@"^[0-9A-Fa-f\-]+$");
             return regex.IsMatch(text);
         }
 
@@ -284,7 +283,7 @@ namespace DalsaBex.Licensing.ViewModel
             {
                 // The format string receives "Invalid Key" for its first placeholder; the
                 // exception text is appended after a line break.
-                Message = string.Format(Resources.InvalidKey + "\r\n" + ex.Message, "Invalid Key");
+                Message = string.Format(Resources.InvalidKey, "Invalid Key") + "\r\n" + ex.Message;
                 return false;
             }
         }

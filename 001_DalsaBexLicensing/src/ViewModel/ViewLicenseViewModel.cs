@@ -52,7 +52,7 @@ namespace DalsaBex.Licensing.ViewModel
         /// <summary>
         /// Dereferences the license immediately, so passing null throws.
         /// </summary>
-        public static bool ShowDialog(XRLicense license, MessageType message)
+        public static bool ShowDialog(XRLicense license, MessageType message = MessageType.AddKey)
         {
             var dialog = new ViewLicenseDialog
             {
