@@ -198,6 +198,7 @@ namespace DalsaBex.Meridian
       if (item.DisplayIndex < 0)
         item.DisplayIndex = index;
 
+      item.Collection = this;
       if (String.IsNullOrEmpty(item.Name))
         item.Name = null;
 

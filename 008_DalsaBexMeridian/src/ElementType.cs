@@ -47,7 +47,7 @@ namespace DalsaBex.Meridian
         [System.Xml.Serialization.XmlAttribute]
         public string Name
         {
-            get { return GetValue(()=>Name); }
+            get { return name; }
             set 
             { 
                 // Null is not handled here; the name is stored without leading or trailing spaces,
@@ -55,6 +55,7 @@ namespace DalsaBex.Meridian
                 value = value.Trim();
                 if (name == value) 
                     return;
+                name = value;
                 SetValue(()=>Name, value);
             }
         }

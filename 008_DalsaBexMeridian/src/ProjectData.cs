@@ -35,7 +35,7 @@ namespace DalsaBex.Meridian
         private RfpElementCollection rfpelements;
         private ElementTypeCollection elementTypes;
         private string title;
-        private int revision = PRODUCT_XML_REVISION;
+        private int revision;
         private bool isAutoNumbered = true;
         private bool isHilightElements = true;
         private bool isReadOnly;
@@ -57,6 +57,7 @@ namespace DalsaBex.Meridian
         /// <param name="elementTypes">Element types to be used for this project</param>
         public ProjectData(ElementTypeCollection elementTypes)
         {
+            revision = PRODUCT_XML_REVISION;
             if (elementTypes != null)
             {
                 elementTypes.CopyTo(ElementTypes);
@@ -374,7 +375,7 @@ namespace DalsaBex.Meridian
                 // read ProjectData ID which has been added in this revision
                 var doc = new XmlDocument { XmlResolver = null };
                 doc.Load(filename);
-                var xProjectId = doc.SelectSingleNode("//ProjectData/ID");
+                var xProjectId = doc.SelectSingleNode("//ProjectData/@ID");
                 Guid pId;
                 if (xProjectId != null && !String.IsNullOrEmpty(xProjectId.InnerText) && Guid.TryParse(xProjectId.InnerText, out pId))
                 {

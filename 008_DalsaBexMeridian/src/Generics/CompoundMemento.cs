@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace DalsaBex.Meridian.WinApp.Logic.Generic
+namespace DalsaBex.Meridian.Generics
 {
     /// <summary>
     /// Several mementos restored as one undo step.

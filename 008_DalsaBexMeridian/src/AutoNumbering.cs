@@ -1,13 +1,16 @@
-namespace DalsaBex.Meridian.WinApp.Logic
+namespace DalsaBex.Meridian
 {
     using System;
+    using System.Diagnostics;
+    using System.IO;
     using System.Reflection;
-    using ErrorMgmt;
+    using System.Text;
+    using System.Xml.Serialization;
     using Properties;
 
-    internal class AutoNumbering
+    public class AutoNumbering
     {
-        internal static void AutoNumber(ProjectData projdata)
+        public static void AutoNumber(ProjectData projdata)
         {
             if(projdata == null)
                 return;
@@ -18,7 +21,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                 RemoveNumbering(projdata);
         }
 
-        internal static void Update(ProjectData projdata)
+        public static void Update(ProjectData projdata)
         {
             if(projdata == null)
                 return;
@@ -31,8 +34,8 @@ namespace DalsaBex.Meridian.WinApp.Logic
         // control the numbering sequence
         protected static void BuildNumbering(ProjectData projdata)
         {
-            // Each build first copies the default number styles over the project's definitions.
-            Settings.Default.General.DefaultAutoNumberStyles.CopyTo(projdata.AutoNumberDefs, 0);
+            // Each build first gives the levels without a definition the default number style.
+            FillDefaultStyles(projdata.AutoNumberDefs);
 
             // One counter for each of the eight indent levels; indents outside 0 to 7 are clamped
             // to level 7.
@@ -68,12 +71,12 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
                     switch(element.Outline.AutoNumbering)
                     {
-                        case ElementOutline.AutoNumberStyle.Sequence:
+                        case ElementOutline.AutoNumberStyle.Continuous:
                                 // adjust the level we are using
                             rgnCounts[nIndent]++;
                             break;
-                        case ElementOutline.AutoNumberStyle.Continuous:
-                            // Continuous picks up the number already shown on the element, so
+                        case ElementOutline.AutoNumberStyle.Restart:
+                            // Restart picks up the number already shown on the element, so
                             // numbering carries on from that text rather than from the counter.
                             rgnCounts[nIndent] = GetAutoNumber(element.Outline.Numbering, nIndent, projdata);
                             break;
@@ -92,7 +95,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                 catch(Exception backProgE)
                 {
                     MethodBase m = MethodInfo.GetCurrentMethod();
-                    Errors.Report("Auto Number", Errors.ErrorProvider.Ignored, backProgE);
+                    Trace.TraceWarning("Auto Number: {0}", backProgE);
                 }
 
             }
@@ -143,7 +146,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
         
         }
 
-        protected static int ConvertUnFormatted(string strAutoNumber, AutoNumberDefinition.Styles style)
+        protected static int ConvertUnFormatted(string strAutoNumber, AutoNumberStyles style)
         {
             if(strAutoNumber==null || strAutoNumber.Length == 0)
                 return 1;
@@ -151,19 +154,23 @@ namespace DalsaBex.Meridian.WinApp.Logic
             int nAutoNumber = 1;
             switch (style)
             {
-                case AutoNumberDefinition.Styles.Numeric:
+                case AutoNumberStyles.Numeric:
                     // Non-digit text makes Convert.ToInt32 throw; BuildNumbering catches the error
                     // and reports it for that element.
                     nAutoNumber = Convert.ToInt32(strAutoNumber);
                     break;
-                case AutoNumberDefinition.Styles.LowerCase:
+                case AutoNumberStyles.LowerAlpha:
                     // This reverses FormatAsChar: "c" gives 3, and "cc" gives 3 + 26 = 29.
                     nAutoNumber = strAutoNumber[0] - 'a' + 1;
                     nAutoNumber += 26 * (strAutoNumber.Length - 1);
                     break;
-                case AutoNumberDefinition.Styles.Upper:
+                case AutoNumberStyles.UpperAlpha:
                     nAutoNumber = strAutoNumber[0] - 'A' + 1;
                     nAutoNumber += 26 * (strAutoNumber.Length - 1);
+                    break;
+                case AutoNumberStyles.UpperRoman:
+                case AutoNumberStyles.LowerRoman:
+                    nAutoNumber = ConvertRoman(strAutoNumber.ToUpperInvariant());
                     break;
             }
             return nAutoNumber;
@@ -189,19 +196,25 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
         }
 
-        protected static string ConvertNumber(int nNumber, AutoNumberDefinition.Styles style)
+        protected static string ConvertNumber(int nNumber, AutoNumberStyles style)
         {
             string strNumber = string.Empty;
             switch (style)
             {
-                case AutoNumberDefinition.Styles.Numeric:
+                case AutoNumberStyles.Numeric:
                     strNumber = nNumber.ToString();
                     break;
-                case AutoNumberDefinition.Styles.LowerCase:
+                case AutoNumberStyles.LowerAlpha:
                     strNumber = FormatAsChar(nNumber, 'a');
                     break;
-                case AutoNumberDefinition.Styles.Upper:
+                case AutoNumberStyles.UpperAlpha:
                     strNumber = FormatAsChar(nNumber, 'A');
+                    break;
+                case AutoNumberStyles.UpperRoman:
+                    strNumber = FormatAsRoman(nNumber);
+                    break;
+                case AutoNumberStyles.LowerRoman:
+                    strNumber = FormatAsRoman(nNumber).ToLowerInvariant();
                     break;
             }
             return strNumber;
@@ -220,6 +233,60 @@ namespace DalsaBex.Meridian.WinApp.Logic
             nNumber %= 26;
 
             return new string((char) (nStartChar + nNumber), nCount);
+        }
+
+        private static readonly int[] RomanValues = { 1000, 900, 500, 400, 100, 90, 50, 40, 10, 9, 5, 4, 1 };
+        private static readonly string[] RomanDigits = { "M", "CM", "D", "CD", "C", "XC", "L", "XL", "X", "IX", "V", "IV", "I" };
+
+        /// <summary>
+        /// Writes the number in upper case roman digits, e.g. 4 gives "IV" and 1994 gives "MCMXCIV".
+        /// </summary>
+        private static string FormatAsRoman(int nNumber)
+        {
+            var roman = new StringBuilder();
+            for (int i = 0; i < RomanValues.Length; i++)
+            {
+                for (; nNumber >= RomanValues[i]; nNumber -= RomanValues[i])
+                    roman.Append(RomanDigits[i]);
+            }
+            return roman.ToString();
+        }
+
+        /// <summary>
+        /// Reverses FormatAsRoman: "IV" gives 4. Other letters give a FormatException.
+        /// </summary>
+        private static int ConvertRoman(string strRoman)
+        {
+            int nNumber = 0;
+            for (int i = 0; i < RomanValues.Length; i++)
+            {
+                while (strRoman.StartsWith(RomanDigits[i], StringComparison.Ordinal))
+                {
+                    nNumber += RomanValues[i];
+                    strRoman = strRoman.Substring(RomanDigits[i].Length);
+                }
+            }
+            if (strRoman.Length > 0)
+                throw new FormatException("Not a roman number: " + strRoman);
+            return nNumber;
+        }
+
+        /// <summary>
+        /// Levels without a definition take the one of the same level from the
+        /// AutoNumberDefDefaults resource; defined levels keep the project's styles.
+        /// </summary>
+        private static void FillDefaultStyles(AutoNumberDefinition[] numberdefs)
+        {
+            if (Array.TrueForAll(numberdefs, d => d != null))
+                return;
+
+            var serializer = new XmlSerializer(typeof(AutoNumberDefinition[]));
+            var defaults = (AutoNumberDefinition[])serializer.Deserialize(new StringReader(Resources.AutoNumberDefDefaults));
+            for (int i = 0; i < numberdefs.Length && i < defaults.Length; i++)
+            {
+                if (numberdefs[i] == null)
+                    numberdefs[i] = defaults[i];
+            }
         }
 
         protected static bool IsFormatted(string strFormat)
