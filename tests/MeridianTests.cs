@@ -372,6 +372,30 @@ namespace DalsaBex.Tests
         /// <summary>
         /// The undo step of a text edit, in the form the programs' element mementos take.
         /// </summary>
+        [Fact]
+        public void SettingsReadBackReplaceTheirDefaults()
+        {
+            var general = new SettingsGeneral();
+            general.Rankings.RemoveAt(0);
+            var view = new SettingsView();
+            view.TableLayouts.Add(new TableLayout { Name = "Mine" });
+
+            var generalBack = (SettingsGeneral)RoundTrip(general);
+            var viewBack = (SettingsView)RoundTrip(view);
+
+            Assert.Equal(general.Rankings.Select(c => c.Text), generalBack.Rankings.Select(c => c.Text));
+            Assert.Equal(new[] { "Mine" }, viewBack.TableLayouts.Select(l => l.Name));
+            Assert.Equal(8, generalBack.DefaultAutoNumberStyles.Length);
+        }
+
+        private static object RoundTrip(object settings)
+        {
+            var serializer = new System.Xml.Serialization.XmlSerializer(settings.GetType());
+            var writer = new StringWriter();
+            serializer.Serialize(writer, settings);
+            return serializer.Deserialize(new StringReader(writer.ToString()));
+        }
+
         private class TextMemento : IMemento<ElementCollection>
         {
             private readonly int index;

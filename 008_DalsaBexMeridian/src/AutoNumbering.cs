@@ -280,13 +280,21 @@ namespace DalsaBex.Meridian
             if (Array.TrueForAll(numberdefs, d => d != null))
                 return;
 
-            var serializer = new XmlSerializer(typeof(AutoNumberDefinition[]));
-            var defaults = (AutoNumberDefinition[])serializer.Deserialize(new StringReader(Resources.AutoNumberDefDefaults));
+            var defaults = LoadDefaultStyles();
             for (int i = 0; i < numberdefs.Length && i < defaults.Length; i++)
             {
                 if (numberdefs[i] == null)
                     numberdefs[i] = defaults[i];
             }
+        }
+
+        /// <summary>
+        /// The auto-number definitions of the AutoNumberDefDefaults resource, one per level.
+        /// </summary>
+        internal static AutoNumberDefinition[] LoadDefaultStyles()
+        {
+            var serializer = new XmlSerializer(typeof(AutoNumberDefinition[]));
+            return (AutoNumberDefinition[])serializer.Deserialize(new StringReader(Resources.AutoNumberDefDefaults));
         }
 
         protected static bool IsFormatted(string strFormat)

@@ -73,6 +73,20 @@ namespace DalsaBex.Meridian.Generics
             NotifyPropertyChangingHelper.Raise(PropertyChanging, propertyExpression);
         }
 
+        /// <summary>
+        /// Stores a new property value in its field and notifies the listeners before and after;
+        /// an equal value changes nothing.
+        /// </summary>
+        protected void SetProperty<T>(ref T field, T value, Expression<Func<T>> propertyExpression)
+        {
+            if (Equals(field, value))
+                return;
+
+            OnPropertyChanging(propertyExpression);
+            field = value;
+            OnPropertyChanged(propertyExpression);
+        }
+
         #endregion
 
     }
