@@ -6,16 +6,22 @@ namespace DalsaBex.Tests
 {
     /// <summary>
     /// Answers a modal window that the code under test opens: a timer on the UI thread waits for
-    /// the first open form of type T and hands it to the answer, which reads it and closes it.
+    /// the first form of type T that opens after the call and hands it to the answer, which reads
+    /// it and closes it. Windows that other tests left open are not answered, and the timer gives
+    /// up after a minute.
     /// </summary>
     static class Dialogs
     {
         public static Timer Answer<T>(Action<T> answer) where T : Form
         {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            DateTime giveUp = DateTime.Now.AddMinutes(1);
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (DateTime.Now > giveUp)
+                    timer.Stop();
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !before.Contains(f));
                 if (form == null)
                     return;
                 timer.Stop();

@@ -385,13 +385,15 @@ namespace DalsaBex.Web.Tallatro
                return null;
             }
 
+            // Without a domain in the login, the Tallatro domain is taken from the server URL
+            // (e.g. "acme" for acme.tallatro.com); the name goes without a domain when there is none.
             string strDomain = netCred.Domain;
-            if (strDomain == null)
+            if (String.IsNullOrEmpty(strDomain))
             {
-               strDomain = GetPrvDomain(netCred.Domain);
+               strDomain = GetPrvDomain(m_strServerUrl);
             }
 
-            string strUser = strDomain == null ? netCred.UserName : string.Format("{0}\\{1}", strDomain, netCred.UserName);
+            string strUser = String.IsNullOrEmpty(strDomain) ? netCred.UserName : string.Format("{0}\\{1}", strDomain, netCred.UserName);
 
             var userBO = m_prvDash.IUserPM_GetByLogonName(strUser);
             return userBO;

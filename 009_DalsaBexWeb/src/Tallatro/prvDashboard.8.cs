@@ -1,5 +1,3 @@
-using Microsoft.SharePoint.Client;
-using Microsoft.SharePoint.Client.Search;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -11,7 +9,7 @@ using DalsaBex.Forms;
 
 namespace DalsaBex.Web.Tallatro
 {
-    internal partial class PrvDashboard : DalsaBex.Web.Tallatro.WebRefBase
+    internal partial class PrvDashboard : WebRefBase
     {
 
         /// <remarks/>
@@ -780,6 +778,28 @@ namespace DalsaBex.Web.Tallatro
             // Passes a null state object, so this call cannot overlap another null-state call on
             // this instance.
             this.ITabLinkPM_GetByWorkspaceAndTabForPreOppAsync(idPreOppID, WorkspaceID, TabID, null);
+        }
+
+        /// <remarks/>
+        public void ITabLinkPM_GetByWorkspaceAndTabForPreOppAsync(ObjectID idPreOppID, ObjectID WorkspaceID, ObjectID TabID, object userState)
+        {
+            if ((this.ITabLinkPM_GetByWorkspaceAndTabForPreOppOperationCompleted == null))
+            {
+                this.ITabLinkPM_GetByWorkspaceAndTabForPreOppOperationCompleted = new System.Threading.SendOrPostCallback(this.OnITabLinkPM_GetByWorkspaceAndTabForPreOppOperationCompleted);
+            }
+            this.InvokeAsync("ITabLinkPM_GetByWorkspaceAndTabForPreOpp", new object[] {
+                        idPreOppID,
+                        WorkspaceID,
+                        TabID}, this.ITabLinkPM_GetByWorkspaceAndTabForPreOppOperationCompleted, userState);
+        }
+
+        private void OnITabLinkPM_GetByWorkspaceAndTabForPreOppOperationCompleted(object arg)
+        {
+            if ((this.ITabLinkPM_GetByWorkspaceAndTabForPreOppCompleted != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ITabLinkPM_GetByWorkspaceAndTabForPreOppCompleted(this, new DalsaBex.Web.Tallatro.ITabLinkPM_GetByWorkspaceAndTabForPreOppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }

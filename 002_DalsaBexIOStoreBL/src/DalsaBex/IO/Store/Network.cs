@@ -44,7 +44,8 @@ namespace DalsaBex.IO.Store
                 if (string.IsNullOrEmpty(value))
                     return;
 
-                m_diProjPath = new DirectoryInfo(System.IO.Path.GetDirectoryName(value));
+                // A folder is taken as it is; a file path gives its folder.
+                m_diProjPath = new DirectoryInfo(Directory.Exists(value) ? value : System.IO.Path.GetDirectoryName(value));
             }
         }
         /// <summary>Returns the root library path of the project.</summary>
@@ -266,6 +267,20 @@ namespace DalsaBex.IO.Store
         public string GetFileTitle(string strFileUrl)
         {
             return System.IO.Path.GetFileName(strFileUrl);
+        }
+
+        /// <summary>Returns the title of the project folder, used to show the location.</summary>
+        /// <returns>Returns the name of the project folder.</returns>
+        public string GetTitle()
+        {
+            return m_diProjPath.Name;
+        }
+
+        /// <summary>Returns the folder a new project made from the project path is proposed in.</summary>
+        /// <returns>Returns the project folder.</returns>
+        public string GetNewProjectPath()
+        {
+            return ProjectPath;
         }
         #endregion
 

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DalsaBex.IO.Store.BL.Tallatro;
+using DalsaBex.Web.Tallatro;
 using DalsaBex.IO.Store.UI;
-using DalsaBex.Utilities;
 using DalsaBex.Forms;
 using System.IO;
 using System.Collections.Specialized;
@@ -30,16 +29,16 @@ namespace DalsaBex.IO.Store
 		/// </summary>
 		private const string FILE_URL_EXPRESSION = "(?i:/tallatro/PROD_ALLS/(?<fileid>[0-9a-fA-F{}-]{38})/(?<versionid>[0-9a-fA-F{}-]{38})?(_)?(?<filename>.*)?)";
 		/// <summary>
-		/// Matches a local path segment \{folderid}\name after the temp folder prefix has been
-		/// replaced by "~"; the folder id is an unbraced GUID of 8-4-4-4-12 hex digits.
+		/// Matches a local path segment \{folderid}\name (or /{folderid}/name) after the temp folder
+		/// prefix has been replaced by "~"; the folder id is an unbraced GUID of 8-4-4-4-12 hex digits.
 		/// </summary>
-		private const string LOCAL_FILE_EXPRESSION = @"(?i:\\(?<folderid>[a-fA-F\d]{8}-([a-fA-F\d]{4}-){3}[a-fA-F\d]{12})(\\)?(?<filename>.*)?)";
+		private const string LOCAL_FILE_EXPRESSION = @"(?i:[\\/](?<folderid>[a-fA-F\d]{8}-([a-fA-F\d]{4}-){3}[a-fA-F\d]{12})([\\/])?(?<filename>.*)?)";
 
 		#endregion
 
 		#region Members 
 
-		private BL.Tallatro.Connecter m_thePrvConnecter;
+		private Connecter m_thePrvConnecter;
 		private List<Exception> m_uploaderrors;
 		private UriBuilder m_uriProjPath;
 		private UriBuilder m_uriProjWrkSpc;
@@ -60,7 +59,7 @@ namespace DalsaBex.IO.Store
 
 		#region Properties 
 
-		internal BL.Tallatro.Connecter PrvConnecter
+		internal Connecter PrvConnecter
 		{
 			get { return m_thePrvConnecter; }
 		}
@@ -81,7 +80,7 @@ namespace DalsaBex.IO.Store
 				// InitPaths must run before the connector is made, because the connector reads
 				// ServerUrl, which InitPaths sets.
 				InitPaths();
-				m_thePrvConnecter = new BL.Tallatro.Connecter(ServerUrl, Common.CredentialMgr);
+				m_thePrvConnecter = new Connecter(ServerUrl, Common.CredentialMgr);
 			}
 		}
 
@@ -388,6 +387,23 @@ namespace DalsaBex.IO.Store
 			return !string.IsNullOrEmpty(strFileName);
 		}
 
+		public string GetTitle()
+		{
+			// The Tallatro domain of the server, e.g. "acme" for acme.tallatro.com; other servers
+			// are shown by their host name.
+			string theDomain = GetPrvDomain(ServerUrl);
+			return string.IsNullOrEmpty(theDomain) ? m_uriProjPath.Host : theDomain;
+		}
+
+		public string GetNewProjectPath()
+		{
+			// A new project is made in the local mirror of the server folder holding the project
+			// path's file.
+			ObjectID theFolderId;
+			ConvertLocalPathToStore(ProjectPath, out theFolderId);
+			return (theFolderId == null) ? TempFileFolder : Path.Combine(TempFileFolder, theFolderId.Value);
+		}
+
 		#endregion
 
 		#region IFileDialog 
@@ -505,9 +521,9 @@ namespace DalsaBex.IO.Store
 			string theUrl;
 			if (Path.IsUrl(strFileName))
 			{
-                // The same variable is passed as all three out arguments, so after the call it
-                // holds the last one assigned, which is the file name.
-                FileBO fileInfo = ParseServerFileInfo(strFileName, out theUrl, out theUrl, out theUrl);
+                // theUrl receives the file name; the ids come back in the FileBO.
+                string theFileId, theVersionId;
+                FileBO fileInfo = ParseServerFileInfo(strFileName, out theFileId, out theVersionId, out theUrl);
 				if (fileInfo != null)
 					fileInfo = m_thePrvConnecter.GetFileInfo(fileInfo.Id);
 				if (fileInfo != null)

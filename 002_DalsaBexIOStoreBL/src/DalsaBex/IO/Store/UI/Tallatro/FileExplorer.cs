@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DalsaBex.IO.Store.BL.Tallatro;
+using DalsaBex.Web.Tallatro;
 
 namespace DalsaBex.IO.Store.UI.Tallatro
 {

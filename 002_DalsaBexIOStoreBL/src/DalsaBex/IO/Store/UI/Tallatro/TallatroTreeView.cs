@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
-using DalsaBex.IO.Store.BL.Tallatro;
+using DalsaBex.Web.Tallatro;
 using DalsaBex.Forms;
 using DalsaBex.IO.Store.Properties;
 

@@ -1,5 +1,0 @@
-namespace DalsaBex.IO.Store.BL.Tallatro {
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
-    public delegate void ITablePM_SaveAllCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
-}

@@ -1,0 +1,5 @@
+namespace DalsaBex.Web.Tallatro {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    public delegate void IWorkspacePM_GetCompletedEventHandler(object sender, IWorkspacePM_GetCompletedEventArgs e);
+}
