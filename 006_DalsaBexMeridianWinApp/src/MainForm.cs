@@ -14,8 +14,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
 using Office = Microsoft.Office.Core;
 
-using DalsaBex.Framer;
-using DalsaBex.Forms.Framing;
 using DalsaBex.Meridian.WinApp.UI.DocOutline;
 
 using DalsaBex.Meridian;
@@ -23,9 +21,7 @@ using DalsaBex.Meridian.WinApp;
 using DalsaBex.Meridian.WinApp.UI;
 using DalsaBex.Meridian.WinApp.UI.DocOutline;
 
-using DalsaBex.Meridian.WinApp.Resources;
-using DalsaBex.Meridian.Config;
-using DalsaBex.Meridian.ErrorMgmt;
+using DalsaBex.Forms.ErrorMgmt;
 
 using DalsaBex.Meridian.WinApp.Logic;
 
@@ -127,7 +123,7 @@ namespace DalsaBex.Meridian.WinApp
 				if(tabCtlDocs.SelectedTab is DocTabPage)
 				{
 					// The file is looked up by the tab's caption, not by its FileId.
-					return Program.Project.Data.Files.Find( ((DocTabPage)tabCtlDocs.SelectedTab).Text, ProjectDataFileType.File);
+					return Program.Project.Data.Files.Find( ((DocTabPage)tabCtlDocs.SelectedTab).Text, ProjectDataFileType.Document);
 				}
 
 				return null;
@@ -151,7 +147,7 @@ namespace DalsaBex.Meridian.WinApp
 					{
 						// Indexes the file collection by the tab's FileId, so every open document
 						// tab is expected to belong to the project.
-						files.Add(Program.Project.Data.Files[((DocTabPage)p).FileId]);
+						files.Add(Program.Project.Data.Files.GetByFileId(((DocTabPage)p).FileId));
 					}
 				}
 
@@ -201,7 +197,7 @@ namespace DalsaBex.Meridian.WinApp
 				{
 					m_tableView = new TableViewDialog();
 					m_tableView.FormBorderStyle = FormBorderStyle.None;
-					m_tableView.MdiParent = this;
+					m_tableView.TopLevel = false;
 				}
 
 				tabPage = new TabPage(Properties.Resources.ProjectTableString);
@@ -235,7 +231,7 @@ namespace DalsaBex.Meridian.WinApp
 				{
 					m_referenceView = new ReferenceViewDialog();
 					m_referenceView.FormBorderStyle = FormBorderStyle.None;
-					m_referenceView.MdiParent = this;
+					m_referenceView.TopLevel = false;
 				}
 
 				tabPage = new TabPage(Properties.Resources.ReferenceTableString);
@@ -491,7 +487,7 @@ namespace DalsaBex.Meridian.WinApp
 			else
 			{
 				ToolStripMenuItem subitem;
-				ElementType et = Program.Project.Data.ElementTypes.DefaultType;
+				ElementType et = Program.Project.Data.ElementTypes.DefaultOutlineType;
 				string strDefault = et == null ? string.Empty : et.Name;
 				foreach (ElementType eleType in sectionTypes)
 				{
@@ -551,7 +547,7 @@ namespace DalsaBex.Meridian.WinApp
 
 			foreach (TabPage t in tabCtlDocs.TabPages)
 			{
-				if(t is DocTabPage && ((DocTabPage)t).FileId == pdf.FileId)
+				if(t is DocTabPage && ((DocTabPage)t).FileId == pdf.FileId.ToString())
 				{
 					return ((DocTabPage)t).ActiveDocument;
 				}
@@ -1343,7 +1339,7 @@ namespace DalsaBex.Meridian.WinApp
 
 			// Re-checks the current default each time the menu opens, as the default may have been
 			// changed from another menu.
-			ElementType et = Program.Project.Data.ElementTypes.DefaultType;
+			ElementType et = Program.Project.Data.ElementTypes.DefaultOutlineType;
 			string strDefault = et == null ? string.Empty : et.Name;
 			SetElementTypeMenuDefault(sender as ToolStripDropDownButton, strDefault);
 		}

@@ -6,7 +6,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
-using DalsaBex.Diagnostics;
 using DalsaBex.Forms;
 using DalsaBex.IO.Store;
 using DalsaBex.Licensing;
@@ -16,7 +15,7 @@ using DalsaBex.Meridian.WinApp.Properties;
 
 namespace DalsaBex.Meridian.WinApp
 {
-    using DalsaBex.Meridian.ErrorMgmt;
+    using DalsaBex.Forms.ErrorMgmt;
 
     [XRLicense(false)]
     [Guid("A66B47EC-E896-4ac3-92A0-0EBA40C05316")]
@@ -290,7 +289,7 @@ namespace DalsaBex.Meridian.WinApp
                 foreach (ProjectDataFile adf in dfs)
                     if (adf != null && adf.Url.Contains(name))
                     {
-                        UI.SelectDocumentTab(adf.FileId);
+                        UI.SelectDocumentTab(adf.FileId.ToString());
                         return UI.GetDocument(adf);
                     }
             }
@@ -343,7 +342,7 @@ namespace DalsaBex.Meridian.WinApp
             // without null checks.
             if (UI.TablePane != null) UI.TablePane.Elements = m_theProject.Data.Elements;
             if (UI.TableView != null) UI.TableView.Elements = m_theProject.Data.Elements;
-            UI.EnableToolbar((m_theProject.Data.ReadOnly) ? MainForm.ViewState.Read : MainForm.ViewState.Edit);
+            UI.EnableToolbar((m_theProject.Data.ReadOnly) ? MainForm.ViewState.FileReadOnly : MainForm.ViewState.FileOpen);
             // Only local stores are added to the most-recently-used list.
             if (!m_theProject.Store.IsOnline)
                 UI.Mru.Add(m_theProject.Files.DataFileUrl);
@@ -411,8 +410,17 @@ namespace DalsaBex.Meridian.WinApp
             if( Settings.Default.IsUpgradeRequired )
             {
                 // Upgrade runs only when a previous version's settings exist. The flag is cleared
-                // either way, so the check runs once per new version.
-                if( Settings.Default.GetPreviousVersion( "IsUpgradeRequired" ) != null )
+                // either way, so the check runs once per new version. Mono's settings provider
+                // keeps no previous versions and does not implement the lookup.
+                object previous = null;
+                try
+                {
+                    previous = Settings.Default.GetPreviousVersion( "IsUpgradeRequired" );
+                }
+                catch( NotImplementedException )
+                {
+                }
+                if( previous != null )
                     Settings.Default.Upgrade();
                 Settings.Default.IsUpgradeRequired = false;
             }

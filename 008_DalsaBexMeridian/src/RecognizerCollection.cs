@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
 
 namespace DalsaBex.Meridian
@@ -43,6 +44,26 @@ namespace DalsaBex.Meridian
         obj = new RecognizerCollection();
       }
       return obj as RecognizerCollection;
+    }
+
+    /// <summary>
+    /// Brings recognizers kept in the settings of an earlier version up to the current form: a
+    /// kept recognizer without an element type that has the text of a default recognizer takes
+    /// that one's type, kind, rank and description.
+    /// </summary>
+    public void Migrate()
+    {
+      RecognizerCollection defaults = LoadDefaults();
+      foreach (Recognizer recognizer in this.Where(r => string.IsNullOrEmpty(r.ElementType)))
+      {
+        Recognizer dflt = defaults.FirstOrDefault(d => d.Text == recognizer.Text);
+        if (dflt == null)
+          continue;
+        recognizer.ElementType = dflt.ElementType;
+        recognizer.RecognizerType = dflt.RecognizerType;
+        recognizer.ElementRank = dflt.ElementRank;
+        recognizer.Description = dflt.Description;
+      }
     }
   }
 }

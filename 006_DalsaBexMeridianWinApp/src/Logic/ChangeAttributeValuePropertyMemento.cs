@@ -1,5 +1,5 @@
 using System;
-using DalsaBex.Meridian.WinApp.Logic.Generic;
+using DalsaBex.Meridian.Generics;
 
 namespace DalsaBex.Meridian.WinApp.Logic
 {

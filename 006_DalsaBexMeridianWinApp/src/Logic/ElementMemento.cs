@@ -1,9 +1,8 @@
 using System;
 using System.Reflection;
 using Microsoft.Office.Interop.Word;
-using DalsaBex.Diagnostics;
-using DalsaBex.Meridian.ErrorMgmt;
-using DalsaBex.Meridian.WinApp.Logic.Generic;
+using DalsaBex.Forms.ErrorMgmt;
+using DalsaBex.Meridian.Generics;
 using DalsaBex.Meridian.WinApp.Properties;
 
 namespace DalsaBex.Meridian.WinApp.Logic

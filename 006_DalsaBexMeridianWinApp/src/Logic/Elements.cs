@@ -11,7 +11,7 @@ using DalsaBex.Forms;
 using DalsaBex.Meridian;
 using DalsaBex.Meridian.WinApp.UI;
 using DalsaBex.Meridian.WinApp.Properties;
-using DalsaBex.Meridian.ErrorMgmt;
+using DalsaBex.Forms.ErrorMgmt;
 using System.Reflection;
 
 namespace DalsaBex.Meridian.WinApp.Logic
@@ -40,7 +40,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				// something to return.
 				if (project.ElementTypes.Count == 0)
 					Settings.Default.ElementTypes.CopyTo(project.ElementTypes);
-				et = project.ElementTypes.DefaultType;
+				et = project.ElementTypes.DefaultOutlineType;
 			}
 
 			ProjectElement newElement = new ProjectElement();
@@ -50,18 +50,18 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				oValue = wdRange.get_Information(MSWord.WdInformation.wdActiveEndAdjustedPageNumber);
 				newElement.PageNum = (int)oValue;
 			}
-			newElement.ElementID = strUid;
+			newElement.ID = new Guid(strUid);
 			newElement.Type = et.Name;
-			newElement.Attributes = new ElementAttributeCollection();
+			newElement.Attributes.Clear();
 
 			// Attributes are copied from the first existing element of the same type, so a new
 			// element matches its siblings; the default settings are used only when there is no
 			// such element.
-			int nPos = project.Elements.IndexOfFirst(et.Name);
+			int nPos = project.Elements.IndexOf(project.Elements.FirstOrDefault(e => e.Type == et.Name));
 			if (project.Elements.Count == 0 || nPos == -1)
-				Settings.Default.Attributes.CopyTo(newElement.Attributes, newElement.Type);
+				Settings.Default.Attributes.CopyTo(newElement.Attributes, newElement.Type, true);
 			else
-				project.Elements[nPos].Attributes.CopyTo(newElement.Attributes, newElement.Type);
+				project.Elements[nPos].Attributes.CopyTo(newElement.Attributes, newElement.Type, true);
 
 			string strText;
 
@@ -92,7 +92,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			newElement.Outline.Style = et.Style;
 			newElement.Outline.Visiable = !et.Exclude;
 			// Without a data file the element is tied to the empty Guid string.
-			newElement.FileId = (pdf != null) ? pdf.FileId : Guid.Empty.ToString();
+			newElement.FileId = (pdf != null) ? pdf.FileId.ToString() : Guid.Empty.ToString();
 
 			if (wdRange != null)
 			{
@@ -261,7 +261,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			// The index of the first ID is returned so the caller can select the element that now
 			// takes its place; the check at the end moves it back one when it falls past the new
 			// last element.
-			int nNextIndex = project.Elements.IndexOf(elementIds[0]);
+			int nNextIndex = project.Elements.IndexOf(new Guid(elementIds[0]));
 
 			try
 			{
@@ -279,7 +279,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				{
 					string key = elementIds[i];
 
-					ProjectElement el = project.Elements[key];
+					ProjectElement el = project.Elements.GetById(new Guid(key));
 					if (el == null)
 						continue;
 
@@ -424,7 +424,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
 					// Display the located value
 					Program.UI.OutlinePane.OutlineControl.Select(lm.LocationId, false);
-					element = project.Data.Elements[lm.LocationId];
+					element = project.Data.Elements.GetById(new Guid(lm.LocationId));
 				}
 
 				MSWord.Range wdPrevCharRange = wdRange.Previous(ref optTarget, ref optCount);
@@ -476,7 +476,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 					// Copy the text over for the element and then copy the attributes over 
 					// to the new element.
 					string strAftrSelText = pe.Text;
-					element.CopyPropertiesTo(pe);
+					element.CopyProperties(pe);
 					pe.Text = strAftrSelText;
 
 					wdPrevCharRange = (MSWord.Range)lm.GetRange();
@@ -536,7 +536,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
 			if (pe != null)
 			{
-				element.CopyPropertiesTo(pe);
+				element.CopyProperties(pe);
 				// The text from the split position onward goes to the new element and the part
 				// before it stays, e.g. "AbcDef" at 3 gives "Def" and "Abc".
 				pe.Text = element.Text.Substring(nTextLocation);
@@ -619,7 +619,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				for (int i = locations.Count - 1; i > -1; i--)
 				{
 					string id = locations[i];
-					if (project.Data.Elements[id] != null)
+					if (project.Data.Elements.GetById(new Guid(id)) != null)
 					{
 						locations.RemoveAt(i);
 					}
@@ -631,7 +631,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 					LM = new LocationMark(wdDoc, strEleId);
 					// A mark whose ID equals the file ID is skipped, so it does not become an
 					// element.
-					if (LM == null || strEleId == pdf.FileId)
+					if (LM == null || strEleId == pdf.FileId.ToString())
 						continue;
 
 					// Get the Document Range for element
@@ -640,7 +640,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 					{
 						ProjectElement peNew = AddNew(project.Data, strEleId, null, -1, pdf, docRange);
 						// The ID is set again after AddNew, which already assigns the same value.
-						peNew.ElementID = strEleId;
+						peNew.ID = new Guid(strEleId);
 					}
 
 					if (i % MULTI_STEP_SIZE == 0)
@@ -674,7 +674,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			if (element == null || Program.Project == null || Program.Project.Data == null)
 				return null;
 
-			ProjectDataFile pdf = Program.Project.Data.Files[element.FileId];
+			ProjectDataFile pdf = Program.Project.Data.Files.GetByFileId(element.FileId);
 			if (pdf == null)
 				return null;
 
@@ -689,7 +689,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
 			if ((options & LocateMarkOptions.SelectDocument) != 0)
 			{
-				Program.UI.SelectDocumentTab(pdf.FileId);
+				Program.UI.SelectDocumentTab(pdf.FileId.ToString());
 				wdDoc = Program.UI.ActiveDocument;
 			}
 
@@ -739,7 +739,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				for (int i = 0; i < elementIds.Count; i++)
 				{
 					string id = elementIds[i];
-					ProjectElement el = project.Elements[id];
+					ProjectElement el = project.Elements.GetById(new Guid(id));
 					if (el == null)
 						continue;
 
@@ -786,7 +786,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				for (int i = 0; i < elementIds.Count; i++)
 				{
 					string id = elementIds[i];
-					ProjectElement element = project.Elements[id];
+					ProjectElement element = project.Elements.GetById(new Guid(id));
 					if (element == null)
 						continue;
 
@@ -879,7 +879,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			List<ProjectElement> elements = new List<ProjectElement>();
 			foreach (string uid in elementIds)
 			{
-				ProjectElement pe = Program.Project.Data.Elements[uid];
+				ProjectElement pe = Program.Project.Data.Elements.GetById(new Guid(uid));
 				if (pe == null)
 					continue;
 
@@ -1035,7 +1035,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				for (int i = 0; i < elementIds.Count; i++)
 				{
 					string uid = elementIds[i];
-					ProjectElement element = projectElements[uid];
+					ProjectElement element = projectElements.GetById(new Guid(uid));
 					if (element == null)
 						continue;
 
@@ -1085,12 +1085,12 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
 					// The memento gets the current type before the change, which is what undo goes
 					// back to.
-					ElementType et = ProjectElementTypes.GetElementType(element.Parent.Project, element.Type);
+					ElementType et = ProjectElementTypes.GetElementType(element.Project, element.Type);
 
 					// Save the orginal type in case we need to revert
 					Program.Project.History.Do(new ChangeElementTypeMemento(element, et));
 
-					et = ProjectElementTypes.GetElementType(element.Parent.Project, strNewElementType);
+					et = ProjectElementTypes.GetElementType(element.Project, strNewElementType);
 					// Make the change.
 					element.ChangeType(et, Settings.Default.Attributes);
 
@@ -1122,7 +1122,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 		{
 			// Only the first element is checked for the attribute; an empty list makes elements[0]
 			// throw.
-			ElementAttribute ea = elements[0].Attributes[strAttributeName];
+			ElementAttribute ea = elements[0].Attributes.FirstOrDefault(a => a.Name == strAttributeName);
 			if (ea == null)
 				return;
 
@@ -1135,7 +1135,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			{
 				for (int i = 0; i < elements.Count; i++)
 				{
-					ea = elements[i].Attributes[strAttributeName];
+					ea = elements[i].Attributes.FirstOrDefault(a => a.Name == strAttributeName);
 					if (ea != null)
 						ea.Value = strNewValue;
 
@@ -1178,7 +1178,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				if (element == null)
 					continue;
 
-				ElementAttribute ea = element.Attributes[attr.Name];
+				ElementAttribute ea = element.Attributes.FirstOrDefault(a => a.Name == attr.Name);
 				if (ea == null)
 					continue;
 
@@ -1341,7 +1341,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			// handle Attributes
 			foreach (ElementAttribute eaSource in peSource.Attributes)
 			{
-				ElementAttribute eaTarget = peTarget.Attributes[eaSource.Name];
+				ElementAttribute eaTarget = peTarget.Attributes.FirstOrDefault(a => a.Name == eaSource.Name);
 				if (eaTarget == null)
 					continue;
 
@@ -1355,14 +1355,15 @@ namespace DalsaBex.Meridian.WinApp.Logic
 							eaTarget.Value += eaSource.Value;
 						break;
 
-					case ElementAttributeCollection.DataTypes.List:
+					case ElementAttributeCollection.DataTypes.Choice:
 						// If the target ID is empty and the source elment id is good, the copy it to the target element
 						if (eaTarget.Value == null && eaSource.Value != null)
 							eaTarget.Value = eaSource.Value;
 						break;
 
-					case ElementAttributeCollection.DataTypes.TitleBox:
-					case ElementAttributeCollection.DataTypes.Boolean:
+					case ElementAttributeCollection.DataTypes.Number:
+					case ElementAttributeCollection.DataTypes.DateTime:
+					case ElementAttributeCollection.DataTypes.Percent:
 						// if the text is not the same and the new value has contents 
 						// (don't over write existing value with a null value)
 						if (eaTarget.Value == null && eaSource.Value != null)

@@ -100,13 +100,14 @@ namespace DalsaBex.Meridian.WinApp.Logic
             PropertyInfo[] propInfoList = typeof(ProjectElement).GetProperties();
 			foreach (PropertyInfo pi in propInfoList)
 			{
+				// Properties skipped by InitDataSet (XmlIgnore, indexers or of a DalsaBex type)
+				// have no column, so they are not read.
+				if (!dr.Table.Columns.Contains(pi.Name))
+					continue;
 				propertyValue = peType.InvokeMember(pi.Name,
 						  BindingFlags.GetProperty, null,
 						  pe, null);
-				// Properties skipped by InitDataSet (XmlIgnore or of a DalsaBex type) have no
-				// column, so their values are dropped here.
-				if (dr.Table.Columns.Contains(pi.Name))
-					dr[pi.Name] = propertyValue;
+				dr[pi.Name] = propertyValue ?? DBNull.Value;
 			}
 
 			dr["Numbering"] = pe.Outline.Numbering;
@@ -119,7 +120,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				if (a.DataType == ElementAttributeCollection.DataTypes.Reference)
 				{
 					if (m_bRefAttrs)
-						dr[FormatColumnName(a.Name)] = a.ResolveReference(Meridian.WinApp.Properties.Settings.Default.View.RefAttrDisplayPropertyName);
+						dr[FormatColumnName(a.Name)] = ResolveReference(a, Meridian.WinApp.Properties.Settings.Default.View.RefAttrDisplayPropertyName);
 				}
 				else
 					dr[FormatColumnName(a.Name)] = string.IsNullOrEmpty(a.Value) ? (object)DBNull.Value : a.Value;
@@ -150,10 +151,8 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
 			try
 			{
-				// Single quotes are doubled so an id like O'Brien stays a valid DataTable filter
-				// literal.
-				string strFilter = string.Format("[ElementID] = '{0}'", strElementID.Replace("'", "''"));
-				DataRow[] rows = this.ElementsTable.Select(strFilter);
+				Guid elementId = new Guid(strElementID);
+				DataRow[] rows = this.ElementsTable.Rows.Cast<DataRow>().Where(r => elementId.Equals(r["ID"])).ToArray();
 
 				string colName = FormatColumnName(attribute.Name);
 
@@ -169,10 +168,10 @@ namespace DalsaBex.Meridian.WinApp.Logic
 					// Reference columns are read-only, so the flag is lifted just for this write
 					// and restored after.
 					this.ElementsTable.Columns[colName].ReadOnly = false;
-                    rows[0][colName] = attribute.ResolveReference(Meridian.WinApp.Properties.Settings.Default.View.RefAttrDisplayPropertyName);
+                    rows[0][colName] = ResolveReference(attribute, Meridian.WinApp.Properties.Settings.Default.View.RefAttrDisplayPropertyName);
 					this.ElementsTable.Columns[colName].ReadOnly = true;
 				}
-				else if (attribute.DataType == ElementAttributeCollection.DataTypes.Date)
+				else if (attribute.DataType == ElementAttributeCollection.DataTypes.DateTime)
 				{
                     rows[0][colName] = string.IsNullOrEmpty(attribute.Value) ? (object)DBNull.Value : rows[0][colName] = attribute.Value;
 				}
@@ -197,6 +196,26 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			{ }
 		}
 
+
+		/// <summary>
+		/// The display property values of the elements whose ids the reference attribute lists
+		/// (separated by ';'), one per line; an element without the property gives its text.
+		/// </summary>
+		private string ResolveReference(ElementAttribute attribute, string strDisplayProperty)
+		{
+			List<string> values = new List<string>();
+			PropertyInfo pi = string.IsNullOrEmpty(strDisplayProperty) ? null : typeof(ProjectElement).GetProperty(strDisplayProperty);
+			foreach (string strId in (attribute.Value ?? string.Empty).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				Guid id;
+				ProjectElement pe = Guid.TryParse(strId, out id) ? m_project.Elements.GetById(id) : null;
+				if (pe == null)
+					continue;
+				object oValue = pi == null ? null : pi.GetValue(pe, null);
+				values.Add(oValue == null ? pe.ToString() : oValue.ToString());
+			}
+			return string.Join(Environment.NewLine, values);
+		}
 
 		internal static bool IsAttributeColumn(DataColumn column)
 		{
@@ -225,8 +244,8 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			DataTable dt = new DataTable(DataTableName);
 			peType = typeof(ProjectElement);
 
-            // Properties marked XmlIgnore get no column.
-            var props = peType.GetProperties().Where(XmlReadMode => 
+            // Properties marked XmlIgnore and indexers get no column.
+            var props = peType.GetProperties().Where(XmlReadMode => XmlReadMode.GetIndexParameters().Length == 0 &&
                 !Attribute.IsDefined(XmlReadMode, typeof(System.Xml.Serialization.XmlIgnoreAttribute), false)).ToArray();
 
             foreach (var pi in props)
@@ -235,11 +254,13 @@ namespace DalsaBex.Meridian.WinApp.Logic
                 // tabled.
                 if (pi.PropertyType.FullName.Contains("DalsaBex")) continue;
 
-                DataColumn column = new DataColumn(pi.Name, pi.PropertyType);
+                // A table holds no nullable type: such a column has the underlying type, and null
+                // is DBNull.
+                DataColumn column = new DataColumn(pi.Name, Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType);
                 dt.Columns.Add(column);
                 // The primary key is set only when unique ids are expected, so duplicate
-                // ElementIDs raise on add.
-                if (m_bUniqueIds && pi.Name == "ElementID") dt.PrimaryKey = new DataColumn[] { column };
+                // IDs raise on add.
+                if (m_bUniqueIds && pi.Name == "ID") dt.PrimaryKey = new DataColumn[] { column };
 
             }
 

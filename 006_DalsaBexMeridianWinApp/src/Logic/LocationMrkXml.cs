@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Word = Microsoft.Office.Interop.Word;
-using Quavitec.IO;
 
 namespace DalsaBex.Meridian.WinApp.Logic
 {

@@ -58,9 +58,9 @@ namespace DalsaBex.Meridian.WinApp.Logic
         {
             ElementType eletype = null;
 
-            eletype = project.ElementTypes[strType];
+            eletype = project.ElementTypes.GetByName(strType);
             if (eletype == null)
-                return Settings.Default.ElementTypes[strType];
+                return Settings.Default.ElementTypes.GetByName(strType);
             else
                 return eletype;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace DalsaBex.Meridian.WinApp.Logic
 {
@@ -46,7 +47,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
             {
                 // Resolves to a single path only when exactly one main document is listed. Zero or
                 // several give null.
-                String[] urls = GetProjectFileUrl(ProjectDataFileType.MainDoc);
+                String[] urls = GetProjectFileUrl(ProjectDataFileType.Data);
                 if (urls == null)
                     return null;
                 if (urls.Length != 1)
@@ -78,12 +79,12 @@ namespace DalsaBex.Meridian.WinApp.Logic
         
         internal String[] GetProjectFileUrl(ProjectDataFileType type)
         {
-            ProjectDataFile[] tmpFiles = m_dataFiles[type];
+            ProjectDataFile[] tmpFiles = m_dataFiles.SubSet(type).ToArray();
             String[] retFiles = new String[tmpFiles.Length];
 
             for (int i = 0; i < tmpFiles.Length; i++)
             {
-                Logic.ProjectDataFile pDataFile = tmpFiles[i];
+                ProjectDataFile pDataFile = tmpFiles[i];
                 // One null entry discards the whole result rather than returning a partly filled
                 // array.
                 if (pDataFile == null)
@@ -140,7 +141,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
         internal String[] ToArray()
         {
-            return GetProjectFileUrl(ProjectDataFileType.DataFile);
+            return GetProjectFileUrl(ProjectDataFileType.Document);
         }
 
         internal int IndexOf(ProjectDataFileType type)

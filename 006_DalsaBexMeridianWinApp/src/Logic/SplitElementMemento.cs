@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using DalsaBex.Meridian.WinApp.Logic.Generic;
+using DalsaBex.Meridian.Generics;
 using System.Windows.Forms;
 
 namespace DalsaBex.Meridian.WinApp.Logic

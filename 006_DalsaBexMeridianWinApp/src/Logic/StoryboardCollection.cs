@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DalsaBex.Forms;
 using DalsaBex.IO.Store;
-using DalsaBex.Meridian.ErrorMgmt;
+using DalsaBex.Forms.ErrorMgmt;
 
 namespace DalsaBex.Meridian.WinApp.Logic
 {
@@ -79,7 +79,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
     internal Storyboard AddNew(ProjectElement element, String strFileName)
     {
       // Wraps a single element in a collection so both overloads share one creation path.
-      ElementCollection mles = new ElementCollection(element.Parent.Project);
+      ElementCollection mles = new ElementCollection(element.Project);
       mles.Add(element);
       return AddNew( mles, strFileName );
     }

@@ -194,7 +194,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
 			// save column display
 			foreach (DataGridViewColumn c in m_datagrid.Columns)
-				newlayout.ColumnDispaly.Add(c.Name, new TableLayout.ColumnDisplyDef(c.DisplayIndex, c.Visible, c.Width));
+				newlayout.ColumnDispaly.Add(new TableLayout.ColumnDisplyDef(c.Name, c.HeaderText, c.DisplayIndex, c.Visible, c.Width));
 
 			BindingSource bsource = m_datagrid.DataSource as BindingSource;
 			if (bsource != null)

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using DalsaBex.Meridian.BusinessObjects;
-using DalsaBex.Meridian.Database;
 using Microsoft.Office.Interop.Word;
 
 namespace DalsaBex.Meridian.WinApp.Logic
@@ -22,7 +20,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
         public UndoElementInfo(ProjectElement baseElement)
         {
             LocationMark mark = null;
-            ProjectDataFile file = Program.Project.Data.Files[baseElement.FileId];
+            ProjectDataFile file = Program.Project.Data.Files.GetByFileId(baseElement.FileId);
             if (file != null)
             {
                  _Document doc = Program.UI.GetDocument(file);
@@ -76,7 +74,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                 object start = (object)Start;
                 object cr = (object)"\r";
                 object count = WdConstants.wdBackward;
-                ProjectDataFile file = Program.Project.Data.Files[BaseElement.FileId];
+                ProjectDataFile file = Program.Project.Data.Files.GetByFileId(BaseElement.FileId);
                 if (file != null)
                 {
                     _Document doc = Program.UI.GetDocument(file);

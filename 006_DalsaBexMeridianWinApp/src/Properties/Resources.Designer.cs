@@ -65,5 +65,727 @@ namespace DalsaBex.Meridian.WinApp.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The Adobe Acrobat \'conversion\' component appears to be missing or Acrobat failed to execute correc.
+        /// </summary>
+        internal static string AcrobatMissingString {
+            get {
+                return ResourceManager.GetString("AcrobatMissingString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meridian: Acrobat Component Missing .
+        /// </summary>
+        internal static string AcrobatMissingTitleString {
+            get {
+                return ResourceManager.GetString("AcrobatMissingTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap back {
+            get {
+                object obj = ResourceManager.GetObject("back", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Cert_Win_Vista_rgb_SM {
+            get {
+                object obj = ResourceManager.GetObject("Cert_Win_Vista_rgb_SM", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All text '{0}' contained in the model paragraph being replaced will be replaces with '{1}', continue.
+        /// </summary>
+        internal static string ChangeAllTextContentString {
+            get {
+                return ResourceManager.GetString("ChangeAllTextContentString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Change All Text.
+        /// </summary>
+        internal static string ChangeAllTextString {
+            get {
+                return ResourceManager.GetString("ChangeAllTextString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Change All Text.
+        /// </summary>
+        internal static string ChangeAllTextTitleString {
+            get {
+                return ResourceManager.GetString("ChangeAllTextTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you would like to close the project '{0}'?.
+        /// </summary>
+        internal static string CloseProjectContentString {
+            get {
+                return ResourceManager.GetString("CloseProjectContentString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Close Project.
+        /// </summary>
+        internal static string CloseProjectString {
+            get {
+                return ResourceManager.GetString("CloseProjectString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Close Project.
+        /// </summary>
+        internal static string CloseProjectTitleString {
+            get {
+                return ResourceManager.GetString("CloseProjectTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to the element target element types.
+        /// </summary>
+        internal static string ConfigElementTypesString {
+            get {
+                return ResourceManager.GetString("ConfigElementTypesString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap ContentView {
+            get {
+                object obj = ResourceManager.GetObject("ContentView", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Converting File..
+        /// </summary>
+        internal static string ConvertingFileString {
+            get {
+                return ResourceManager.GetString("ConvertingFileString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Copy From Source Style.
+        /// </summary>
+        internal static string CopyFromSourceStyleString {
+            get {
+                return ResourceManager.GetString("CopyFromSourceStyleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Default.
+        /// </summary>
+        internal static string DefaultString {
+            get {
+                return ResourceManager.GetString("DefaultString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Element type set to "Default".
+        /// </summary>
+        internal static string DefaultTypeString {
+            get {
+                return ResourceManager.GetString("DefaultTypeString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure you would like to delete '{0}'?.
+        /// </summary>
+        internal static string DeleteFileContentString {
+            get {
+                return ResourceManager.GetString("DeleteFileContentString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to File Delete Warning.
+        /// </summary>
+        internal static string DeleteFilePromptString {
+            get {
+                return ResourceManager.GetString("DeleteFilePromptString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to File Delete Warning.
+        /// </summary>
+        internal static string DeleteFileTitleString {
+            get {
+                return ResourceManager.GetString("DeleteFileTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Documents.
+        /// </summary>
+        internal static string DocumentsString {
+            get {
+                return ResourceManager.GetString("DocumentsString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap DwXP_Image {
+            get {
+                object obj = ResourceManager.GetObject("DwXP_Image", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Edit_Redo {
+            get {
+                object obj = ResourceManager.GetObject("Edit_Redo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Edit_UndoHS {
+            get {
+                object obj = ResourceManager.GetObject("Edit_UndoHS", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The element '{0}' was not found, would you like to add it to the element index?.
+        /// </summary>
+        internal static string ElementNotFoundString {
+            get {
+                return ResourceManager.GetString("ElementNotFoundString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Element Not Found.
+        /// </summary>
+        internal static string ElementNotFoundTitleString {
+            get {
+                return ResourceManager.GetString("ElementNotFoundTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Before saving please select at least on scan document type in the left list and one output file type.
+        /// </summary>
+        internal static string EmptyErrString {
+            get {
+                return ResourceManager.GetString("EmptyErrString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap ExplorerView {
+            get {
+                object obj = ResourceManager.GetObject("ExplorerView", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The specified file '{0}' already exists. .
+        /// </summary>
+        internal static string FileExistsErrString {
+            get {
+                return ResourceManager.GetString("FileExistsErrString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The specified file '{0}' could not be found.
+        /// </summary>
+        internal static string FileNotFoundErrString {
+            get {
+                return ResourceManager.GetString("FileNotFoundErrString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Forward {
+            get {
+                object obj = ResourceManager.GetObject("Forward", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The '{0}' project already contain elements, would you like to update your element list replacing all.
+        /// </summary>
+        internal static string ImportElementsPromptString {
+            get {
+                return ResourceManager.GetString("ImportElementsPromptString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Update Elements.
+        /// </summary>
+        internal static string ImportElementsTitleString {
+            get {
+                return ResourceManager.GetString("ImportElementsTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Importing Elements..
+        /// </summary>
+        internal static string ImportingElementsStatusString {
+            get {
+                return ResourceManager.GetString("ImportingElementsStatusString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The folder '{0}' does not exist or it is read only.
+        /// </summary>
+        internal static string InvalidDirErrorString {
+            get {
+                return ResourceManager.GetString("InvalidDirErrorString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid folder selection.
+        /// </summary>
+        internal static string InvalidLocationString {
+            get {
+                return ResourceManager.GetString("InvalidLocationString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid split element location index.
+        /// </summary>
+        internal static string InvalidSplitLocationString {
+            get {
+                return ResourceManager.GetString("InvalidSplitLocationString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} - Meridian.
+        /// </summary>
+        internal static string MainTitleFormatString {
+            get {
+                return ResourceManager.GetString("MainTitleFormatString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to To use Meridian with more than one document open at one time please apply for our upgrade. This noti.
+        /// </summary>
+        internal static string MaxDocumentsString {
+            get {
+                return ResourceManager.GetString("MaxDocumentsString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meridian System Limit.
+        /// </summary>
+        internal static string MaxDocumentsTitleString {
+            get {
+                return ResourceManager.GetString("MaxDocumentsTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error: the content for merge on element target type '{0}' could not be determined.
+        /// </summary>
+        internal static string MergeErrorString {
+            get {
+                return ResourceManager.GetString("MergeErrorString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon.
+        /// </summary>
+        internal static System.Drawing.Icon MeridianIcon {
+            get {
+                object obj = ResourceManager.GetObject("MeridianIcon", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Meridien_48 {
+            get {
+                object obj = ResourceManager.GetObject("Meridien_48", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Un-able to load component "{0}". Error: "{1}".
+        /// </summary>
+        internal static string MissingComponentString {
+            get {
+                return ResourceManager.GetString("MissingComponentString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Missing Component.
+        /// </summary>
+        internal static string MissingComponentTitleString {
+            get {
+                return ResourceManager.GetString("MissingComponentTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Move Storyboard.
+        /// </summary>
+        internal static string MoveStoryboardElementsCaptionString {
+            get {
+                return ResourceManager.GetString("MoveStoryboardElementsCaptionString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The folder already contains a storyboard, Do you like to move your storyboard elements to'{0}'?.
+        /// </summary>
+        internal static string MoveStoryboardElementsPromptString {
+            get {
+                return ResourceManager.GetString("MoveStoryboardElementsPromptString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Storyboard Elements.
+        /// </summary>
+        internal static string MoveStoryboardElementsTitleString {
+            get {
+                return ResourceManager.GetString("MoveStoryboardElementsTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to New Project Element.
+        /// </summary>
+        internal static string NewElementString {
+            get {
+                return ResourceManager.GetString("NewElementString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This is a new Meridian model element, please see the help guide for assistance.
+        /// </summary>
+        internal static string NewElementTextString {
+            get {
+                return ResourceManager.GetString("NewElementTextString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Outline.
+        /// </summary>
+        internal static string OutlineString {
+            get {
+                return ResourceManager.GetString("OutlineString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meridian Outline Template Files (*.dot, *.dotm, *.dotx)|*.dot;*.dotm;*.dotx.
+        /// </summary>
+        internal static string OutlineTemplateFilterString {
+            get {
+                return ResourceManager.GetString("OutlineTemplateFilterString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The outline template requires that at least some elements are added to the elements list before cont.
+        /// </summary>
+        internal static string OutlineTemplatePromptString {
+            get {
+                return ResourceManager.GetString("OutlineTemplatePromptString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Word Document (*.docx)|*.docx|Word 2003-2007 Document (*.doc)|*.doc|Word Macro Enabled Document (*.d.
+        /// </summary>
+        internal static string OutputFileFilter {
+            get {
+                return ResourceManager.GetString("OutputFileFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to To properly manage and perform a spec outline, test, specification assessment, beckchek or specwrite.
+        /// </summary>
+        internal static string ProjectFolderPromptString {
+            get {
+                return ResourceManager.GetString("ProjectFolderPromptString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Project Table.
+        /// </summary>
+        internal static string ProjectTableString {
+            get {
+                return ResourceManager.GetString("ProjectTableString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The output file is read only, your object/s will be saved but Meridian will not be able to modify th.
+        /// </summary>
+        internal static string ReadOnlyFileSaveWarnString {
+            get {
+                return ResourceManager.GetString("ReadOnlyFileSaveWarnString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ready.
+        /// </summary>
+        internal static string ReadyString {
+            get {
+                return ResourceManager.GetString("ReadyString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Reference Table.
+        /// </summary>
+        internal static string ReferenceTableString {
+            get {
+                return ResourceManager.GetString("ReferenceTableString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Removing Element...
+        /// </summary>
+        internal static string RemovingElementsString {
+            get {
+                return ResourceManager.GetString("RemovingElementsString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Save Changes.
+        /// </summary>
+        internal static string SaveChangesCaptionString {
+            get {
+                return ResourceManager.GetString("SaveChangesCaptionString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The following element '{0}' has been modified or has changes pending, would you like to save the cha.
+        /// </summary>
+        internal static string SaveChangesContentString {
+            get {
+                return ResourceManager.GetString("SaveChangesContentString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to File Save Warning.
+        /// </summary>
+        internal static string SaveChangesTitleString {
+            get {
+                return ResourceManager.GetString("SaveChangesTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The file '{0}' could not be saved..
+        /// </summary>
+        internal static string SaveFileErrorGeneralFormatString {
+            get {
+                return ResourceManager.GetString("SaveFileErrorGeneralFormatString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Meridian: File Save Error.
+        /// </summary>
+        internal static string SaveFileErrorTitleString {
+            get {
+                return ResourceManager.GetString("SaveFileErrorTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please select an element file to view its content..
+        /// </summary>
+        internal static string SelectElementPromptString {
+            get {
+                return ResourceManager.GetString("SelectElementPromptString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Select Project File.
+        /// </summary>
+        internal static string SelectProjectFileString {
+            get {
+                return ResourceManager.GetString("SelectProjectFileString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Set Default.
+        /// </summary>
+        internal static string SetDefaultMenuString {
+            get {
+                return ResourceManager.GetString("SetDefaultMenuString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Storyboards.
+        /// </summary>
+        internal static string StoryboardsString {
+            get {
+                return ResourceManager.GetString("StoryboardsString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Storyboard template requires that at least some elements are added to the model elements list before.
+        /// </summary>
+        internal static string StoryboardTemplatePromptString {
+            get {
+                return ResourceManager.GetString("StoryboardTemplatePromptString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to trial setting for folder validation..
+        /// </summary>
+        internal static string TrialLimitFolderString {
+            get {
+                return ResourceManager.GetString("TrialLimitFolderString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} - Meridian (Trial Version).
+        /// </summary>
+        internal static string TrialVersionTitleString {
+            get {
+                return ResourceManager.GetString("TrialVersionTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to File type '{0}' unknown, please double check your selection and try again..
+        /// </summary>
+        internal static string UnknownFileTypeString {
+            get {
+                return ResourceManager.GetString("UnknownFileTypeString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unknown File.
+        /// </summary>
+        internal static string UnknownFileTypeTitleString {
+            get {
+                return ResourceManager.GetString("UnknownFileTypeTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Untitled.
+        /// </summary>
+        internal static string UntitledString {
+            get {
+                return ResourceManager.GetString("UntitledString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The text of every selected element will be replaced with the text at its location in the document, c.
+        /// </summary>
+        internal static string UpdateElementsContentString {
+            get {
+                return ResourceManager.GetString("UpdateElementsContentString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Update Elements.
+        /// </summary>
+        internal static string UpdateElementsString {
+            get {
+                return ResourceManager.GetString("UpdateElementsString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Update Elements.
+        /// </summary>
+        internal static string UpdateElementsTitleString {
+            get {
+                return ResourceManager.GetString("UpdateElementsTitleString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Updating Element...
+        /// </summary>
+        internal static string UpdatingElementsString {
+            get {
+                return ResourceManager.GetString("UpdatingElementsString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap WorksVistaLogo {
+            get {
+                object obj = ResourceManager.GetObject("WorksVistaLogo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

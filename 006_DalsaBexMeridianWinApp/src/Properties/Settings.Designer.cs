@@ -41,9 +41,9 @@ namespace DalsaBex.Meridian.WinApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public global::DalsaBex.Meridian.WinApp.SettingsGeneral General {
+        public global::DalsaBex.Meridian.SettingsGeneral General {
             get {
-                return ((global::DalsaBex.Meridian.WinApp.SettingsGeneral)(this["General"]));
+                return ((global::DalsaBex.Meridian.SettingsGeneral)(this["General"]));
             }
             set {
                 this["General"] = value;
@@ -52,9 +52,9 @@ namespace DalsaBex.Meridian.WinApp.Properties {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::DalsaBex.Meridian.WinApp.SettingsView View {
+        public global::DalsaBex.Meridian.SettingsView View {
             get {
-                return ((global::DalsaBex.Meridian.WinApp.SettingsView)(this["View"]));
+                return ((global::DalsaBex.Meridian.SettingsView)(this["View"]));
             }
             set {
                 this["View"] = value;
@@ -63,9 +63,9 @@ namespace DalsaBex.Meridian.WinApp.Properties {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::DalsaBex.Meridian.WinApp.ElementTypeCollection ElementTypes {
+        public global::DalsaBex.Meridian.ElementTypeCollection ElementTypes {
             get {
-                return ((global::DalsaBex.Meridian.WinApp.ElementTypeCollection)(this["ElementTypes"]));
+                return ((global::DalsaBex.Meridian.ElementTypeCollection)(this["ElementTypes"]));
             }
             set {
                 this["ElementTypes"] = value;
@@ -74,9 +74,9 @@ namespace DalsaBex.Meridian.WinApp.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public global::DalsaBex.Meridian.WinApp.ElementAttributeCollection Attributes {
+        public global::DalsaBex.Meridian.ElementAttributeCollection Attributes {
             get {
-                return ((global::DalsaBex.Meridian.WinApp.ElementAttributeCollection)(this["Attributes"]));
+                return ((global::DalsaBex.Meridian.ElementAttributeCollection)(this["Attributes"]));
             }
             set {
                 this["Attributes"] = value;
@@ -85,9 +85,9 @@ namespace DalsaBex.Meridian.WinApp.Properties {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::DalsaBex.Meridian.WinApp.RecognizerCollection Recognizers {
+        public global::DalsaBex.Meridian.RecognizerCollection Recognizers {
             get {
-                return ((global::DalsaBex.Meridian.WinApp.RecognizerCollection)(this["Recognizers"]));
+                return ((global::DalsaBex.Meridian.RecognizerCollection)(this["Recognizers"]));
             }
             set {
                 this["Recognizers"] = value;
@@ -203,9 +203,9 @@ namespace DalsaBex.Meridian.WinApp.Properties {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::DalsaBex.Meridian.WinApp.SettingsProfile ProfileBag {
+        public global::DalsaBex.Meridian.SettingsProfile ProfileBag {
             get {
-                return ((global::DalsaBex.Meridian.WinApp.SettingsProfile)(this["ProfileBag"]));
+                return ((global::DalsaBex.Meridian.SettingsProfile)(this["ProfileBag"]));
             }
             set {
                 this["ProfileBag"] = value;
@@ -238,9 +238,9 @@ namespace DalsaBex.Meridian.WinApp.Properties {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::DalsaBex.Meridian.WinApp.PromptForOptionsSettings PromptForOptions {
+        public global::DalsaBex.Meridian.PromptForOptionsSettings PromptForOptions {
             get {
-                return ((global::DalsaBex.Meridian.WinApp.PromptForOptionsSettings)(this["PromptForOptions"]));
+                return ((global::DalsaBex.Meridian.PromptForOptionsSettings)(this["PromptForOptions"]));
             }
             set {
                 this["PromptForOptions"] = value;

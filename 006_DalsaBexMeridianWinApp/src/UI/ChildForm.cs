@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using DalsaBex.Meridian.Win32Lib;
-using DalsaBex.Meridian.WinApp.MenuXml;
 
 namespace DalsaBex.Meridian.WinApp.UI
 {

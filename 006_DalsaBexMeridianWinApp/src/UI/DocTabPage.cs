@@ -170,7 +170,7 @@ namespace DalsaBex.Meridian.WinApp.UI
                 System.Runtime.InteropServices.ExternalException ex =
                         new System.Runtime.InteropServices.ExternalException(strMessage, exFile);
                 // The failure is reported here rather than thrown; callers see only a null path.
-                DalsaBex.Meridian.ErrorMgmt.Errors.Report(Properties.Resources.SaveFileErrorTitleString, ex);
+                DalsaBex.Forms.ErrorMgmt.Errors.Report(Properties.Resources.SaveFileErrorTitleString, ex);
                 return null;
             }
             return null;

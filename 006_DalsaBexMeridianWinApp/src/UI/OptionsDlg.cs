@@ -7,8 +7,7 @@ using System.Threading;
 using System.Reflection;
 
 using DalsaBex.Meridian;
-using DalsaBex.Meridian.DocStructures;
-using DalsaBex.Meridian.ErrorMgmt;
+using DalsaBex.Forms.ErrorMgmt;
 using DalsaBex.Meridian.WinApp.UI.Options;
 
 namespace DalsaBex.Meridian.WinApp.UI

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections;
+using System.Collections.Specialized;
 using DalsaBex.Forms;
 using System.Reflection;
 using DalsaBex.Meridian.WinApp.Properties;
@@ -98,7 +99,7 @@ namespace DalsaBex.Meridian.WinApp.UI
             // Sort once after all files are added, instead of after each one.
             tvExplorer.Sort();
             // attach listener
-            m_project.Files.ListChanged += new System.ComponentModel.ListChangedEventHandler(Files_ListChanged);
+            m_project.Files.CollectionChanged += new NotifyCollectionChangedEventHandler(Files_ListChanged);
             // The library URL comes from Program.Project, not from m_project.
             Go(Program.Project.Store.ProjectLibrary);
             UpdateDisplay();
@@ -132,15 +133,15 @@ namespace DalsaBex.Meridian.WinApp.UI
             // Root tags carry the file type that the menu code reads back from Parent.Tag. Only
             // the Documents root has the root menu. Image 0 is the project image in
             // imagesExplorer.
-            m_nodeDocs = tvExplorer.Nodes.Add(Resources.DocumentsString);
+            m_nodeDocs = tvExplorer.Nodes.Add(Properties.Resources.DocumentsString);
             m_nodeDocs.Tag = ProjectDataFileType.Document;
             m_nodeDocs.ImageIndex = 0;
             m_nodeDocs.ContextMenuStrip = contextMenuRoot;
-            m_nodeOutline = tvExplorer.Nodes.Add(Resources.OutlineString);
+            m_nodeOutline = tvExplorer.Nodes.Add(Properties.Resources.OutlineString);
             m_nodeOutline.Tag = ProjectDataFileType.Outline;
             m_nodeOutline.ImageIndex = 0;
             m_nodeOutline.ContextMenuStrip = null;
-            m_nodeStories = tvExplorer.Nodes.Add(Resources.StoryboardsString);
+            m_nodeStories = tvExplorer.Nodes.Add(Properties.Resources.StoryboardsString);
             m_nodeStories.Tag = ProjectDataFileType.Storyboard;
             m_nodeStories.ImageIndex = 0;
             m_nodeStories.ContextMenuStrip = null;
@@ -180,7 +181,7 @@ namespace DalsaBex.Meridian.WinApp.UI
             node.ToolTipText = pdf.Url;
             node.Tag = pdf;
             // FindNode looks nodes up by this key through IndexOfKey, so it must stay the FileId.
-            node.Name = pdf.FileId;
+            node.Name = pdf.FileId.ToString();
             node.ImageIndex = nImage;
             node.SelectedImageIndex = nImage;
             node.ContextMenuStrip = contextMenuFull;
@@ -237,7 +238,7 @@ namespace DalsaBex.Meridian.WinApp.UI
             {
                 ProjectDataFile pdf = (ProjectDataFile)node.Tag;
                 // update my data
-                pdf = m_project.Files[pdf.FileId];
+                pdf = m_project.Files.GetByFileId(pdf.FileId.ToString());
                 if (pdf == null) node.Remove();
                 else
                 {
@@ -263,7 +264,7 @@ namespace DalsaBex.Meridian.WinApp.UI
             {
                 // The search relies on node.Name being the FileId (set in AddFile). It only looks
                 // one level below each root, which is where AddFile places file nodes.
-                nIndex = tvExplorer.Nodes[i].Nodes.IndexOfKey(pdf.FileId);
+                nIndex = tvExplorer.Nodes[i].Nodes.IndexOfKey(pdf.FileId.ToString());
                 if (nIndex != -1) node = tvExplorer.Nodes[i].Nodes[nIndex];
             }
             return node;
@@ -323,9 +324,9 @@ namespace DalsaBex.Meridian.WinApp.UI
                     list.Add((ProjectDataFile)node.Tag);
             if (list.Count == 0) return;
             // Nothing is deleted unless the user confirms with OK.
-            if (CommandBox.Show(Program.UI, Resources.DeleteFileContentString,
-                Resources.DeleteFilePromptString,
-                Resources.DeleteFileTitleString,
+            if (CommandBox.Show(Program.UI, Properties.Resources.DeleteFileContentString,
+                Properties.Resources.DeleteFilePromptString,
+                Properties.Resources.DeleteFileTitleString,
                 CommandBox.CommandBoxButtton.OKCancel) != CommandBox.CommandBoxButtton.OK) return;
             // Delete goes through the project, and the tree then follows through the list-changed
             // events.
@@ -353,22 +354,22 @@ namespace DalsaBex.Meridian.WinApp.UI
         /// <summary>
         /// React to changes to the file list by re-ordering the tree
         /// </summary>
-        private void Files_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        private void Files_ListChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            switch (e.ListChangedType)
+            switch (e.Action)
             {
-                case ListChangedType.ItemAdded:
-                    // NewIndex indexes into m_project.Files, the list that raised the event.
-                    AddFile(m_project.Files[e.NewIndex]);
+                case NotifyCollectionChangedAction.Add:
+                    // NewStartingIndex indexes into m_project.Files, the list that raised the event.
+                    AddFile(m_project.Files[e.NewStartingIndex]);
                     break;
-                case ListChangedType.ItemDeleted:
+                case NotifyCollectionChangedAction.Remove:
                     // A deleted item is gone from the list, so the tree is scanned and nodes whose
                     // FileId no longer resolves are removed.
                     UpdateTree(null);
                     break;
-                case ListChangedType.ItemChanged:
+                case NotifyCollectionChangedAction.Replace:
                     // do something very targetted
-                    TreeNode node = FindNode(m_project.Files[e.NewIndex]);
+                    TreeNode node = FindNode(m_project.Files[e.NewStartingIndex]);
                     UpdateTree(node);
                     break;
             }

@@ -5,10 +5,10 @@ namespace DalsaBex.Meridian.WinApp.UI
     using System.Collections.Generic;
     using System.Reflection;
     using System.Windows.Forms;
-    using DalsaBex.Meridian.ErrorMgmt;
+    using DalsaBex.Forms.ErrorMgmt;
     using DalsaBex.Meridian.WinApp.UI.Options;
 
-    public class PropertiesDialog : ChildForm
+    public partial class PropertiesDialog : ChildForm
     {
         private ProjectData m_project;
         private ElementAttributeCollection m_pAttributes;
@@ -238,7 +238,7 @@ namespace DalsaBex.Meridian.WinApp.UI
 						m_pAttributes[attrIdx].Name,
 						m_pAttributes[attrIdx].ElementType);
 					if (nIdx != -1 && nIdx != attrIdx)
-						el.Attributes.MoveItem(nIdx, attrIdx);
+						el.Attributes.Move(nIdx, attrIdx);
 				}
             }//for
         }

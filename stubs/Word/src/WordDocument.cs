@@ -343,6 +343,32 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
+        /// Puts the text in place of the text from start to end. Marks that hold the whole stretch
+        /// (a field result, a bookmark) then hold the new text; marks wholly inside it go, as with
+        /// Delete.
+        /// </summary>
+        internal void Replace(int start, int end, string text)
+        {
+            text = text ?? string.Empty;
+            int n = end - start;
+            if (n <= 0)
+            {
+                Insert(start, text);
+                return;
+            }
+            m_text = m_text.Remove(start, n).Insert(start, text);
+            m_marks.RemoveAll(m => m != m_selection && !(m is TableMark) && !(m is CellMark) && m.Start >= start && m.End <= end && m.End > m.Start
+                && !(m.Start == start && m.End == end));
+            foreach (Anchor mark in m_marks)
+            {
+                mark.Start = mark.Start >= end ? mark.Start + text.Length - n : Math.Min(mark.Start, start);
+                mark.End = mark.End >= end ? mark.End + text.Length - n : Math.Min(mark.End, start);
+            }
+            ForgetElements();
+            Changed();
+        }
+
+        /// <summary>
         /// Page of the position: one more than the page breaks before it.
         /// </summary>
         internal int PageAt(int pos)

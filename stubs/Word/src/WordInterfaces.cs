@@ -159,9 +159,9 @@ namespace Microsoft.Office.Interop.Word
         Tables Tables { get; }
         /// <summary>
         /// The characters of the range, with "\r" ending each paragraph; null when the range is
-        /// empty.
+        /// empty. Setting it puts the text in place of the range's text.
         /// </summary>
-        string Text { get; }
+        string Text { get; set; }
         Words Words { get; }
         XMLNodes XMLNodes { get; }
         /// <summary>

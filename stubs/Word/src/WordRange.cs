@@ -154,7 +154,15 @@ namespace Microsoft.Office.Interop.Word
             get { return new WordTables(m_doc.Marks<TableMark>().Where(t => t.Start < Math.Max(m_end, m_start + 1) && t.End > m_start)); }
         }
 
-        public string Text { get { return m_end > m_start ? m_doc.GetText(m_start, m_end) : null; } }
+        public string Text
+        {
+            get { return m_end > m_start ? m_doc.GetText(m_start, m_end) : null; }
+            set
+            {
+                m_doc.Replace(m_start, m_end, value);
+                m_end = m_start + (value ?? string.Empty).Length;
+            }
+        }
 
         public Words Words { get { return new WordWords(this); } }
 

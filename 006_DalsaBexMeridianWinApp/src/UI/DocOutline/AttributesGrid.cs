@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
-using DalsaBex.Meridian.ErrorMgmt;
+using DalsaBex.Forms.ErrorMgmt;
 
 namespace DalsaBex.Meridian.WinApp.UI.DocOutline
 {
@@ -317,7 +318,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         for (i = nChildren; i >= 0; i-- ) 
         {
           LabelValue o = this.panelChildren.Controls[i] as LabelValue;
-          if (o != null && m_attributes[o.Name] == null)
+          if (o != null && m_attributes.FirstOrDefault(a => a.Name == o.Name) == null)
             this.panelChildren.Controls.RemoveAt(i);
         }
 
@@ -425,7 +426,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         switch (elementAttribute.DataType)
         {
           // List rows are refilled on every bind so the choices match the current attribute.
-          case ElementAttributeCollection.DataTypes.List:
+          case ElementAttributeCollection.DataTypes.Choice:
             lv.Items.Clear();
             lv.Items.AddRange(elementAttribute.Choices.ToArray());
             break;
@@ -553,7 +554,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
       String strText;
       // Every reference attribute of the element is collected by name so the selection dialog can
       // edit all of them at once.
-      ProjectElement ele = this.DataSource.Parent;
+      ProjectElement ele = (ProjectElement)this.DataSource.Parent;
       Dictionary<String, ElementCollection> dic = new Dictionary<string, ElementCollection>();
       foreach (ElementAttribute ea in m_attributes)
       {
@@ -562,7 +563,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
           // Store referenced elements
           try
           {
-            dic.Add(ea.Name, this.DataSource.Parent.Parent.FindElements(ea.Value));
+            dic.Add(ea.Name, ElementsListView.FromIds((ea.Value ?? String.Empty).Split(';'), ele.Project));
           }
           catch (NullReferenceException ex)
           {
@@ -640,7 +641,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
           else if (e.Data.GetDataPresent(typeof(List<String>)))
           {
             List<String> lst = (List<String>)e.Data.GetData(typeof(List<String>));
-            ElementCollection mles = ElementCollection.FromIds(lst, Program.Project.Data);
+            ElementCollection mles = ElementsListView.FromIds(lst, Program.Project.Data);
             // An empty string stands in for a null Tag so the Contains test below cannot fail.
             String strCurrent = lv.Tag == null ? String.Empty : lv.Tag as String;
             // Remove self-reference
@@ -648,7 +649,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             {
               // The element being edited and any element already in the field are dropped, so a
               // reference never points to itself or repeats.
-              if (mles[index].ElementID == this.DataSource.Parent.ElementID ||
+              if (mles[index].ElementID == ((ProjectElement)this.DataSource.Parent).ElementID ||
                 // If value already exists remove
                 strCurrent.Contains(mles[index].ElementID))
                 mles.RemoveAt(index);

@@ -2,16 +2,17 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DalsaBex.Meridian.WinApp.Logic;
 using DalsaBex.Meridian.WinApp.Win32;
 using DalsaBex.Meridian.WinApp.UI.Resources;
-using Meridian.DataModel;
 
 namespace DalsaBex.Meridian.WinApp.UI.DocOutline
 {
@@ -24,7 +25,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         private const int SELECTION_TIMER_DELAY = 50;
         private bool m_bIgnoreSelChange = false;
         private ElementCollection m_ProjectElements;
-        private ListChangedEventHandler m_listchanged = null;
+        private NotifyCollectionChangedEventHandler m_listchanged = null;
         private List<String> m_selected = null;
         private bool m_bOsSupportCollapseGroups = false;
         private bool m_bReadOnly = false;
@@ -80,7 +81,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             try
             {
                 InitializeComponent();
-                m_listchanged = new ListChangedEventHandler(m_ProjectElements_ListChanged);
+                m_listchanged = new NotifyCollectionChangedEventHandler(m_ProjectElements_ListChanged);
                 this.Columns[0].Width = this.Width - 5;
                 this.FullRowSelect = true;
                 this.VirtualMode = false;
@@ -116,7 +117,11 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             {
                 // clear up our event linkages
                 if (m_ProjectElements != null)
-                    m_ProjectElements.ListChanged -= m_listchanged;
+                {
+                    m_ProjectElements.CollectionChanged -= m_listchanged;
+                    foreach (ProjectElement element in m_ProjectElements)
+                        HookElement(element, false);
+                }
                 m_ProjectElements = value;
                 if (m_ProjectElements != null)
                     // hookup the events and populate the list
@@ -378,16 +383,16 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                     (SelectedListViewItemCollection)drgevent.Data.GetData(typeof(SelectedListViewItemCollection));
                 Point p = PointToClient(new Point(drgevent.X, drgevent.Y));
                 ListViewItem beforelvi = GetItemAt(p.X, p.Y);
-                ProjectElement before = beforelvi == null ? null : m_ProjectElements[beforelvi.Tag as string];
+                ProjectElement before = beforelvi == null ? null : FindElement(beforelvi.Tag as string);
                 // A drop on empty space below the last row has no target element, so nothing
                 // moves.
                 if (selecteditems == null || before == null)
                     return;
 
                 int nReInsertPos = m_ProjectElements.IndexOf(before);
-                List<string> arrMoveInsertPositions = new List<string>();
+                List<Guid> arrMoveInsertPositions = new List<Guid>();
                 foreach (ListViewItem lvi in selecteditems)
-                    arrMoveInsertPositions.Add(lvi.Tag as string);
+                    arrMoveInsertPositions.Add(new Guid(lvi.Tag as string));
 
                 // if possible action is to move position
                 Program.UI.SkipSelectChangeEvent = true;
@@ -409,7 +414,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                 // if possible action is paste plain text
                 int nInsertBefore =
                     (SelectedElements != null && SelectedElements.Count > 0)
-                    ? m_ProjectElements.IndexOf(SelectedElements[0])
+                    ? m_ProjectElements.IndexOf(FindElement(SelectedElements[0]))
                     : -1;
                 Program.Project.AddSection(null, nInsertBefore);
             }
@@ -500,51 +505,29 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         #region --[Helper Methods]-----------------------------------------
 
         #region Element Collection Event Handling
-        private void m_ProjectElements_ListChanged(object sender, ListChangedEventArgs e)
+        private void m_ProjectElements_ListChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             ListViewItem lvi;
-            switch (e.ListChangedType)
+            switch (e.Action)
             {
-                case ListChangedType.ItemAdded:
-                    lvi = AddElement(m_ProjectElements[e.NewIndex], e.NewIndex);
+                case NotifyCollectionChangedAction.Add:
+                    HookElement(m_ProjectElements[e.NewStartingIndex], true);
+                    lvi = AddElement(m_ProjectElements[e.NewStartingIndex], e.NewStartingIndex);
                     if (Program.UI.SelectNewElements && lvi != null)
                     {
                         SelectedItems.Clear();
                         lvi.Selected = true;
                     }
                     break;
-                case ListChangedType.ItemDeleted:
-                    DeleteElement(e.NewIndex);
-                    break;
-                case ListChangedType.ItemChanged:
-                    // Ignores change notices for indexes outside the collection.
-                    if (e.NewIndex < 0 || e.NewIndex >= m_ProjectElements.Count)
-                        return;
-                    ProjectElement ele = m_ProjectElements[e.NewIndex];
-                    int index = IndexOf(m_ProjectElements[e.NewIndex]);
-                    if (index > -1)
-                    {
-                        // A change to the visibility property can mean the row must disappear
-                        // instead of just being redrawn, when hidden elements are not shown.
-                        if (e.PropertyDescriptor != null &&
-                            e.PropertyDescriptor.DisplayName == "Visiable"
-                        )
-                        {
-                            if (!ShowHidden && !ele.Outline.Visiable)
-                            {
-                                DeleteElement(e.NewIndex);
-                                break;
-                            }
-                        }
-                        UpdateElement(ele, Items[index]);
-                        this.Invalidate();
-                    }
+                case NotifyCollectionChangedAction.Remove:
+                    HookElement((ProjectElement)e.OldItems[0], false);
+                    DeleteElement(e.OldStartingIndex);
                     break;
                 // The collection has already moved the element, so its old row is found by ID,
                 // cloned, removed, and the clone is inserted at the new position.
-                case ListChangedType.ItemMoved: // have to remove and re add the item
+                case NotifyCollectionChangedAction.Move: // have to remove and re add the item
                     // element has already change location just grab it and move it
-                    ProjectElement pe = m_ProjectElements[e.NewIndex];
+                    ProjectElement pe = m_ProjectElements[e.NewStartingIndex];
                     if (pe == null)
                         return;
                     int index2 = IndexOf(pe);
@@ -553,7 +536,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                     // once the clone is inserted; otherwise IndexOf would no longer find the
                     // element.
                     RemoveItem(index2);
-                    lvi = this.Items.Insert(ElementIndexToLVIndex(e.NewIndex), lvi);
+                    lvi = this.Items.Insert(ElementIndexToLVIndex(e.NewStartingIndex), lvi);
                     lvi.Selected = true;
                     m_itemtable.Add(pe.ElementID, lvi);
                     // Regroups and scrolls the list, since the cloned row keeps its old group.
@@ -561,9 +544,77 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                     break;
                 default:
                     // Any other kind of list change, such as a reset, throws, so the source
-                    // collection must only raise the four kinds handled here.
+                    // collection must only raise the three kinds handled here.
                     throw new Exception("The method or operation is not implemented.");
             }
+        }
+
+        /// <summary>
+        /// An element's own change, or one of its outline, redraws its row.
+        /// </summary>
+        private void OnElementChanged(ProjectElement ele, string strPropertyName)
+        {
+            int index = IndexOf(ele);
+            if (index > -1)
+            {
+                // A change to the visibility property can mean the row must disappear
+                // instead of just being redrawn, when hidden elements are not shown.
+                if (strPropertyName == "Visiable")
+                {
+                    if (!ShowHidden && !ele.Outline.Visiable)
+                    {
+                        DeleteElement(m_ProjectElements.IndexOf(ele));
+                        return;
+                    }
+                }
+                UpdateElement(ele, Items[index]);
+                this.Invalidate();
+            }
+        }
+
+        private void HookElement(ProjectElement element, bool bHook)
+        {
+            element.PropertyChanged -= element_PropertyChanged;
+            element.Outline.PropertyChanged -= outline_PropertyChanged;
+            if (!bHook)
+                return;
+            element.PropertyChanged += element_PropertyChanged;
+            element.Outline.PropertyChanged += outline_PropertyChanged;
+        }
+
+        private void element_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            OnElementChanged((ProjectElement)sender, e.PropertyName);
+        }
+
+        private void outline_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            ProjectElement element = m_ProjectElements.FirstOrDefault(pe => pe.Outline == sender);
+            if (element != null)
+                OnElementChanged(element, e.PropertyName);
+        }
+
+        /// <summary>
+        /// The element of a row's id, or null for an empty or unknown id.
+        /// </summary>
+        internal static ProjectElement FindElement(ElementCollection elements, string strElementId)
+        {
+            Guid id;
+            return elements != null && Guid.TryParse(strElementId, out id) ? elements.GetById(id) : null;
+        }
+
+        /// <summary>
+        /// The project's elements of the ids, in their order; unknown ids are left out.
+        /// </summary>
+        internal static ElementCollection FromIds(IEnumerable<string> ids, ProjectData project)
+        {
+            return new ElementCollection(project,
+                ids.Select(id => FindElement(project.Elements, id)).Where(pe => pe != null).ToList());
+        }
+
+        private ProjectElement FindElement(string strElementId)
+        {
+            return FindElement(m_ProjectElements, strElementId);
         }
         #endregion
         #region List View Item Methods
@@ -849,7 +900,9 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             {
                 ResumeLayout();
             }
-            m_ProjectElements.ListChanged += m_listchanged;
+            m_ProjectElements.CollectionChanged += m_listchanged;
+            foreach (ProjectElement element in m_ProjectElements)
+                HookElement(element, true);
         }
 
         /// <summary>
@@ -868,7 +921,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             {
                 // Check state and the Exclude/Include label follow only the first selected
                 // element.
-                ProjectElement element = m_ProjectElements[(string)SelectedItems[0].Tag];
+                ProjectElement element = FindElement((string)SelectedItems[0].Tag);
                 cmuMerge.Visible = SelectedItems.Count > 1;
                 cmuSplit.Visible = SelectedItems.Count == 1;
                 cmuOutlineExclude.Visible = !element.IsRequired;
@@ -877,9 +930,9 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                 cmuAutoNumbering.Visible = m_ProjectElements.Project.IsAutoNumbered;
                 if (m_ProjectElements.Project.IsAutoNumbered)
                 {
-                    cmuAutoNumContinue.Checked = element.Outline.AutoNumbering == ElementOutline.AutoNumberStyle.Continue;
+                    cmuAutoNumContinue.Checked = element.Outline.AutoNumbering == ElementOutline.AutoNumberStyle.Continuous;
                     cmuAutoNumRestart.Checked = element.Outline.AutoNumbering == ElementOutline.AutoNumberStyle.Restart;
-                    cmuAutoNumExclude.Checked = element.Outline.AutoNumbering == ElementOutline.AutoNumberStyle.Exclude;
+                    cmuAutoNumExclude.Checked = element.Outline.AutoNumbering == ElementOutline.AutoNumberStyle.None;
                 }
                 cmuSync.Checked = Properties.Settings.Default.View.SyncDM;
                 cmuProperties.Visible = SelectedIndices.Count == 1;
@@ -921,8 +974,8 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                                 ProjectDataFile pdb = board.GetProjectFile();
                                 if (pdb != null)
                                 {
-                                    lvGroup = Groups.Add(pdb.FileId, pdb.Url);
-                                    ElementCollection items = m_ProjectElements.FindElements(pdb.ItemId);
+                                    lvGroup = Groups.Add(pdb.FileId.ToString(), pdb.Url);
+                                    ElementCollection items = FromIds((pdb.ItemId ?? string.Empty).Split(';'), m_ProjectElements.Project);
                                     if (items != null)
                                     {
                                         // for each element that belongs place in
@@ -958,7 +1011,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                                 System.Windows.Forms.ListViewItem item = Items[i];
                                 if (item == null)
                                     continue;
-                                ProjectElement pe = (ProjectElement)m_ProjectElements[item.Tag as string];
+                                ProjectElement pe = FindElement(item.Tag as string);
                                 if (pe == null)
                                 {
                                     continue;
@@ -1129,7 +1182,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                     ListViewItem lvi = e.Item;
                     try
                     {
-                        ProjectElement element = m_ProjectElements[lvi.Tag as string];
+                        ProjectElement element = FindElement(lvi.Tag as string);
                         Font font = m_bDisplayFonts ? new Font(lvi.Font, lvi.Font.Style) : this.Font;
                         Brush textBrush = Brushes.Black;
                         if (element != null)
@@ -1192,11 +1245,11 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                 for (int i = 0; i < SelectedElements.Count; i++)
                 {
                     string sPrevId = PrevVisiableElement(SelectedElements[i]);
-                    int nFrom = m_ProjectElements.IndexOf(SelectedElements[i]);
-                    int nTo = m_ProjectElements.IndexOf(sPrevId);
+                    int nFrom = m_ProjectElements.IndexOf(FindElement(SelectedElements[i]));
+                    int nTo = m_ProjectElements.IndexOf(FindElement(sPrevId));
                     if (nTo < 0)
                         return;
-                    m_ProjectElements.MoveItem(SelectedElements[i], nTo - nFrom);
+                    m_ProjectElements.Move(nFrom, nTo);
                 }
             }
             finally
@@ -1219,11 +1272,11 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                 for (int i = SelectedElements.Count - 1; i >= 0; i--)
                 {
                     string sNextId = NextVisiableElement(SelectedElements[i]);
-                    int nFrom = m_ProjectElements.IndexOf(SelectedElements[i]);
-                    int nTo = m_ProjectElements.IndexOf(sNextId);
+                    int nFrom = m_ProjectElements.IndexOf(FindElement(SelectedElements[i]));
+                    int nTo = m_ProjectElements.IndexOf(FindElement(sNextId));
                     if (nTo < 0)
                         return;
-                    m_ProjectElements.MoveItem(SelectedElements[i], nTo - nFrom);
+                    m_ProjectElements.Move(nFrom, nTo);
                 }
             }
             finally
@@ -1239,7 +1292,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                 return;
             // Whether the whole selection is excluded or included is decided by the first selected
             // element only.
-            ProjectElement first = m_ProjectElements[SelectedElements[0]];
+            ProjectElement first = FindElement(SelectedElements[0]);
             Elements.Exclude(m_ProjectElements.Project, SelectedElements, !first.Outline.Visiable);
         }
 
@@ -1269,7 +1322,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             if (SelectedElements == null || SelectedElements.Count != 1) return;
             ListViewItem lvi = SelectedItems[0];
             if (lvi == null) return;
-            Elements.Split(Program.Project, m_ProjectElements[(string)lvi.Tag]);
+            Elements.Split(Program.Project, FindElement((string)lvi.Tag));
         }
 
         private void cmuMerge_Click(object sender, System.EventArgs e)
@@ -1277,7 +1330,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             if (SelectedElements == null || SelectedElements.Count < 2) return;
             ArrayList arrMerge = new ArrayList();
             foreach (string element in SelectedElements)
-                arrMerge.Add(m_ProjectElements[element]);
+                arrMerge.Add(FindElement(element));
             Elements.Merge(Program.Project, arrMerge);
         }
 
@@ -1366,12 +1419,12 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
 
         private void cmuAutoNumContinue_Click(object sender, EventArgs e)
         {
-            Elements.SetAutoNumberStyle(m_ProjectElements, SelectedElements, ElementOutline.AutoNumberStyle.Continue);
+            Elements.SetAutoNumberStyle(m_ProjectElements, SelectedElements, ElementOutline.AutoNumberStyle.Continuous);
         }
 
         private void cmuAutoNumExclude_Click(object sender, EventArgs e)
         {
-            Elements.SetAutoNumberStyle(m_ProjectElements, SelectedElements, ElementOutline.AutoNumberStyle.Exclude);
+            Elements.SetAutoNumberStyle(m_ProjectElements, SelectedElements, ElementOutline.AutoNumberStyle.None);
         }
 
         private void cmuAutoNumRestart_Click(object sender, EventArgs e)
@@ -1392,7 +1445,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             if (SelectedElements == null)
                 return;
             Logic.Storyboard.Update(
-                ElementCollection.FromIds(SelectedElements, this.m_ProjectElements.Project)
+                FromIds(SelectedElements, this.m_ProjectElements.Project)
             );
             Logic.Storyboard.Open(SelectedElements, this.m_ProjectElements);
         }
@@ -1415,7 +1468,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         {
             if (SelectedElements == null)
                 return;
-            ElementCollection eles = ElementCollection.FromIds(
+            ElementCollection eles = FromIds(
                 SelectedElements, this.m_ProjectElements.Project
             );
             Logic.Storyboard newsb =
@@ -1427,7 +1480,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         {
             if (SelectedElements == null || SelectedElements.Count == 0)
                 return;
-            ProjectElement element = m_ProjectElements[SelectedElements[0]];
+            ProjectElement element = FindElement(SelectedElements[0]);
             Elements.ShowProperties(element);
         }
         #endregion

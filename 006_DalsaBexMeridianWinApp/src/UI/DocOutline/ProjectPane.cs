@@ -1,12 +1,13 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
 
 using DalsaBex;
-using DalsaBex.Meridian.ErrorMgmt;
+using DalsaBex.Forms.ErrorMgmt;
 using DalsaBex.Meridian.WinApp.Logic;
 
 namespace DalsaBex.Meridian.WinApp.UI.DocOutline
@@ -51,14 +52,14 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
 
                 //unregister old project data event
                 if (this.m_projectdata != null)
-                    this.m_projectdata.ElementTypes.ListChanged -= ElementTypes_ListChanged;
+                    this.m_projectdata.ElementTypes.CollectionChanged -= ElementTypes_ListChanged;
 
                 //apply change
                 UpdateProjectData(value);
 
                 //register to new project data event
                 if (this.m_projectdata != null)
-                    this.m_projectdata.ElementTypes.ListChanged += ElementTypes_ListChanged;
+                    this.m_projectdata.ElementTypes.CollectionChanged += ElementTypes_ListChanged;
             }
         }
         #endregion
@@ -151,7 +152,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                 experienceCollection = new List<ProjectElement>();
                 foreach (string id in this.outlineListBox.SelectedElements)
                 {
-                    ProjectElement experience = this.m_projectdata.Elements[id];
+                    ProjectElement experience = ElementsListView.FindElement(this.m_projectdata.Elements, id);
                     // Ids with no matching project element are skipped, so the properties panel
                     // may get fewer elements than are selected.
                     if (experience == null)
@@ -185,7 +186,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             base.OnLoad(e);
             if (Properties.Settings.Default != null
                 && Properties.Settings.Default.ElementTypes != null)
-                Properties.Settings.Default.ElementTypes.ListChanged += ElementTypes_ListChanged;
+                Properties.Settings.Default.ElementTypes.CollectionChanged += ElementTypes_ListChanged;
             // The closing hook is only attached when the pane is on a form at load time.
             if (this.ParentForm != null)
                 this.ParentForm.FormClosed += new FormClosedEventHandler(ParentForm_FormClosed);
@@ -272,9 +273,9 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         {
             // Settings outlive this pane, so the handler added in OnLoad is removed when the
             // parent form closes.
-            Properties.Settings.Default.ElementTypes.ListChanged -= ElementTypes_ListChanged;
+            Properties.Settings.Default.ElementTypes.CollectionChanged -= ElementTypes_ListChanged;
             if (this.m_projectdata != null)
-                this.m_projectdata.ElementTypes.ListChanged -= ElementTypes_ListChanged;
+                this.m_projectdata.ElementTypes.CollectionChanged -= ElementTypes_ListChanged;
         }
         #endregion
 
@@ -369,7 +370,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             {
                 // Exactly one element is selected here, and its id is resolved against the project
                 // data.
-                Logic.Elements.Split(Program.Project, this.m_projectdata.Elements[this.outlineListBox.SelectedElements[0]]);
+                Logic.Elements.Split(Program.Project, ElementsListView.FindElement(this.m_projectdata.Elements, this.outlineListBox.SelectedElements[0]));
             }
             catch (Exception e1)
             {
@@ -388,7 +389,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                 //build collection of selected items
                 ArrayList items = new ArrayList();
                 foreach (string strId in this.outlineListBox.SelectedElements)
-                    items.Add(this.m_projectdata.Elements[strId]);
+                    items.Add(ElementsListView.FindElement(this.m_projectdata.Elements, strId));
 
                 Logic.Elements.Merge(Program.Project, items);
             }
@@ -414,13 +415,10 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             }
         }
 
-        private void ElementTypes_ListChanged(object sender, ListChangedEventArgs e)
+        private void ElementTypes_ListChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            // A change to an item's "Default" property returns without a rebuild; every other list
-            // change rebuilds the menus and auto-number state.
-            if (e.ListChangedType == ListChangedType.ItemChanged
-                && e.PropertyDescriptor.Name == "Default")
-                return;//skip is it is not a change related to 'Add' menu...
+            // Types added, removed or moved rebuild the menus and auto-number state; a change of
+            // a type's own properties, such as "Default", raises no collection change.
             //rebuild view
             this.UpdateProjectData(this.m_projectdata);
         }
@@ -432,7 +430,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
 
         private void continueToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Logic.Elements.SetAutoNumberStyle(this.m_projectdata.Elements, this.outlineListBox.SelectedElements, ElementOutline.AutoNumberStyle.Continue);
+            Logic.Elements.SetAutoNumberStyle(this.m_projectdata.Elements, this.outlineListBox.SelectedElements, ElementOutline.AutoNumberStyle.Continuous);
         }
 
         private void excludeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -491,7 +489,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             if (this.outlineListBox == null || this.outlineListBox.SelectedElements == null)
                 return;
 
-            ElementCollection selectedelements = ElementCollection.FromIds(this.outlineListBox.SelectedElements, this.m_projectdata);
+            ElementCollection selectedelements = ElementsListView.FromIds(this.outlineListBox.SelectedElements, this.m_projectdata);
             DalsaBex.Meridian.WinApp.Logic.Storyboard sb = Program.Project.Storyboards.AddNew(selectedelements, null);
             // The list is refreshed so the new storyboard appears in the storyboard view.
             this.outlineListBox.UpdateList();
@@ -519,7 +517,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
 
             // The storyboard is updated from the selected elements before being opened again with
             // the same selection.
-            DalsaBex.Meridian.WinApp.Logic.Storyboard.Update( ElementCollection.FromIds(this.outlineListBox.SelectedElements, this.m_projectdata));
+            DalsaBex.Meridian.WinApp.Logic.Storyboard.Update( ElementsListView.FromIds(this.outlineListBox.SelectedElements, this.m_projectdata));
             DalsaBex.Meridian.WinApp.Logic.Storyboard.Open(this.outlineListBox.SelectedElements, this.m_projectdata.Elements);
         }
         #endregion event handlers

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DalsaBex.Forms;
@@ -85,7 +86,6 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
             descColumn.HeaderText	        = DESC_COL;
             descColumn.ToolTipText          = "Attribute Description";
             descColumn.DisplayIndex         = 1;
-            descColumn.Width                = -1;
             descColumn.SortMode		        = DataGridViewColumnSortMode.Programmatic;
 
             var fmtValuesColumn = new DataGridViewTextBoxColumn();
@@ -297,12 +297,13 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
                 dgvAttributes.CurrentRow.Index < 0)
                 return;
 
-            // The direction is -1 for up and +1 for down.
+            // The direction is -1 for up and +1 for down; at either end the row stays, and the row
+            // where the item ends up is reselected in the same column.
             int nNewIndex = dgvAttributes.CurrentRow.Index + nDirection;
-
-            // MoveItem returns the index the item really ends up at, which is used to reselect the
-            // moved row in the same column.
-            nNewIndex = m_Attributes.MoveItem(dgvAttributes.CurrentRow.Index, nNewIndex);
+            if (nNewIndex < 0 || nNewIndex >= m_Attributes.Count)
+                nNewIndex = dgvAttributes.CurrentRow.Index;
+            else
+                m_Attributes.Move(dgvAttributes.CurrentRow.Index, nNewIndex);
             dgvAttributes.CurrentCell = dgvAttributes.Rows[nNewIndex].Cells[dgvAttributes.CurrentCell.ColumnIndex];
         }
 
@@ -318,7 +319,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
             // The current item is cast without a null check, so the bound list must contain only
             // ElementAttribute objects.
             var Current     = cBS.Current as ElementAttribute;
-            bool bIsPicker  = (Current.DataType == ElementAttributeCollection.DataTypes.Picker);
+            bool bIsPicker  = (Current.DataType == ElementAttributeCollection.DataTypes.Choice);
             // The choices grid and its label are shown only for Picker attributes and hidden when
             // no row is current.
             dgvChoices.Visible = txtChoices.Visible = bIsPicker;

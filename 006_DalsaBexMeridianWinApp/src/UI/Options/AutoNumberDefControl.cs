@@ -8,7 +8,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
         public AutoNumberDefControl()
         {
             InitializeComponent();
-            DalsaBex.Forms.FormattedDataGrid.FormatGridView(this.dgvAutoNumber);
+            FormattedDataGrid.FormatGridView(this.dgvAutoNumber);
 
             InitGrid();
         }
@@ -34,7 +34,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
         private void InitGrid()
         {
             DataGridViewComboBoxColumn cbStyle = new DataGridViewComboBoxColumn();
-            cbStyle.DataSource = Enum.GetValues(typeof(AutoNumberDefinition.Styles));
+            cbStyle.DataSource = Enum.GetValues(typeof(AutoNumberStyles));
             // The DataPropertyName values must match the property names on AutoNumberDefinition,
             // or the columns show empty cells.
             cbStyle.DataPropertyName = "Style";

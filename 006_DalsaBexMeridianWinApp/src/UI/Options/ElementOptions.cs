@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DalsaBex.Meridian.WinApp.Logic;
@@ -134,10 +135,13 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
                 || dgvElements.CurrentRow.Index < 0)
                 return;
 
-            // MoveItem returns the position actually used, which may differ from the requested
-            // one. The cursor follows the moved item and keeps its current column.
+            // At either end the item stays. The cursor follows the moved item and keeps its
+            // current column.
             int nNewPos = dgvElements.CurrentRow.Index + nDirection;
-            nNewPos = m_Elements.MoveItem(dgvElements.CurrentRow.Index, nNewPos);
+            if (nNewPos < 0 || nNewPos >= m_Elements.Count)
+                nNewPos = dgvElements.CurrentRow.Index;
+            else
+                m_Elements.Move(dgvElements.CurrentRow.Index, nNewPos);
             dgvElements.CurrentCell = dgvElements.Rows[nNewPos].Cells[dgvElements.CurrentCell.ColumnIndex];
         }
 
@@ -149,7 +153,6 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
             cName.HeaderText = NAME_COL;
             cName.ToolTipText = "Element Type Name";
             cName.DisplayIndex = 0;
-            cName.Width = -1;
 
             DataGridViewTextBoxColumn cAbv = new DataGridViewTextBoxColumn();
             cAbv.DataPropertyName = ABV_COL;
@@ -309,7 +312,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
                 return true;
 
             string name = dgvElements.Rows[nrow].Cells[NAME_COL].Value as string;
-            int index = m_project.Elements.IndexOfFirst(name);
+            int index = m_project.Elements.IndexOf(m_project.Elements.FirstOrDefault(e => e.Type == name));
             return index == -1;
         }
 

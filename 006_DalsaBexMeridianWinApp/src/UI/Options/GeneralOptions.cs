@@ -353,7 +353,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
                 filterString = filterString.TrimEnd('|');
             }
             else // fall back on internal filter specification (shouldn't happen)
-                filterString = Resources.OutputFileFilter;
+                filterString = Properties.Resources.OutputFileFilter;
             return filterString;
         }
 
@@ -420,7 +420,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
 
             }
             else // fall back on internal filter specification (shouldn't happen)
-                filterString = Resources.OutlineTemplateFilterString;
+                filterString = Properties.Resources.OutlineTemplateFilterString;
             return filterString;
         }
         #endregion
@@ -450,7 +450,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
         {
             var dlg = new OpenFileDialog
                           {
-                              Title = Resources.OutlineTemplatePromptString,
+                              Title = Properties.Resources.OutlineTemplatePromptString,
                               FileName = edOutTemplate.Text
                           };
             // Starts browsing in the current template's folder. With no path it starts in the
@@ -472,7 +472,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
         {
             var dlg = new OpenFileDialog
             {
-                Title = Resources.StoryboardTemplatePromptString,
+                Title = Properties.Resources.StoryboardTemplatePromptString,
                 FileName = edStoryboardTemplate.Text
             };
             if (edStoryboardTemplate.Text != null && edStoryboardTemplate.Text.Length > 0)

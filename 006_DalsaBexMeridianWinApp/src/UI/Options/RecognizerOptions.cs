@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 using System.Reflection;
@@ -228,7 +229,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
 		{
 			if ( this.m_Recognizers == null ) return;
 			// The new rule is appended, so it shows as the last row.
-			this.m_Recognizers.Add( new DalsaBex.Meridian.WinApp.UI.Options.Recognizer( "New Recognizer" ) );
+			this.m_Recognizers.Add( new Recognizer( "New Recognizer" ) );
 		}
 		private void DeleteSelected()
 		{
@@ -376,7 +377,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
 		private void InitValues()
 		{
 			try {
-				Options.OptionsDlg parent = this.FindForm() as Options.OptionsDlg;
+				OptionsDlg parent = this.FindForm() as OptionsDlg;
 				// Settings held by the owning options dialog are used when there is one; otherwise
 				// the application defaults are bound.
 				PromptForOptionsSettings results = parent != null

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
 
-namespace DalsaBex.Meridian.WinApp.Logic
+namespace DalsaBex.Meridian
 {
     /// <summary>
     /// One entry in the outline path: the pattern that classified the label, plus the latest label
@@ -25,7 +25,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
     /// Builds a hierarchical number from successive labels. Example: "1", "(a)", "(i)", "2" yields
     /// "1", "1 (a)", "1 (a) (i)", "2".
     /// </summary>
-    internal class AutoNumberBuilder
+    public class AutoNumberBuilder
     {
         private LinkedList<AutoNumberLevel> m_levels = new LinkedList<AutoNumberLevel>();
 

@@ -1,25 +1,23 @@
 using System;
-using System.Windows.Forms;
-using System.Drawing;
-using System.Windows.Forms.Design;
-using System.Drawing.Design;
-using DalsaBex.Meridian.WinApp.Logic;
-using DalsaBex.Meridian.WinApp.Properties;
-using WORD = Microsoft.Office.Interop.Word;
 
-namespace DalsaBex.Meridian.WinApp
+namespace DalsaBex.Meridian
 {
-    internal partial class DocStyle
+    /// <summary>
+    /// A paragraph style the outline can give an element: from the outline template, from the
+    /// project's element types, or a special entry. Both programs list them in their style
+    /// collections.
+    /// </summary>
+    public class DocStyle
     {
         /// <summary>
         /// Holds the tag values that mark built-in styles not taken from a template or project.
         /// </summary>
-        internal struct SpecialStyles
+        public struct SpecialStyles
         {
-            internal const string CopyFromSource = "CopyFromSource";
+            public const string CopyFromSource = "CopyFromSource";
         }
 
-        internal enum StyleSource
+        public enum StyleSource
         {
             Unknown,
             Template,
@@ -27,29 +25,20 @@ namespace DalsaBex.Meridian.WinApp
             Special
         }
 
-        private bool m_bStyleDef = false;
+        public StyleSource Source = StyleSource.Unknown;
 
-        private string FontName;
-        private float Size;
-        private FontStyle Style;
-        internal StyleSource Source = StyleSource.Unknown;
-
-        internal string Name;
-        internal string Tag;
-
-        internal DocStyle()
-        { }
+        public string Name;
+        public string Tag;
 
         /// <summary>
-        /// A null Word style leaves Name null.
+        /// The style's id in a Word document: its name without spaces.
         /// </summary>
-        internal DocStyle(WORD.Style style)
-        {
-            if (style != null)
-                Name = style.NameLocal;
-        }
+        public string StyleId;
 
-        internal DocStyle(string strStyleName)
+        public DocStyle()
+        { }
+
+        public DocStyle(string strStyleName)
         {
             // An empty or null name leaves Name null.
             if(strStyleName != null && strStyleName.Length > 0)
@@ -83,19 +72,6 @@ namespace DalsaBex.Meridian.WinApp
         public override string ToString()
         {
             return Name;
-        }
-
-        internal Font ToFont()
-        {
-            // The definition is read once on demand; m_bStyleDef guards repeat loads.
-            if (!m_bStyleDef)
-                GetStyleDefinition();
-
-            // No font name means no font can be built, so null is returned.
-            if(FontName == null || FontName.Length == 0)
-                return null;
-
-            return new Font(FontName, Size, Style, GraphicsUnit.Point, 0);
         }
     }
 }

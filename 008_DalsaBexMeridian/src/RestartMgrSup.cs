@@ -2,7 +2,7 @@ using System;
 
 using System.Runtime.InteropServices;
 
-namespace DalsaBex.Meridian.WinApp.Logic
+namespace DalsaBex.Meridian
 {
     /// <summary>
     /// Static helpers for the restart manager: registering the process to be restarted and
@@ -31,14 +31,15 @@ namespace DalsaBex.Meridian.WinApp.Logic
         public static void RegisterApplicationForRestart(string restartCommandLine)
         {
             // RegisterApplicationRestart only exists in kernel32 on systems where the restart
-            // manager is present, so the call is made only after the version check.
+            // manager is present, so the call is made only after the platform and version check.
             if (IsRestartMgrSupported())
                 RegisterApplicationRestart(restartCommandLine, 0);
         }
 
         public static bool IsRestartMgrSupported()
         {
-            return Environment.OSVersion.Version.Major > 5; // Restart manager requires Vista or later
+            // Restart manager requires Windows Vista or later
+            return Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major > 5;
         }
 
 
