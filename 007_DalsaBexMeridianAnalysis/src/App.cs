@@ -10,7 +10,6 @@ using System.Windows.Threading;
 using DalsaBex.IO.Store;
 using DalsaBex.Licensing;
 using DalsaBex.Meridian.Analysis.DataObjects;
-using DalsaBex.Meridian.Analysis.Lookups;
 using DalsaBex.Meridian.Analysis.Logic;
 using DalsaBex.Meridian.Analysis.Logic.Tasks;
 using DalsaBex.Meridian.Analysis.Properties;
@@ -312,11 +311,9 @@ namespace DalsaBex.Meridian.Analysis
                 try
                 {
                     //check which documents were open
-                    foreach (var pdf in (from openfilekeypair in Current.OpenDocuments
-                                         select Project.Data.Files.First(p => p.ID == openfilekeypair.Key))
-                                        .Where(pdf => pdf != null))
+                    foreach (var pdf in Project.Data.Files)
                     {
-                        pdf.WasOpenOnClose = true;
+                        pdf.WasOpenOnClose = Current.OpenDocuments.ContainsKey(pdf.ID);
                     }
                 }
                 catch (Exception)
@@ -393,7 +390,7 @@ namespace DalsaBex.Meridian.Analysis
         private static void ValidateLicense()
         {
             License = (XRLicense)LicenseManager.Validate(typeof(App), Current);
-            MainViewModel.IsTrial = true;
+            MainViewModel.IsTrial = License.IsTrial;
             MainViewModel.SetTitle();
         }
 
@@ -434,6 +431,28 @@ namespace DalsaBex.Meridian.Analysis
 
             // Only projects whose store is not online are added to the recent list.
             if (!Project.Store.IsOnline) Current.RecentProjects.Add(Project.Files.DataFileUrl);
+        }
+
+        /// <summary>
+        /// Attaches the Word events to the project (selection changes and documents closing), or
+        /// detaches them. The Word of the given document, or of the open documents, is used.
+        /// </summary>
+        internal void EnableEvents(bool enable, Microsoft.Office.Interop.Word._Document doc)
+        {
+            if (wordApplication != null)
+            {
+                wordApplication.WindowSelectionChange -= OnDocSelectionChanged;
+                wordApplication.DocumentBeforeClose -= OnWdAppOnDocumentBeforeClose;
+            }
+            wordApplication = null;
+            if (!enable)
+                return;
+
+            wordApplication = doc != null ? doc.Application : OpenDocuments.WordApplication;
+            if (wordApplication == null)
+                return;
+            wordApplication.WindowSelectionChange += OnDocSelectionChanged;
+            wordApplication.DocumentBeforeClose += OnWdAppOnDocumentBeforeClose;
         }
 
         private void OnDocSelectionChanged(Microsoft.Office.Interop.Word.Selection newSelection)

@@ -13,6 +13,7 @@ using System.Windows.Controls.Ribbon;
 using System.Windows.Navigation;
 using DalsaBex.Meridian.Analysis.Logic;
 using DalsaBex.WPFControls;
+using CommandBox = DalsaBex.WPFControls.CommandBox;
 using DalsaBex.Meridian.Analysis.Properties;
 
 namespace DalsaBex.Meridian.Analysis
@@ -40,7 +41,7 @@ namespace DalsaBex.Meridian.Analysis
             Width = Settings.Default.MainFormSize.Width;
             Left = Settings.Default.MainFormLocation.X;
             Top = Settings.Default.MainFormLocation.Y;
-            WindowState = Settings.Default.MainFormState;
+            WindowState = (WindowState)Settings.Default.MainFormState;
             AllowDrop = true;
             this.DragEnter += new DragEventHandler(MainWindow_DragEnter);
             this.Drop += MainWindow_Drop;
@@ -196,7 +197,7 @@ namespace DalsaBex.Meridian.Analysis
         private void MainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // A minimized state is stored as Normal, so the next start never opens minimized.
-            Settings.Default.MainFormState = WindowState == System.Windows.WindowState.Minimized ? System.Windows.WindowState.Normal : WindowState;
+            Settings.Default.MainFormState = (System.Windows.Forms.FormWindowState)(WindowState == System.Windows.WindowState.Minimized ? System.Windows.WindowState.Normal : WindowState);
 
             if (WindowState == System.Windows.WindowState.Normal)
             {
@@ -257,7 +258,7 @@ namespace DalsaBex.Meridian.Analysis
             
             // The exception message becomes the dialog text, and the notice message becomes the
             // dialog title.
-            CommandBox cmdbx = new CommandBox(e.Data.Message, e.Message,
+            CommandBox.CommandBox cmdbx = new CommandBox.CommandBox(e.Data.Message, e.Message,
                 null, null, DalsaBex.WPFControls.CommandBox.CommandBoxButtton.OK,
                 DalsaBex.WPFControls.CommandBox.CommandBoxIcon.Stop);
             cmdbx.RequestClose += new Action(cmdbx_RequestClose);
@@ -266,7 +267,7 @@ namespace DalsaBex.Meridian.Analysis
         private void OnMessageNotice(object sender, NotificationEventArgs<CommandBox.CommandBoxArgs, DalsaBex.WPFControls.CommandBox.CommandBoxButtton> e)
         {
 
-            CommandBox cmdbx = new CommandBox(e.Data);
+            CommandBox.CommandBox cmdbx = new CommandBox.CommandBox(e.Data);
             cmdbx.RequestClose += new Action(cmdbx_RequestClose);
             
             dialogPresenter.Show(cmdbx, e.Data.Title);
@@ -338,9 +339,9 @@ namespace DalsaBex.Meridian.Analysis
             {
 
                 //import into current project
-                //force replacement by pressing CTRL during drop
+                //import as amendment by pressing CTRL during drop
                 ProjectDataFileType importType = ((de.KeyStates & DragDropKeyStates.ControlKey) == DragDropKeyStates.ControlKey) ?
-                    ProjectDataFileType.ReplaceProjectData : ProjectDataFileType.Undefined;
+                    ProjectDataFileType.Amendment : ProjectDataFileType.Document;
                 App.Current.Project.ImportFile(filenames, importType);
 
             }

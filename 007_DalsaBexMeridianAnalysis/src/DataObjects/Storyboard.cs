@@ -89,10 +89,10 @@ namespace DalsaBex.Meridian.Analysis.DataObjects
         #endregion properties
 
         #region create
-        internal static Storyboard Create(Project project, ProjectElement element, string strFileName)
+        internal static Storyboard Create(Project project, ProjectElement element, string strFileName, Action<IQueuedTask> completed = null)
         {
             ElementCollection elements = new ElementCollection(project.Data) {element};
-            return Create(project, elements, strFileName);
+            return Create(project, elements, strFileName, completed);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace DalsaBex.Meridian.Analysis.DataObjects
         /// queueing fails. The project file is registered at once, but the storyboard only joins
         /// project.Storyboards when the queued task completes.
         /// </summary>
-        internal static Storyboard Create(Project project, ElementCollection elements, string strFileName)
+        internal static Storyboard Create(Project project, ElementCollection elements, string strFileName, Action<IQueuedTask> completed = null)
         {
             string strTemplate = AnalysisSettings.Default.General.StoryboardTemplate;
 
@@ -148,7 +148,8 @@ namespace DalsaBex.Meridian.Analysis.DataObjects
                                                       TaskData = new UpdateStoryboardXQTask.Args
                                                                      {
                                                                          Storyboard = storyboard, Project = project
-                                                                     }
+                                                                     },
+                                                      ActionCompleted = completed
                                                   };
 
                 // The completion handler is chained onto any existing one rather than replacing

@@ -116,7 +116,7 @@ namespace DalsaBex.Meridian.Analysis.DataObjects
 							DisplayStrings.StoryboardCollection_Save_Storyboard_Title,
 						Filter =
 							Resources.OutputFileFilter,
-						FileName = Path.GetFileNameWithoutExtension(Storyboard.GetFileName(null, elements[0])),
+						FileName = Path.GetFileNameWithoutExtension(Storyboard.GetFileName(null, elements[0], true)),
 						DefaultExt = "docx",
 						InitialDirectory = IO.Path.GetDirectoryName(Project.Store.ProjectPath)
 					};

@@ -1,3 +1,5 @@
+using DalsaBex.Meridian.Generics;
+
 namespace DalsaBex.Meridian.Analysis.Logic
 {
     /// <summary>
@@ -6,7 +8,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
     /// </summary>
     internal class AddRfpElementMemento : RfpElementMemento
     {
-        public override Generic.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
+        public override Generics.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
         {
             int nIndex = target.Count - 1;
             if (!target.IsIndex(nIndex))

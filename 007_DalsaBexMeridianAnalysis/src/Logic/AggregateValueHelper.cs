@@ -10,7 +10,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
         /// Joins the values of distinct items with the separator between them; a null sequence
         /// gives the default.
         /// </summary>
-        public static TProperty GetAggregateValue<TItem, TProperty>(IEnumerable<TItem> items, Func<TItem, TProperty> getPropertyDelegate,Func<TProperty, TProperty, TProperty> aggregatefunction, TProperty separator)
+        public static TProperty GetAggregateValue<TItem, TProperty>(this IEnumerable<TItem> items, Func<TItem, TProperty> getPropertyDelegate,Func<TProperty, TProperty, TProperty> aggregatefunction, TProperty separator)
         {
             if (items == null)
             {

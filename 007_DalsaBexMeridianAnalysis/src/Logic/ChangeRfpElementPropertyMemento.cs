@@ -19,14 +19,14 @@ namespace DalsaBex.Meridian.Analysis.Logic
             _propName = property;
         }
 
-        public override Generic.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
+        public override Generics.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
         {
             try
             {
                 // The current value is read first and becomes the value of the returned redo
                 // memento.
                 object oValue = _element.GetType().InvokeMember(_propName, BindingFlags.GetProperty, null, _element, null);
-                Generic.IMemento<RfpElementCollection> memento = new  ChangeRfpElementPropertyMemento(_element, _propName, oValue);
+                Generics.IMemento<RfpElementCollection> memento = new  ChangeRfpElementPropertyMemento(_element, _propName, oValue);
                 // The property name must exist with a public getter and setter on the element's
                 // runtime type; otherwise the call throws and null is returned.
                 _element.GetType().InvokeMember(_propName, BindingFlags.SetProperty, null, _element, new[] {_oldValue});
@@ -57,7 +57,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
         /// <summary>
         /// Null is returned when setting the value throws, so no redo step follows.
         /// </summary>
-        public override Generic.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
+        public override Generics.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
         {
             try
             {

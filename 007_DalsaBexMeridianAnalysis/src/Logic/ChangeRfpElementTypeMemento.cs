@@ -14,7 +14,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             _eOldType = eOldType;
         }
 
-        public override Generic.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
+        public override Generics.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
         {
             // The current type is read before the change so redo can restore it.
             ChangeRfpElementTypeMemento memento = new ChangeRfpElementTypeMemento(_element, ProjectElementTypes.GetElementType(target.Project, _element.Type));

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System;
 using DalsaBex.Meridian.Analysis.ViewModel.Controls;
-using DalsaBex.Meridian.Analysis.ViewModel.Selectors;
 namespace DalsaBex.Meridian.Analysis.Logic
 {
     public class DataBuilder<T> where T : IElementBase
@@ -305,7 +304,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             {
                 // Reference column names come from the first element's project, so this block
                 // requires a non-empty list whose first item is a ProjectElement.
-                foreach (ElementType et in ((object)this.elementsModel.First() as ProjectElement).Collection.Project.ElementTypes.Where(e => e.Category == DataTypeCategory.Element))
+                foreach (ElementType et in ((object)this.elementsModel.First() as ProjectElement).Collection.Project.ElementTypes.Where(e => e.Category == DataTypeCategory.RfpElement))
                 {
                     dt.Columns.Add(this.CreateReferenceColumn(et.Name));
                 }
@@ -350,7 +349,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
                 if (m.Success)
                 {
                     int index = Convert.ToInt32(m.Groups["index"].Value);
-                    if (this.AttributeDataColumns.IsIndex(index))
+                    if (this.AttributeDataColumns.IsValidIndex(index))
                     {
                         rowFilter = rowFilter.Replace(m.Value, this.AttributeDataColumns[index].ColumnName);
                     }

@@ -16,7 +16,6 @@ using DalsaBex.Meridian.Analysis.Logic;
 using DalsaBex.Meridian.Analysis.Logic.Extensions;
 using DalsaBex.WPFControls.CommandBox;
 using DalsaBex.Meridian.Analysis.ViewModel;
-using DalsaBex.WPFControls.EditBox;
 
 namespace DalsaBex.Meridian.Analysis.Logic
 {
@@ -115,7 +114,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
       if (project.Data.Elements.Count == 0 || templateElement == null)
       {
         // new project init attributes
-        new ElementAttributeCollection(project.Attributes.Where(attr => attr.Category == DataTypeCategory.ProjectElement)).CopyTo (newElement.Attributes, newElement.Type, false);
+        new ElementAttributeCollection(project.Attributes.Where(attr => attr.Category == DataTypeCategory.OutlineHeading)).CopyTo (newElement.Attributes, newElement.Type, false);
       }
       else
       {
@@ -231,13 +230,13 @@ namespace DalsaBex.Meridian.Analysis.Logic
 
     internal static void ExportToExcel (ElementCollection elements, TableLayout tableLayout, string defaultfilename, bool useTemplate)
     {
-      var dataTable = Exporter.GetDataView(elements, tableLayout, DataTypeCategory.ProjectElement);
+      var dataTable = Exporter.GetDataView(elements, tableLayout, DataTypeCategory.OutlineHeading);
       Exporter.ExportToExcel(dataTable, tableLayout, defaultfilename, useTemplate);
     }
 
     internal static void ExportToWord(ElementCollection elements, TableLayout tableLayout, string defaultfilename)
     {
-      var dataTable = Exporter.GetDataView(elements, tableLayout, DataTypeCategory.ProjectElement);
+      var dataTable = Exporter.GetDataView(elements, tableLayout, DataTypeCategory.OutlineHeading);
       Exporter.ExportToWord(dataTable, tableLayout, DisplayStrings.ProjectMatrixHeaderText_OutlineElements, defaultfilename);
     }
 
@@ -371,7 +370,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
           {
             // Uses attribute definitions from application settings, not from the project as New
             // does.
-            var attrs = new ElementAttributeCollection(Settings.Default.Attributes.Where(attr => attr.Category == DataTypeCategory.ProjectElement));
+            var attrs = new ElementAttributeCollection(Settings.Default.Attributes.Where(attr => attr.Category == DataTypeCategory.OutlineHeading));
             element.UpdateType(attrs, null);
 
             if ((i % MULTI_STEP_SIZE) == 0)
@@ -396,7 +395,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
 
       // The first element must have the attribute, or nothing changes; after that, elements
       // lacking it are skipped.
-      ElementAttribute attr = elements[0].Attributes.GetByName(strAttributeName, DataTypeCategory.ProjectElement);
+      ElementAttribute attr = elements[0].Attributes.GetByName(strAttributeName, DataTypeCategory.OutlineHeading);
       if (attr == null)
         return;
 
@@ -408,7 +407,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
       {
         for (int i = 0; i < elements.Count; i++)
         {
-          attr = elements[i].Attributes.GetByName(strAttributeName, DataTypeCategory.ProjectElement);
+          attr = elements[i].Attributes.GetByName(strAttributeName, DataTypeCategory.OutlineHeading);
           if (attr != null)
           {
             attr.Value = strNewValue;
@@ -444,7 +443,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
         if (element == null)
           continue;
 
-        ElementAttribute curAttr = element.Attributes.GetByName(attr.Name, DataTypeCategory.ProjectElement);
+        ElementAttribute curAttr = element.Attributes.GetByName(attr.Name, DataTypeCategory.OutlineHeading);
         if (curAttr != null && curAttr.Value == attr.Value)
           matchCount++;
       }

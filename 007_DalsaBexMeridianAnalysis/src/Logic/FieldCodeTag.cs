@@ -1,6 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using Excel = Microsoft.Office.Interop.Excel;
 using DalsaBex;
 using DalsaBex.Meridian.Analysis.Logic.Extensions;
 using Word = Microsoft.Office.Interop.Word;

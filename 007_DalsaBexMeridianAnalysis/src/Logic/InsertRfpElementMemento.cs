@@ -12,7 +12,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             _index = index;
         }
 
-        public override Generic.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
+        public override Generics.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
         {
             // The element must still sit at the stored index; no range check is made here, unlike
             // the append case.

@@ -436,6 +436,19 @@ namespace DalsaBex.Meridian.Analysis.Logic
             return loc;
         }
 
+        /// <summary>
+        /// Removes every LocationMark, the root node included, from the document.
+        /// </summary>
+        /// <param name="wdDoc">The Document</param>
+        public static void Clean(msword::_Document wdDoc)
+        {
+            if (wdDoc == null)
+            {
+                return;
+            }
+            new LocationMrkXml(wdDoc).CleanRange();
+        }
+
         public static bool IsSupported(object objWord)
         {
             msword::_Document wdDoc;

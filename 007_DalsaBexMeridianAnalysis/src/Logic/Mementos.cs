@@ -1,5 +1,5 @@
 using System;
-using DalsaBex.Meridian.Analysis.Logic.Generic;
+using DalsaBex.Meridian.Generics;
 
 namespace DalsaBex.Meridian.Analysis.Logic
 {
@@ -136,7 +136,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             // The current type is captured before the change so that the returned memento can
             // restore it.
             ChangeElementTypeMemento mem = new ChangeElementTypeMemento(m_element,
-                target.Project.GetElementType(m_element.Type));
+                ProjectElementTypes.GetElementType(target.Project, m_element.Type));
             m_element.ChangeType(m_eOldType, Properties.Settings.Default.Attributes);
             return mem;
         }

@@ -21,10 +21,10 @@ namespace DalsaBex.Meridian.Analysis.Logic
             }
         }
 
-        public override Generic.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
+        public override Generics.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
         {
             // The first element stands for the merged result, so the list must not be empty.
-            Generic.IMemento<RfpElementCollection> memento = new SplitElementMemento(_target[0], _target);
+            Generics.IMemento<RfpElementCollection> memento = new SplitElementMemento(_target[0], _target);
             // Elements come back in their snapshot order, each at its own stored index.
             foreach (UndoElementInfo info in _data)
             {

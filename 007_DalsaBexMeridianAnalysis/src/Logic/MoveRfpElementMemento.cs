@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using DalsaBex.Meridian.Generics;
 
 namespace DalsaBex.Meridian.Analysis.Logic
 {
@@ -17,7 +18,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             _newindex = newindex;
         }
 
-        public override Generic.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
+        public override Generics.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
         {
             // The swapped indices make the returned memento move the element back again.
             var memento = new MoveRfpElementMemento(_newindex, _oldindex);

@@ -107,7 +107,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             if (m_project == null) return;
             switch (elementType.Category)
             {
-                case DataTypeCategory.Element:
+                case DataTypeCategory.OutlineHeading:
                     // ToList snapshots the matches so the loop can remove items from the list it
                     // queried.
                     foreach (var element in m_project.Data.RfpElements.Where(e => e.Type == elementType.Name).ToList())
@@ -128,7 +128,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
                         if (projType == null)
                         {
                             new ElementAttributeCollection(Properties.Settings.Default.Attributes
-                                .Where(attr => attr.Category == DataTypeCategory.Element))
+                                .Where(attr => attr.Category == DataTypeCategory.OutlineHeading))
                                 .CopyTo(projElement.Attributes, projElement.Type,false);
                         }
                         else
@@ -153,7 +153,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
                         m_project.Data.RfpElements.Remove(element);
                     }
                     break;
-                case DataTypeCategory.Attribute:
+                case DataTypeCategory.RfpElement:
                     foreach (var element in m_project.Data.Elements.Where(e => e.Type == elementType.Name).ToList())
                     {
                         RfpElement rfpElement = new RfpElement()
@@ -173,7 +173,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
                         if (rfpType == null)
                         {
                             new ElementAttributeCollection(Properties.Settings.Default.Attributes
-                                .Where(attr => attr.Category == DataTypeCategory.Attribute))
+                                .Where(attr => attr.Category == DataTypeCategory.RfpElement))
                                 .CopyTo(rfpElement.Attributes, rfpElement.Type, false);
                         }
                         else

@@ -19,7 +19,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
                       };
         }
 
-        public override Generic.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
+        public override Generics.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
         {
             // The returned memento removes the element again from the same index.
             var memento = new InsertRfpElementMemento(_info.Index);

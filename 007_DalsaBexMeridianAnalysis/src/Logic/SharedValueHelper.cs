@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Collections;
-using DalsaBex.Meridian.Analysis.Logic.Generic;
 
 namespace DalsaBex.Meridian.Analysis.Logic
 {
@@ -19,7 +18,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
         /// or any two values differ under object.Equals. For example, (2,2,2) gives 2 and (2,3)
         /// gives nonSharedValue.
         /// </summary>
-        public static TProperty GetSharedValue<TItem, TProperty>(IEnumerable<TItem> items, Func<TItem, TProperty> getPropertyDelegate, TProperty nonSharedValue)
+        public static TProperty GetSharedValue<TItem, TProperty>(this IEnumerable<TItem> items, Func<TItem, TProperty> getPropertyDelegate, TProperty nonSharedValue)
         {
             if (items == null)
             {
@@ -33,6 +32,14 @@ namespace DalsaBex.Meridian.Analysis.Logic
                     if (!Equals(val, getPropertyDelegate(i.Current))) return nonSharedValue;
                 return val;
             }
+        }
+
+        /// <summary>
+        /// As above, with the property type's default (null for a string) when the values differ.
+        /// </summary>
+        public static TProperty GetSharedValue<TItem, TProperty>(this IEnumerable<TItem> items, Func<TItem, TProperty> getPropertyDelegate)
+        {
+            return GetSharedValue(items, getPropertyDelegate, default(TProperty));
         }
 
         /// <summary>
@@ -59,6 +66,15 @@ namespace DalsaBex.Meridian.Analysis.Logic
                     System.Diagnostics.Debug.WriteLine("Exception: {0}", ex.Message);
                 }
             }
+        }
+
+        /// <summary>
+        /// As above, called on the object that makes the change, such as a view model.
+        /// </summary>
+        public static void SetSharedValue<TItem, TProperty>(this object owner, IEnumerable<TItem> items, Action<TItem, TProperty> setPropertyDelegate, TProperty newValue)
+            where TItem : IEditableObject
+        {
+            SetSharedValue(items, setPropertyDelegate, newValue);
         }
     }
 }

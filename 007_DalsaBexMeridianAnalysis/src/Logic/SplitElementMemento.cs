@@ -36,7 +36,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             _newElements = newElements;
         }
 
-        public override Generic.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
+        public override Generics.IMemento<RfpElementCollection> Restore(RfpElementCollection target)
         {
             var newList = new List<RfpElement>(_newElements);
             // The original is put first when it is not among the new parts, so the merge memento
@@ -44,7 +44,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             if (newList.FirstOrDefault(x => x.ID == _target.BaseElement.ID) == null)
                 newList.Insert(0, _target.BaseElement);
 
-            Generic.IMemento<RfpElementCollection> memento = new MergeElementMemento(newList);
+            Generics.IMemento<RfpElementCollection> memento = new MergeElementMemento(newList);
             // All parts are removed before the original is re-inserted, so its stored index points
             // into the collection as it was before the split.
             foreach (RfpElement newElement in _newElements)

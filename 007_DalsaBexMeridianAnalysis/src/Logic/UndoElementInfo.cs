@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Office.Interop.Word;
+using DalsaBex.Meridian.Generics;
 
 namespace DalsaBex.Meridian.Analysis.Logic
 {

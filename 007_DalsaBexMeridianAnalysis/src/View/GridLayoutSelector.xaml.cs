@@ -153,7 +153,7 @@ namespace DalsaBex.Meridian.Analysis.View
             {
                 // When saving fails, CurrentLayout is set to null rather than keeping the previous
                 // layout.
-                savedLayout = m_tableLayoutMgr.SaveLayout();
+                savedLayout = m_tableLayoutMgr.SaveLayout(null);
             }
             catch (Exception)
             {

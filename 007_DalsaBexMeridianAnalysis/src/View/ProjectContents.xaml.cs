@@ -65,11 +65,11 @@ namespace DalsaBex.Meridian.Analysis.View
             // Files that Project.CanImportFile rejects are silently skipped, so the array passed
             // on may be empty.
             IEnumerable<string> candidates = ( (string[]) ( de.Data.GetData( DataFormats.FileDrop ) ) ).Where( Project.CanImportFile );
-            // Holding Ctrl while dropping imports the files as GoKitData; without it they are
-            // imported as Other.
+            // Holding Ctrl while dropping imports the files as amendments; without it they are
+            // imported as documents.
             ProjectDataFileType importType = ( de.KeyStates & DragDropKeyStates.ControlKey ) == DragDropKeyStates.ControlKey
-                                                 ? ProjectDataFileType.GoKitData
-                                                 : ProjectDataFileType.Other;
+                                                 ? ProjectDataFileType.Amendment
+                                                 : ProjectDataFileType.Document;
             App.Current.Project.ImportFile( candidates.ToArray(), importType );
             de.Handled = true;
         }

@@ -61,12 +61,12 @@ namespace DalsaBex.Meridian.Analysis.View
 
             //avoid recursive handler call while adding new columns
             dgElements.LayoutUpdated -= OnDataGridLayoutUpdatedEventHandler;
-            // Only selection-list attributes get their own column.
-            Controls.TableLayoutManager.GenerateAttributeColumns(dgElements,
+            // Only the attributes of RFP elements get their own column.
+            Analysis.Controls.TableLayoutManager.GenerateAttributeColumns(dgElements,
                                                                  App.Current.Project.Attributes.Where(
                                                                      t =>
-                                                                     t.Category == DataTypeCategory.SelectionList));
-            Controls.TableLayoutManager.GenerateReferenceByColumns(dgElements, ViewModel.Elements.Project);
+                                                                     t.Category == DataTypeCategory.RfpElement));
+            Analysis.Controls.TableLayoutManager.GenerateReferenceByColumns(dgElements, ViewModel.Elements.Project);
             // Runs after the columns are generated; reapplying the layout before they exist would
             // miss them.
             ViewModel.GridLayoutSelector.SelectLayout.Execute(ViewModel.GridLayoutSelector.SelectedLayout);

@@ -14,7 +14,6 @@ using System.Windows.Input;
 using DalsaBex;
 using DalsaBex.Meridian.Analysis.Logic;
 using DalsaBex.Meridian.Analysis.Logic.Forms;
-using DalsaBex.Meridian.Analysis.Logic.Settings;
 using DalsaBex.Meridian.Analysis.Logic.Tasks;
 using DalsaBex.IO;
 using DalsaBex.WPFControls;
@@ -200,7 +199,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
                 return !App.Current.IsProjectOpen
                     ? null
                     : new ElementTypeCollection(
-                        App.Current.Project.Data.ElementTypes.Where(t => t.Category == DataTypeCategory.Element));
+                        App.Current.Project.Data.ElementTypes.Where(t => t.Category == DataTypeCategory.RfpElement));
             }
             // The setter ignores its value and only raises the change notification. Assigning null
             // is the way to force a re-read.
@@ -420,7 +419,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             get
             {
                 return splitCommand ??
-                    (splitCommand = new ImageCommandViewModel(DisplayStrings.AnalyzeView_SplitElementCommandText, "images/Split.png",
+                    (splitCommand = new ImageCommandViewModel(DisplayStrings.AnalyzeView_SplitElementCommandText, "/DalsaBex.Meridian.Analysis;component/images/Split.png",
                         DisplayStrings.AnalyzePageViewModel_Split_HelpCommandString,
                         new RelayCommand(param => OnSplitElement(), param => CanSplitElement)));
             }
@@ -584,7 +583,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             {
                 // If enumeration throws, the empty list from above is returned and the error is
                 // only written to the console.
-                cmd = tgrp.Where(t => t.Category == DataTypeCategory.Element)
+                cmd = tgrp.Where(t => t.Category == DataTypeCategory.RfpElement)
                           .Select(t => new CommandViewModel(t.Name, AddNew))
                           .ToList();
             } catch(Exception ex) {

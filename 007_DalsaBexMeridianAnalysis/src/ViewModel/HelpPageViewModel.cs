@@ -104,7 +104,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
                                           new RelayCommand(param => HelpContents())),
                 new ImageCommandViewModel(DisplayStrings.HelpPageViewModel_Gold_Support,
                                           "/DalsaBex.Meridian.Analysis;component/images/goldhelp.png",
-                                          new WPFControls.ViewModel.RelayCommand(parm => OnGoldSupport())),
+                                          new RelayCommand(parm => OnGoldSupport())),
                 new ImageCommandViewModel(DisplayStrings.HelpPageViewModel_HelpSearch,
                                           "/DalsaBex.Meridian.Analysis;component/images/search_48.png", 
                                           new RelayCommand(param => SearchHelp())),

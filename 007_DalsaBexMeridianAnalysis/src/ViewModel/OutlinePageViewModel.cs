@@ -296,7 +296,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             {
                 // Builds a new filtered collection on every read, containing only outline-category
                 // types, and returns null when no project is open.
-                return App.Current.IsProjectOpen ? new ElementTypeCollection(project.Data.ElementTypes.Where(t => t.Category == DataTypeCategory.Outline)) : null;
+                return App.Current.IsProjectOpen ? new ElementTypeCollection(project.Data.ElementTypes.Where(t => t.Category == DataTypeCategory.OutlineHeading)) : null;
             }
         }
 
@@ -357,7 +357,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
                 OnPropertyChanged(() => AutoNumbering);
                 // Numbering is reapplied on both transitions, whether the flag was just switched
                 // on or off.
-                Logic.AutoNumbering.AutoNumber(project.Data);
+                DalsaBex.Meridian.AutoNumbering.AutoNumber(project.Data);
             }
         }
 
@@ -532,7 +532,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             if (project == null) return null;
             return new ReadOnlyCollection<CommandViewModel>(
                 project.Data.ElementTypes
-                .Where(t => t.Category == DataTypeCategory.Outline)
+                .Where(t => t.Category == DataTypeCategory.OutlineHeading)
                 .Select(t => new CommandViewModel(t.Name, AddNew)).ToList());
         }
 
@@ -609,7 +609,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         {
             try
             {
-                outlineElementsViewModel.ExportToExcel();
+                outlineElementsViewModel.ExportToExcel(false);
             }
             catch (ArgumentNullException ex)
             {
@@ -654,7 +654,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
 
         private void OnUpdateAutoNumbering()
         {
-            Logic.AutoNumbering.Update(project.Data);
+            DalsaBex.Meridian.AutoNumbering.Update(project.Data);
         }
 
         private void OnAppProjectChanged(object sender, EventArgs e)

@@ -97,7 +97,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
 
                 // Elements of the RFP category live in a separate list from all other categories.
                 IEnumerable<IElementBase> e;
-                if ( this.DataCategory != DataTypeCategory.RFP)
+                if ( this.DataCategory != DataTypeCategory.RfpElement)
                    e = theProject.Data.Elements.Where( ele => ele.Type == t.Name);
                 else
                    e = theProject.Data.RfpElements.Where( ele => ele.Type == t.Name);
@@ -113,7 +113,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             foreach ( var c in types ) 
             {
                 // The message names the category the type would move to.
-                string dt = DataCategory == DataTypeCategory.Outline ? "Solicitaion" : "Outline" ;
+                string dt = DataCategory == DataTypeCategory.OutlineHeading ? "Solicitaion" : "Outline" ;
                 var result = App.MainViewModel.ReportMessage( string.Format( DisplayStrings.OutlinePropertiesViewModel_OnChangeCategory_Message, dt ),  
                                                               string.Format(  DisplayStrings.OutlinePropertiesViewModel_OnChangeCategory_Caption , dt ), 
                                                               DisplayStrings.OutlinePropertiesEditorViewModel_OnChangeCategory_Title, CommandBoxButtton.YesNo, CommandBoxIcon.Question    );
@@ -122,7 +122,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
 
                 // Only two categories are handled here; anything that is not Outline is sent to
                 // Outline.
-                var category = c.Category == DataTypeCategory.Outline ? DataTypeCategory.RFP : DataTypeCategory.Outline;
+                var category = c.Category == DataTypeCategory.OutlineHeading ? DataTypeCategory.RfpElement : DataTypeCategory.OutlineHeading;
                 App.Current.Project.ElementTypes.ChangeCategory(c, category );
             }
             // Element Type Data

@@ -140,11 +140,11 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             get
             {
                 // A new collection is built on each read, so every change notification gives the
-                // view a fresh snapshot; files whose PDF type is None are left out.
+                // view a fresh snapshot; the project data file itself is left out.
                 return !TheApp.IsProjectOpen
                         ? null
                         : new ObservableCollection<ProjectFile>(
-                              TheApp.Project.Files.Where(t => t.PDF.Type != PDFType.None));
+                              TheApp.Project.Files.Where(t => t.PDF.Type != ProjectDataFileType.Data));
             }
         }
         #endregion // Properties

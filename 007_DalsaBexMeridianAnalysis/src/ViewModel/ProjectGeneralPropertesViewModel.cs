@@ -63,7 +63,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         /// Save the data and check if the source is valid
         /// </summary>
         /// <param name="project"></param>
-        internal void Save(Logic.ProjectData project)
+        internal void Save(ProjectData project)
         {
             if (!IsValid)
                 return;

@@ -193,8 +193,8 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         protected void InitalizePages ()
             {
             Pages.Add (new GeneralPropertiesViewModel (MainViewModel));
-            Pages.Add (new OutlinePropertiesViewModel (MainViewModel, DisplayStrings.ProjectPropertiesViewModel_OutlineProps, DataTypeCategory.Outline));
-            Pages.Add (new OutlinePropertiesViewModel (MainViewModel, DisplayStrings.ProjectPropertiesViewModel_SolicitationProps, DataTypeCategory.Solicitation));
+            Pages.Add (new OutlinePropertiesViewModel (MainViewModel, DisplayStrings.ProjectPropertiesViewModel_OutlineProps, DataTypeCategory.OutlineHeading));
+            Pages.Add (new OutlinePropertiesViewModel (MainViewModel, DisplayStrings.ProjectPropertiesViewModel_SolicitationProps, DataTypeCategory.RfpElement));
             }
 
         /// <summary>

@@ -202,9 +202,9 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
                 // The type attributes are refreshed before the notification below, so listeners
                 // reacting to "Type" already see the updated attributes.
                 case "Type":
-                    // Only the TEXT-category attributes from application settings are passed as
+                    // Only the RFP element attributes from application settings are passed as
                     // defaults.
-                    var defaults = new ElementAttributeCollection(Settings.Default.Attributes.Where(attr => attr.Category == DataTypeCategory.TEXT));
+                    var defaults = new ElementAttributeCollection(Settings.Default.Attributes.Where(attr => attr.Category == DataTypeCategory.RfpElement));
                     entity.UpdateType(defaults);
                     break;
             }
@@ -238,6 +238,29 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         public int CompareTo(object obj)
         {
             return entity.CompareTo(obj);
+        }
+
+        public void BeginEdit()
+        {
+            entity.BeginEdit();
+        }
+
+        public void CancelEdit()
+        {
+            entity.CancelEdit();
+        }
+
+        public void EndEdit()
+        {
+            entity.EndEdit();
+        }
+
+        /// <summary>
+        /// A view model over a copy of the entity.
+        /// </summary>
+        public object Clone()
+        {
+            return new RfpElementViewModel((RfpElement)entity.Clone());
         }
 
         #region Internal methods

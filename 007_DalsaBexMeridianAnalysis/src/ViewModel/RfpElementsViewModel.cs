@@ -197,7 +197,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
                 if (availableTypes == null)
                     availableTypes =
                         new ElementTypeCollection(App.Current.Project.Data.ElementTypes.Where(
-                            t => t.Category == DataTypeCategory.Section));
+                            t => t.Category == DataTypeCategory.RfpElement));
                 return availableTypes;
             }
         }
@@ -475,9 +475,9 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             if (attrSender == null)
                 return;
 
-            // The attribute is looked up by the changing property's name within the Section
+            // The attribute is looked up by the changing property's name within the RFP element
             // category; unknown names are not recorded.
-            ElementAttribute attr = attrSender.GetByName(e.PropertyName, DataTypeCategory.Section);
+            ElementAttribute attr = attrSender.GetByName(e.PropertyName, DataTypeCategory.RfpElement);
             if (attr == null || App.Current.Project.RfpElementHistory.InUndoRedo)
                 return;
 

@@ -336,7 +336,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                 new AnalyzeSpreadSheetTask.PropertyMap { PropertyName = "Location" }
             };
 
-            foreach (var att in this.Project.Attributes.Where(x => x.Category == DataTypeCategory.ElementHeadings))
+            foreach (var att in this.Project.Attributes.Where(x => x.Category == DataTypeCategory.RfpElement))
             {
                 this.TaskArgs.PropertyMappings.Add(new AnalyzeSpreadSheetTask.PropertyMap { PropertyName = att.Name });
             }

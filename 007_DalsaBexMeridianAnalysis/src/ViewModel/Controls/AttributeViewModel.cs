@@ -52,8 +52,8 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
             }
             set
             {
-                // This compares the new value with the attribute Name, not with its current Value.
-                if (Model.First().Name == value)
+                // Unchanged only when every element already holds the value.
+                if (Model.GetSharedValue(item => item?.Value) == value)
                     return;
 
                 this.SetSharedValue(Model, (item, newValue) => { item.Value = newValue; }, value);
@@ -82,7 +82,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
         {
             // Only the first attribute's type is checked; the other elements are taken to have the
             // same type.
-            if (model.First().DataType != ElementAttributeCollection.DataTypes.Text)
+            if (model.First().DataType != ElementAttributeCollection.DataTypes.String)
                 throw new ArgumentException("Unexpected Attribute DataType");
         }
     }
@@ -102,7 +102,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
         public DateTimeAttributeViewModel(IEnumerable<ElementAttribute> model)
             : base(model)
         {
-            if (model.First().DataType != ElementAttributeCollection.DataTypes.Date)
+            if (model.First().DataType != ElementAttributeCollection.DataTypes.DateTime)
                 throw new ArgumentException("Unexpected Attribute DataType");
         }
 
@@ -134,7 +134,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
         public ChoiceAttributeViewModel(IEnumerable<ElementAttribute> model)
             : base(model)
         {
-            if (model.First().DataType != ElementAttributeCollection.DataTypes.Choices)
+            if (model.First().DataType != ElementAttributeCollection.DataTypes.Choice)
                 throw new ArgumentException("Unexpected Attribute DataType");
         }
 

@@ -44,19 +44,19 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                     // Data types without a case here get no row.
                     switch (attribute.DataType)
                     {
-                        case ElementAttributeCollection.DataTypes.Text:
+                        case ElementAttributeCollection.DataTypes.String:
                             Add(new TextAttributeViewModel(attributeModel));
                             break;
                         case ElementAttributeCollection.DataTypes.Number:
                             Add(new NumberAttributeViewModel(attributeModel));
                             break;
-                        case ElementAttributeCollection.DataTypes.Date:
+                        case ElementAttributeCollection.DataTypes.DateTime:
                             Add(new DateTimeAttributeViewModel(attributeModel));
                             break;
                         case ElementAttributeCollection.DataTypes.Percent:
                             Add(new PercentAttributeViewModel(attributeModel));
                             break;
-                        case ElementAttributeCollection.DataTypes.Choices:
+                        case ElementAttributeCollection.DataTypes.Choice:
                             Add(new ChoiceAttributeViewModel(attributeModel));
                             break;
                     }

@@ -360,7 +360,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
 
         private void OnSelectElementsCompletedEvent(object sender, SelectElementsViewModel.CompletedEventArgs completedEventArgs)
         {
-            if (completedEventArgs.Status != SelectElementsViewModel.CompletedEventArgs.Statuses.Success)
+            if (completedEventArgs.Status != SelectElementsViewModel.CompletedEventArgs.EventStatus.Accepted)
                 return;
 
             SelectElementsViewModel vm = sender as SelectElementsViewModel;

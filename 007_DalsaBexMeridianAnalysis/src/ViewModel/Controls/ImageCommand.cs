@@ -14,7 +14,10 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
         /// </summary>
         public VisibilityCommandResults VisibilityCommand { get; set; }
 
+        // The base requires a command, so an entry built without one gets a command that does
+        // nothing.
         public ImageCommandViewModel()
+            : base(null, new RelayCommand(param => { }))
         {}
 
         public ImageCommandViewModel(

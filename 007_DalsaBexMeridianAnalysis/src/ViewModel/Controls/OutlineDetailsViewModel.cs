@@ -54,7 +54,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
         {
             // Built once and then cached, so element types added to the project later are not
             // listed here.
-            get { return _availableTypes ?? (_availableTypes = App.Current.Project.Data.ElementTypes.Where((t) => t.Category == DataTypeCategory.ProjectRequirement)); }
+            get { return _availableTypes ?? (_availableTypes = App.Current.Project.Data.ElementTypes.Where((t) => t.Category == DataTypeCategory.OutlineHeading)); }
         }
 
         [Bindable(true)]

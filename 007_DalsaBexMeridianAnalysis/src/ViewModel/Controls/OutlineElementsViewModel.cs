@@ -14,6 +14,7 @@ using DalsaBex.Meridian.Analysis.Properties;
 using DalsaBex.Meridian.Generics;
 using DalsaBex.Meridian.Generics.mml1;
 using DalsaBex.WPFControls;
+using CommandBox = DalsaBex.WPFControls.CommandBox;
 using Project = DalsaBex.Meridian.Analysis.Logic.Project;
 
 namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
@@ -274,7 +275,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                     return null;
                 else
                     return new ElementTypeCollection(
-                        OutlineElements.Project.ElementTypes.Where(t => t.Category == DataTypeCategory.Outline));
+                        OutlineElements.Project.ElementTypes.Where(t => t.Category == DataTypeCategory.OutlineHeading));
             }
             // The setter ignores its value. Calling it only raises a change notification, so
             // bindings read the getter again.
@@ -453,7 +454,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                 case "Type":
                     // The old type is recorded as an element type object resolved from its name.
                     // An unknown name records nothing.
-                    var type = element.Collection.Project.GetElementType((string) oldValue);
+                    var type = ProjectElementTypes.GetElementType(element.Collection.Project, (string) oldValue);
                     if (type != null)
                         App.Current.Project.OutlineHistory.Do(new ChangeElementTypeMemento(element,
                                                                                            type));
@@ -484,7 +485,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                         element.Outline.PropertyChanging -= OutlinePropertyChangingEventHandler;
                         var attrs = new ElementAttributeCollection(
                             Properties.Settings.Default.Attributes.Where(
-                                attr => attr.Category == DataTypeCategory.Outline));
+                                attr => attr.Category == DataTypeCategory.OutlineHeading));
 
                         element.UpdateType(attrs, null);
                         element.Outline.PropertyChanging += OutlinePropertyChangingEventHandler;
@@ -499,7 +500,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
             var attrs = sender as ElementAttributeCollection;
             if (attrs == null) return;
 
-            var attr = attrs.GetByName(e.PropertyName, DataTypeCategory.Outline);
+            var attr = attrs.GetByName(e.PropertyName, DataTypeCategory.OutlineHeading);
 
             if (attr == null || (App.Current.Project.OutlineHistory.InUndoRedo)) return;
 

@@ -309,9 +309,10 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
         {
             // Also guards direct calls, since the command's CanExecute may be stale.
             if (App.MainViewModel.Progress.IsCanceled || !CanAccept) return;
-            // A WarningException marks a partial scan: with no results it is reported as an error,
-            // otherwise the user decides whether to go on with what was found.
-            if (analyzeDocumentQTask.Error is WarningException)
+            // A WarningException marks a partial scan and does not stop accepting. Other errors
+            // are reported when nothing was found; otherwise the user decides whether to go on
+            // with what was found.
+            if (analyzeDocumentQTask.Error != null && !(analyzeDocumentQTask.Error is WarningException))
             {
                 if (ScanResults.Count == 0)
                 {

@@ -129,12 +129,12 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
                 if (attrDataTypes == null)
                 {
                     attrDataTypes = new ObservableCollection<ElementAttributeCollection.DataTypes>();
-                    // Calculated attributes are left out of the list, so the user cannot pick that
-                    // type.
+                    // Reference attributes are calculated, so they are left out of the list and the
+                    // user cannot pick that type.
                     foreach (var dataType in Enum.GetValues(typeof (ElementAttributeCollection.DataTypes))
                                                  .Cast<ElementAttributeCollection.DataTypes>()
                                                  .Where(val =>
-                                                  val != ElementAttributeCollection.DataTypes.CalculatedType))
+                                                  val != ElementAttributeCollection.DataTypes.Reference))
                     {
                         attrDataTypes.Add(dataType);
                     }
@@ -238,7 +238,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
             get
             {
                 return SelectedItem != null &&
-                       SelectedItem.DataType == ElementAttributeCollection.DataTypes.SingleChoiceType;
+                       SelectedItem.DataType == ElementAttributeCollection.DataTypes.Choice;
             }
         }
 
@@ -338,7 +338,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
                     foreach (ElementAttribute newItem in e.NewItems)
                     {
                         newItem.Name = null;
-                        newItem.DataType = ElementAttributeCollection.DataTypes.StringType;
+                        newItem.DataType = ElementAttributeCollection.DataTypes.String;
                         newItem.Category = elementCategory;
                     }
             UpdateSettingsCollection(e);

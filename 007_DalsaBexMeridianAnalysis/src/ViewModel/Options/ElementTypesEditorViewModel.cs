@@ -122,7 +122,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         /// </summary>
         public List<PropertyInfo> ProjectElementProperties => elementproperties ??
                                                               (elementproperties =
-                                                                  ElementTypesCategory == DataTypeCategory.Project
+                                                                  ElementTypesCategory == DataTypeCategory.OutlineHeading
                                                                       ? ProjectElement.GetDisplayProperties()
                                                                       : RfpElement.GetDisplayProperties());
 
@@ -266,14 +266,14 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         }
 
         /// <summary>
-        /// Toggles between Project and Solicitation; any other category becomes Solicitation.
+        /// Toggles between the outline heading and the RFP element (solicitation) category.
         /// </summary>
         private void OnChangeCategory()
         {
             if (!IsItemSelected)
                 return;
 
-            SelectedItem.Category = SelectedItem.Category == DataTypeCategory.Project ? DataTypeCategory.Solicitation : DataTypeCategory.Project;
+            SelectedItem.Category = SelectedItem.Category == DataTypeCategory.OutlineHeading ? DataTypeCategory.RfpElement : DataTypeCategory.OutlineHeading;
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         /// </summary>
         private bool CanEditProperty(string propertyName)
         {
-            if (elementtypes[0].Category == DataTypeCategory.Solicitation)
+            if (elementtypes[0].Category == DataTypeCategory.RfpElement)
             {
                 if (propertyName == "Style" || propertyName == "Indent")
                 {

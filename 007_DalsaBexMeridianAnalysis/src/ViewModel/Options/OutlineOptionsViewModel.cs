@@ -32,7 +32,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         /// </summary>
         private readonly ElementTypeCollection elementtypes = new ElementTypeCollection(
                 Settings.Default.ElementTypes
-                        .Where(x => x.Category == DataTypeCategory.Outline));
+                        .Where(x => x.Category == DataTypeCategory.OutlineHeading));
 
         private readonly ElementAttributeCollection attributes = Settings.Default.Attributes;
         private ElementTypesEditorViewModel elementTypesViewModel;
@@ -94,7 +94,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
                 return attributesViewModel 
                     ?? (attributesViewModel = new AttributesEditorViewModel(
                         hostpage: this, 
-                        dataCategory: DataTypeCategory.Outline));
+                        dataCategory: DataTypeCategory.OutlineHeading));
             }
         }
 
@@ -105,7 +105,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
                 return elementTypesViewModel
                        ?? (elementTypesViewModel = new ElementTypesEditorViewModel(
                            hostpage: this,
-                           dataCategory: DataTypeCategory.Outline));
+                           dataCategory: DataTypeCategory.OutlineHeading));
             }
         }
 
@@ -176,13 +176,13 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
             // Union drops duplicates by their equality.
             var allattributes = Settings.Default
                                         .Attributes
-                                        .Where(p => p.Category != DataTypeCategory.Outline);
+                                        .Where(p => p.Category != DataTypeCategory.OutlineHeading);
 
             Settings.Default.Attributes = new ElementAttributeCollection(allattributes.Union(AttributesViewModel.AttributeCollection));
 
             var allelementtypes = Settings.Default
                                           .ElementTypes
-                                          .Where(p => p.Category != DataTypeCategory.Outline);
+                                          .Where(p => p.Category != DataTypeCategory.OutlineHeading);
 
             // Element types are merged the same way, so the other categories are never changed by
             // this page.
@@ -245,7 +245,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
 
             Array.ForEach(elementtypes.ToArray(), item =>
             {
-                if (item.Category != DataTypeCategory.Outline) return;
+                if (item.Category != DataTypeCategory.OutlineHeading) return;
                 // Edits go to a clone, so Settings stay untouched until SaveChanges; cancelling
                 // just rebuilds these clones.
                 var eleType = (ElementType)item.Clone();
@@ -266,7 +266,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
             var attcollection = new ElementAttributeCollection();
             Array.ForEach(attributes.ToArray(), item =>
                 {
-                    if (item.Category != DataTypeCategory.Outline) return;
+                    if (item.Category != DataTypeCategory.OutlineHeading) return;
                     var attribute = (ElementAttribute) item.Clone();
                     attcollection.Add(attribute);
                     attribute.PropertyChanged += AttributeOnPropertyChanged;

@@ -21,7 +21,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         /// snapshot, not from settings saved later.
         /// </summary>
         private readonly ElementTypeCollection elementtypes =
-            new ElementTypeCollection(Settings.Default.ElementTypes.Where(t => t.Category == DataTypeCategory.Solicitation));
+            new ElementTypeCollection(Settings.Default.ElementTypes.Where(t => t.Category == DataTypeCategory.RfpElement));
 
         private readonly ElementAttributeCollection attributes = Settings.Default.Attributes;
 
@@ -38,10 +38,10 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         }
 
         public AttributesEditorViewModel AttributesViewModel => attributesvm ?? (attributesvm =
-                                                                new AttributesEditorViewModel(this, DataTypeCategory.Solicitation));
+                                                                new AttributesEditorViewModel(this, DataTypeCategory.RfpElement));
 
         public ElementTypesEditorViewModel ElementTypesViewModel => elementtypesvm ?? (elementtypesvm =
-                                                                    new ElementTypesEditorViewModel(this, DataTypeCategory.Solicitation));
+                                                                    new ElementTypesEditorViewModel(this, DataTypeCategory.RfpElement));
 
         /// <summary>
         /// The editors are reloaded with fresh clones before the base class resets its state.
@@ -60,12 +60,12 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         {
             if (!IsDirty) return;
 
-            var ele1 = Settings.Default.Attributes.Where(p => p.Category != DataTypeCategory.Solicitation);
+            var ele1 = Settings.Default.Attributes.Where(p => p.Category != DataTypeCategory.RfpElement);
 
             // Union removes duplicates using the collections' equality, not by appending blindly.
             Settings.Default.Attributes = new ElementAttributeCollection(ele1.Union(AttributesViewModel.AttributeCollection));
 
-            var ele2 = Settings.Default.ElementTypes.Where(p => p.Category != DataTypeCategory.Solicitation);
+            var ele2 = Settings.Default.ElementTypes.Where(p => p.Category != DataTypeCategory.RfpElement);
 
             Settings.Default.ElementTypes = new ElementTypeCollection(ele2.Union(ElementTypesViewModel.ElementTypes));
 
@@ -93,7 +93,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
 
             Array.ForEach(elementtypes.ToArray(), item =>
             {
-                if (item.Category != DataTypeCategory.Solicitation)
+                if (item.Category != DataTypeCategory.RfpElement)
                     return;
 
                 var clone = (ElementType) item.Clone();
@@ -111,7 +111,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
             var col = new ElementAttributeCollection();
             Array.ForEach(attributes.ToArray(), item =>
             {
-                if (item.Category != DataTypeCategory.Solicitation)
+                if (item.Category != DataTypeCategory.RfpElement)
                     return;
 
                 var clone = (ElementAttribute) item.Clone();
