@@ -151,10 +151,12 @@ namespace DalsaBex.Meridian.Analysis
             {
                 try
                 {
-                    new System.Timers.Timer
+                    var timer = new System.Timers.Timer
                         {
                             Interval = 10,
-                        }.Elapsed += TimerCloseTickEventHandler;
+                        };
+                    timer.Elapsed += TimerCloseTickEventHandler;
+                    timer.Start();
                 }
                 catch (COMException)
                 {
@@ -204,17 +206,17 @@ namespace DalsaBex.Meridian.Analysis
 
         internal bool CreateNewProject(NewProjectInfo newProjectInfo)
         {
+            ProgressViewModel pvm = null;
             try
             {
                 // True means the user kept the current project, so nothing is created.
                 if (CloseOpenProject()) return false;
-                var pvm = MainViewModel.ShowProgress(DisplayStrings.Creating_a_new_project);
+                pvm = MainViewModel.ShowProgress(DisplayStrings.Creating_a_new_project);
                 Project = Meridian.Analysis.Logic.Project.Create(newProjectInfo);
                 // Raised before the null check, so listeners also see a null Project when Create
                 // fails.
                 OnProjectChanged();
                 if (Project == null) return false;
-                pvm.Close();
                 InitializeViewModel();
                 EnableEvents(true, null);
                 return true;
@@ -230,6 +232,11 @@ namespace DalsaBex.Meridian.Analysis
                 OpenDocuments.CloseAll();
                 MainViewModel.ReportException(DisplayStrings.App_CreateNewProject_ExceptionText, e);
                 return false;
+            }
+            finally
+            {
+                // The page shown before comes back unless the new project's page was shown.
+                if (pvm != null) pvm.Close();
             }
         }
 
@@ -398,15 +405,17 @@ namespace DalsaBex.Meridian.Analysis
         {
             Console.WriteLine("Saving Application State: Closing project!");
             var timer = sender as System.Timers.Timer;
-            // Disabled on the first tick so the close runs once.
+            // Disabled on the first tick so the close runs once; the tick comes on a pool thread,
+            // so the close runs on the UI thread.
             if (timer != null) timer.Enabled = false;
-            Current.CloseProject();
+            Current.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new System.Action(Current.CloseProject));
         }
 
         private void InitializeViewModel()
         {
             MainViewModel.SetTitle();
             if (Project == null) return;
+            Styles.UpdateCollection(Project);
             switch (Project.Data.View.LastPage)
             {
                 case ProjectView.Pages.Outline:
@@ -519,12 +528,17 @@ namespace DalsaBex.Meridian.Analysis
                     window.Close();
                 };
                 MainViewModel.RequestClose += handler;
+                // The status bar shows the text of the process that runs.
+                CurrentProcessValueChanged += (a, b) => MainViewModel.Progress.Status = CurrentProcess;
                 window.DataContext = MainViewModel;
                 window.Show();
 
                 // Runs after the view model exists, because ValidateLicense sets its title. A
                 // LicenseException shuts down with exit code -1.
                 ValidateLicense();
+                // The style lists offer the styles of the outline template; those of the project
+                // are added when it opens.
+                Styles.InitializeCollection(Settings.Default.General.OutlineTemplate);
                 ProcessArgs();
             }
             catch (LicenseException)

@@ -1,6 +1,7 @@
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
+using System.IO;
 using System.Xml.Serialization;
 
 namespace DalsaBex.Meridian
@@ -19,6 +20,18 @@ namespace DalsaBex.Meridian
     /// <summary>
     /// returns the index of the first layout with the specified name, or -1
     /// </summary>
+    /// <summary>
+    /// the default layouts of the project table and the reference table, from the assembly resources
+    /// </summary>
+    public static TableLayoutCollection LoadDefaults()
+    {
+      XmlSerializer layoutSer = new XmlSerializer(typeof(TableLayout));
+      TableLayoutCollection layouts = new TableLayoutCollection();
+      foreach (string layout in new[] { Properties.Resources.ProjectTableDefaultLayout, Properties.Resources.ReferenceTableDefaultLayout })
+        layouts.Add((TableLayout)layoutSer.Deserialize(new StringReader(layout)));
+      return layouts;
+    }
+
     public int IndexOf(string layoutName)
     {
       for (int i = 0; i < Count; i++)

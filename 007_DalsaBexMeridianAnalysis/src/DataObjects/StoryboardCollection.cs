@@ -187,13 +187,15 @@ namespace DalsaBex.Meridian.Analysis.DataObjects
 				if (oDoc != null)
 				{
 					oDoc.Close(ref saveOption, ref missing, ref missing);
-					Marshal.ReleaseComObject(oDoc);
+					if (Marshal.IsComObject(oDoc))
+						Marshal.ReleaseComObject(oDoc);
 				}
 
 				if (oWord != null)
 				{
 					oWord.Quit(ref saveOption, ref missing, ref missing);
-					Marshal.ReleaseComObject(oWord);
+					if (Marshal.IsComObject(oWord))
+						Marshal.ReleaseComObject(oWord);
 					// Set to null so the finally block does not release it a second time.
 					oWord = null;
 				}
@@ -203,7 +205,7 @@ namespace DalsaBex.Meridian.Analysis.DataObjects
 			{
 				// Only this reference is released. Word is not quit, so the shown document stays
 				// open for the caller.
-				if (oWord != null)
+				if (oWord != null && Marshal.IsComObject(oWord))
 					Marshal.ReleaseComObject(oWord);
 			}
 

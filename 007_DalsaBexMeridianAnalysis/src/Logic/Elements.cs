@@ -204,8 +204,11 @@ namespace DalsaBex.Meridian.Analysis.Logic
         for (int i = 0; i < elements.Count && (!App.MainViewModel.Progress.IsCanceled); i++)
         {
           var element = elements[i];
-          if (element != null)
-            App.Current.Project.Data.Elements.Remove(element);
+          if (element == null)
+            continue;
+          if (App.Current.Project.OutlineHistory.SupportRedo)
+            App.Current.Project.OutlineHistory.Do(new RemoveElementMemento(App.Current.Project.Data.Elements.IndexOf(element), element));
+          App.Current.Project.Data.Elements.Remove(element);
         }
 
       }

@@ -123,19 +123,33 @@ namespace DalsaBex.Meridian.Analysis.Logic
 
         private static void FillSheet(SheetData sheetData, DataTable dataTable, bool writeHeader)
         {
+            uint rowIndex = (uint)sheetData.Elements<Row>().Count();
             if (writeHeader)
-                sheetData.AppendChild(TextRow(dataTable.Columns.Cast<DataColumn>().Select(c => c.Caption)));
+                sheetData.AppendChild(TextRow(++rowIndex, dataTable.Columns.Cast<DataColumn>().Select(c => c.Caption)));
             foreach (DataRow dataRow in dataTable.Rows)
-                sheetData.AppendChild(TextRow(dataRow.ItemArray.Select(Format)));
+                sheetData.AppendChild(TextRow(++rowIndex, dataRow.ItemArray.Select(Format)));
         }
 
-        private static Row TextRow(IEnumerable<string> values)
+        /// <summary>
+        /// A row of text cells; each cell carries its reference (A1, B1, …), by which the
+        /// spreadsheet import finds its column.
+        /// </summary>
+        private static Row TextRow(uint rowIndex, IEnumerable<string> values)
         {
-            return new Row(values.Select(value => new Cell
+            return new Row(values.Select((value, column) => new Cell
                 {
+                    CellReference = ColumnName(column) + rowIndex,
                     DataType = CellValues.InlineString,
                     InlineString = new InlineString(new Text(value ?? string.Empty) { Space = SpaceProcessingModeValues.Preserve })
-                }));
+                })) { RowIndex = rowIndex };
+        }
+
+        private static string ColumnName(int column)
+        {
+            string name = string.Empty;
+            for (column++; column > 0; column = (column - 1) / 26)
+                name = (char)('A' + (column - 1) % 26) + name;
+            return name;
         }
 
         #endregion

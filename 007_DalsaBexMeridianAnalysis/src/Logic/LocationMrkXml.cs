@@ -859,7 +859,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             }
             finally
             {
-                if (wdApp != null)
+                if (wdApp != null && Marshal.IsComObject(wdApp))
                 {
                     Marshal.ReleaseComObject(wdApp);
                 }

@@ -156,9 +156,11 @@ namespace DalsaBex.Meridian.Analysis.Logic
             if (string.IsNullOrEmpty(info.ProjectLocation))
                 throw new ArgumentNullException("project location");
 
-            var projectStore = new Common(info.ProjectLocation);
             string dataFileUrl = DalsaBex.IO.Path.Combine(info.ProjectLocation,
                 Path.ChangeExtension(IllegalPathChars.GetTitle(info.Title.Trim()), ProjectDataFile.DataFileExtension));
+            // The store is made on the project file, as Open makes it, so it resolves the files
+            // in the project folder also when the location is a folder not made yet.
+            var projectStore = new Common(dataFileUrl);
             XmlNode fileInfo;
             string localFile = projectStore.CreateFile(dataFileUrl, out fileInfo);
             if (DalsaBex.IO.Path.IsUrl(localFile))
@@ -271,11 +273,13 @@ namespace DalsaBex.Meridian.Analysis.Logic
         }
 
         /// <summary>
-        /// Saves the project, then saves and closes its documents and ends the store's session.
+        /// Saves the project and returns its data file to the store (a server store uploads it or
+        /// ends its check-out), then saves and closes its documents and ends the store's session.
         /// </summary>
         public void Close()
         {
             Save();
+            store.CheckIn(localDataFile);
             App.Current.OpenDocuments.CloseAll();
             store.Close();
         }
@@ -471,6 +475,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
 
         private void StartSpreadsheetAnalysis(ProjectFile file)
         {
+            App.MainViewModel.ShowAnalyze();
             App.MainViewModel.AnalyzePage.AnalyzeSpreadsheet.StartAnalysis(this, file);
         }
 

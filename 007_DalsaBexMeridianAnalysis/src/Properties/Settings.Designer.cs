@@ -27,6 +27,7 @@ namespace DalsaBex.Meridian.Analysis.Properties {
         public void InitializeDefaults() {
             if (General == null) General = new global::DalsaBex.Meridian.SettingsGeneral();
             if (View == null) View = new global::DalsaBex.Meridian.SettingsView();
+            if (View.TableLayouts.Count == 0) View.TableLayouts = global::DalsaBex.Meridian.TableLayoutCollection.LoadDefaults();
             if (ElementTypes == null) ElementTypes = global::DalsaBex.Meridian.ElementTypeCollection.LoadDefaults();
             if (Attributes == null) Attributes = global::DalsaBex.Meridian.ElementAttributeCollection.LoadDefaults();
             if (Recognizers == null || Recognizers.Count == 0) Recognizers = global::DalsaBex.Meridian.RecognizerCollection.LoadDefaults();

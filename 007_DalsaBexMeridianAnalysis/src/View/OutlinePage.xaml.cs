@@ -6,6 +6,8 @@ namespace DalsaBex.Meridian.Analysis.View
 
     using System.Windows;
     using System.Windows.Controls;
+    using DalsaBex.Meridian.Analysis.Logic;
+    using DalsaBex.Meridian.Analysis.ViewModel;
 
     #endregion
 
@@ -39,6 +41,21 @@ namespace DalsaBex.Meridian.Analysis.View
         /// <param name="e">The <see cref="System.Windows.DependencyPropertyChangedEventArgs"/> instance containing the event data.</param>
         private void OutlinePage_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            var viewModel = e.NewValue as OutlinePageViewModel;
+            if (viewModel != null)
+                viewModel.OutlineElementsVM.ShowDialogNotice += OnShowDialogNotice;
+        }
+
+        /// <summary>
+        /// Shows the notice data in the dialog of the page, with the template named after the data
+        /// type.
+        /// </summary>
+        private void OnShowDialogNotice(object sender, NotificationEventArgs<object> e)
+        {
+            var content = ((DataTemplate)FindResource(e.Data.GetType().Name)).LoadContent() as UserControl;
+            if (content != null)
+                content.DataContext = e.Data;
+            DialogPresenter.Show(content, e.Message);
         }
 
         /// <summary>

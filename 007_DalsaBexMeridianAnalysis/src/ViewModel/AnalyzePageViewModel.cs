@@ -276,6 +276,9 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
                     return;
                 isdetailsVisible = value;
                 OnPropertyChanged(() => IsDetailsVisible);
+                // The audit history follows the selection only while it is shown, so it catches up here.
+                if (isdetailsVisible)
+                    AuditHistory.ActiveElements = ActiveElements;
             }
         }
 
@@ -543,6 +546,30 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             get
             {
                 return pasteNewCommandField ?? (pasteNewCommandField = new RelayCommand(param => OnPasteNew(), param => CanPasteNew));
+            }
+        }
+
+        /// <summary>
+        /// Takes back the last change of the RFP elements.
+        /// </summary>
+        public ICommand Undo
+        {
+            get
+            {
+                return undoCommandField ?? (undoCommandField = new RelayCommand(param => App.Current.Project.RfpElementHistory.Undo(),
+                    param => App.Current.IsProjectOpen && App.Current.Project.RfpElementHistory.CanUndo));
+            }
+        }
+
+        /// <summary>
+        /// Makes the last change of the RFP elements that was taken back again.
+        /// </summary>
+        public ICommand Redo
+        {
+            get
+            {
+                return redoCommandField ?? (redoCommandField = new RelayCommand(param => App.Current.Project.RfpElementHistory.Redo(),
+                    param => App.Current.IsProjectOpen && App.Current.Project.RfpElementHistory.CanRedo));
             }
         }
 
@@ -844,6 +871,8 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         private RelayCommand addNewCommand;
         private RelayCommand copyCommandField;
         private RelayCommand pasteNewCommandField;
+        private RelayCommand undoCommandField;
+        private RelayCommand redoCommandField;
         #endregion
 
         #region Command Properties

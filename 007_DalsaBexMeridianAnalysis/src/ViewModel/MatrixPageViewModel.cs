@@ -40,6 +40,11 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             Description = DisplayStrings.MatrixPage_Description;
             // Отслеживаем событие изменения открытияного проекта, необходимо для актульного отображения реквайрментов.
             App.Current.ProjectChanged += this.OnAppProjectChanged;
+            mainWindowViewModel.ActivePageChanged += (sender, e) =>
+                {
+                    if (projectElementsViewModel != null)
+                        projectElementsViewModel.IsReadOnly = mainWindowViewModel.ActivePage == this;
+                };
         }
 
         #endregion
@@ -131,10 +136,13 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
                     // null while that page is absent and is looked up again on the next access.
                     projectElementsViewModel = analyzeviewModel?.ProjectElements;
 
-                    // Marked read-only because this page only links requirements and must not edit
-                    // them through the shared instance.
+                    // Marked read-only while this page is shown, because it only links requirements
+                    // and must not edit them through the shared instance.
                     if (projectElementsViewModel != null) 
-                        projectElementsViewModel.IsReadOnly = true;
+                    {
+                        projectElementsViewModel.IsReadOnly = MainViewModel.ActivePage == this;
+                        projectElementsViewModel.PropertyChanged += ProjectElementsViewModelPropertyChanged;
+                    }
                 }
                 return projectElementsViewModel;
             }

@@ -219,6 +219,22 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         }
 
         /// <summary>
+        /// Takes back the last change of the outline.
+        /// </summary>
+        public RelayCommand Undo
+        {
+            get { return undoCommand ?? (undoCommand = new RelayCommand(obj => project.OutlineHistory.Undo(), obj => project.IsOpen() && project.OutlineHistory.CanUndo)); }
+        }
+
+        /// <summary>
+        /// Makes the last change of the outline that was taken back again.
+        /// </summary>
+        public RelayCommand Redo
+        {
+            get { return redoCommand ?? (redoCommand = new RelayCommand(obj => project.OutlineHistory.Redo(), obj => project.IsOpen() && project.OutlineHistory.CanRedo)); }
+        }
+
+        /// <summary>
         /// Gets the help topic.
         /// </summary>
         /// <value>The help topic.</value>
@@ -512,8 +528,10 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
                 Delete,
                 new SeparatorCommandViewModel(),
                 CreateOutline,
+                UpdateAutoNumbering,
                 new SeparatorCommandViewModel(),
                 ExportExcel,
+                ExportExcelTemplate,
                 ExportWord,
                 new SeparatorCommandViewModel(),
                 ImportTemplate,
@@ -694,6 +712,8 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         private OutlineDetailsViewModel outlineDetailsViewModel;
         private ReadOnlyCollection<CommandViewModel> addNewcommands;
         private RelayCommand addNewCommand;
+        private RelayCommand undoCommand;
+        private RelayCommand redoCommand;
         private ReadOnlyCollection<CommandViewModel> commands;
         private ImageCommandViewModel importTemplateCommand;
         private ImageCommandViewModel saveAsTemplateCommand;

@@ -219,6 +219,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             var _commands = new List<CommandViewModel>
             {
                 CreateNewWorksheet,
+                CreateWorksheets,
                 OpenStoryboard,
                 OpenAsOne,
                 ExcludeStoryboard,

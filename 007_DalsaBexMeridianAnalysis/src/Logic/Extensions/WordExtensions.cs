@@ -61,8 +61,8 @@ namespace DalsaBex.Meridian.Analysis.Logic.Extensions
                 wordsUntilEndCount = rangeUntilEnd.ComputeStatistics(WdStatistic.wdStatisticWords);
             } while (++loop <= wordsInParaCount && wordsUntilEndCount < wordsInParaCount && !App.MainViewModel.Progress.IsCanceled);
 
-            if (rangeUntilEnd != null) Marshal.ReleaseComObject(rangeUntilEnd);
-            if (sentenceRange != null) Marshal.ReleaseComObject(sentenceRange);
+            if (rangeUntilEnd != null && Marshal.IsComObject(rangeUntilEnd)) Marshal.ReleaseComObject(rangeUntilEnd);
+            if (sentenceRange != null && Marshal.IsComObject(sentenceRange)) Marshal.ReleaseComObject(sentenceRange);
         }
 
         /// <summary>

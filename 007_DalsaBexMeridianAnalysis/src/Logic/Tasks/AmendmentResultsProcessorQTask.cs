@@ -11,8 +11,8 @@ namespace DalsaBex.Meridian.Analysis.Logic.Tasks
 {
     /// <summary>
     /// Applies the selected compare results in one undo step: a matched element takes the
-    /// amended text, an unmatched paragraph becomes a new RFP element of the amendment. The
-    /// borders the comparison drew are removed from every result.
+    /// amended text, an unmatched paragraph becomes a new RFP element of the amendment; both are
+    /// written to the audit log. The borders the comparison drew are removed from every result.
     /// </summary>
     public class AmendmentResultsProcessorQTask : QueuedTask<AmendmentResultsProcessorQTask.Args>
     {
@@ -49,9 +49,17 @@ namespace DalsaBex.Meridian.Analysis.Logic.Tasks
                         try
                         {
                             if (result.CanUpdate)
+                            {
+                                project.Data.AuditLog.Add(new AuditEvent(AuditEvent.ActionType.Update, result.Match));
                                 result.Match.Text = result.Text;
-                            else if (result.CanAddNew && project.AddSection(range, null, -1, file.PDF) == null)
-                                break;
+                            }
+                            else if (result.CanAddNew)
+                            {
+                                RfpElement element = project.AddSection(range, null, -1, file.PDF);
+                                if (element == null)
+                                    break;
+                                project.Data.AuditLog.Add(new AuditEvent(AuditEvent.ActionType.Add, element));
+                            }
                         }
                         catch (Exception e)
                         {

@@ -36,6 +36,8 @@ namespace DalsaBex.Meridian.Analysis.View.Controls
         new EventHandler<NotificationEventArgs<object>>(OnShowDialogNotice);
       vm.ShowModalDialogNotice +=
         new EventHandler<NotificationEventArgs<object>>(OnShowModalDialogNotice);
+      // The match picker closes its dialog when it is accepted or canceled.
+      vm.SelectElements.CompletedEvent += (o, args) => this.DialogPresenter.IsDialogVisible = false;
     }
 
     /// <summary>

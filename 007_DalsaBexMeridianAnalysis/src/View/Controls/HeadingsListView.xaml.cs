@@ -23,10 +23,10 @@ namespace DalsaBex.Meridian.Analysis.View.Controls
     {
       InitializeComponent();
 
-      // The list box also routes drops to the same handler as the item group boxes, so a drop
-      // anywhere in the list adds references.
+      // A drop on a heading adds references (its group box handles it); a drop elsewhere in the
+      // list creates headings.
       lbElements.DragOver += lbElements_DragOver;
-      lbElements.Drop += itemsctrlReferences_Drop;
+      lbElements.Drop += lbElements_Drop;
     }
     private void lbElements_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
     {
@@ -74,7 +74,7 @@ namespace DalsaBex.Meridian.Analysis.View.Controls
       {
         return;
       }
-      if (e.Data.GetDataPresent(typeof(List<RfpElement>)))
+      if (e.Data.GetDataPresent(typeof(List<RfpElementViewModel>)))
       {
         e.Effects = DragDropEffects.Copy;
       }
@@ -84,8 +84,8 @@ namespace DalsaBex.Meridian.Analysis.View.Controls
     {
       if (e.Data.GetDataPresent(typeof(List<RfpElementViewModel>)))
       {
-        // Marked handled so the drop does not bubble up to the list box, whose Drop runs this same
-        // handler a second time.
+        // Marked handled so the drop does not bubble up to the list box, whose Drop would create
+        // headings from it as well.
         e.Handled = true;
         ListBoxItem item = VisualHelper.GetParent<ListBoxItem>((DependencyObject)e.OriginalSource);
         // A drop outside any list item adds no references.

@@ -448,6 +448,8 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
 
         private void AnalyzeSpreadsheetTaskCompleted(IQueuedTask queuedTask)
         {
+            if (queuedTask.Error != null)
+                this.MainViewModel.ReportException(Properties.DisplayStrings.ImportElementsQAction_ImportTaskErrorTitle, queuedTask.Error);
             OnPropertyChanged(() => this.CanAcceptResults);
         }
 

@@ -310,14 +310,15 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                         Project.ApplyBoarder(range, Color.Empty);
                         // Each COM range is released right away so Word does not keep a reference
                         // for every result.
-                        Marshal.ReleaseComObject(range);
+                        if (Marshal.IsComObject(range))
+                            Marshal.ReleaseComObject(range);
 
                     }
                 }
             }
             finally
             {
-                if (document != null)
+                if (document != null && Marshal.IsComObject(document))
                     Marshal.ReleaseComObject(document);
             }
 
@@ -350,6 +351,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
 
             activeResult = result;
             SelectElements.Show();
+            ShowDialogNotice?.Invoke(this, new NotificationEventArgs<object>(SelectElements.DisplayName, SelectElements));
 
             // Selection is reset after Show so that only the current match comes up preselected.
             SelectElements.ProjectElements.Elements.UnselectAll();

@@ -424,11 +424,12 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                         Project.ApplyBoarder(range, Color.Empty);
                         // Each COM range is released as soon as its border is reset to avoid
                         // holding Word objects.
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(range))
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                     }
                 }
             }
-            finally { if (document != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(document); } }
+            finally { if (document != null && System.Runtime.InteropServices.Marshal.IsComObject(document)) { System.Runtime.InteropServices.Marshal.ReleaseComObject(document); } }
         
             ScanResults.Clear();
             return false;
