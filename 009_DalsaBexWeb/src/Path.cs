@@ -123,8 +123,9 @@ namespace DalsaBex.Web
             if (string.IsNullOrEmpty(strUrl1) || string.IsNullOrEmpty(strUrl2))
                 return strUrl1 == strUrl2;
 
-            strUrl1 = strUrl1.TrimEnd(System.IO.Path.AltDirectorySeparatorChar);
-            strUrl2 = strUrl2.TrimEnd(System.IO.Path.AltDirectorySeparatorChar);
+            // URLs are separated by '/', which the alternate directory separator is only on Windows.
+            strUrl1 = strUrl1.TrimEnd('/');
+            strUrl2 = strUrl2.TrimEnd('/');
 
             return string.Compare(strUrl1, strUrl2, true) == 0;
         }

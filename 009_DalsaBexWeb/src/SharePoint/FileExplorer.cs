@@ -68,6 +68,8 @@ namespace DalsaBex.Web.SharePoint
             {
                 if (SelectedItems.Count > 0)
                 {
+                    // Each read gives the current selection.
+                    _selectedFiles = new List<SPO.File>();
                     foreach (ListViewItem f in SelectedItems)
                     {
                         _selectedFiles.Add(f.Tag as SPO.File);

@@ -16,12 +16,8 @@ using Microsoft.SharePoint.Client.Search.Query;
 using MSDN.Samples.ClaimsAuth;
 
 using DalsaBex.Forms;
-using DalsaBex.IO;
-using DalsaBex.Reflection;
-using DalsaBex.Properties;
 using DalsaBex.Web.SharePoint.Services;
 using DalsaBex.Web.SharePoint.Services.MOSS;
-using DalsaBex.Web.SharePoint.Services.Sites;
 
 namespace DalsaBex.Web.SharePoint
 {
@@ -38,11 +34,11 @@ namespace DalsaBex.Web.SharePoint
         private string serverUrl;
         public SharePointService(string serverUrl, CredentialManager creds)
         {
-            // An empty URL leaves creds and Context null, so every member that uses Context will
-            // then throw NullReferenceException.
+            // The credentials are kept even without a URL, for the URL set later; until then
+            // Context stays null.
+            this.creds = creds;
             if (string.IsNullOrEmpty(serverUrl))
                 return;
-            this.creds = creds;
             this.ServerUrl = serverUrl;
         }
 
@@ -100,6 +96,22 @@ namespace DalsaBex.Web.SharePoint
             }
 
             return results;
+        }
+
+        /// <summary>
+        /// Loads the web of the context on a worker thread, then calls the callback with a result
+        /// whose AsyncState is the web (see <see cref="GetWeb(IAsyncResult)"/>).
+        /// </summary>
+        /// <param name="callback"></param>
+        public void GetWeb(AsyncCallback callback)
+        {
+            if (this.Context == null)
+                return;
+            Task.Factory.StartNew(web =>
+            {
+                this.Context.Load((Web)web);
+                this.Context.ExecuteQuery();
+            }, this.Context.Web).ContinueWith(task => callback(task));
         }
 
         public Web GetWeb(IAsyncResult asyncResult)
@@ -187,7 +199,8 @@ namespace DalsaBex.Web.SharePoint
                 var result = new List<List>();
                 try
                 {
-                    IEnumerable<List> query = await this.Context.LoadQuery(web.Lists.Include(includedLists => includedLists.Title, includedLists => includedLists.Hidden, includedLists => includedLists.BaseTemplate)).ExecuteQueryAsync<List>();
+                    IEnumerable<List> query = this.Context.LoadQuery(web.Lists.Include(includedLists => includedLists.Title, includedLists => includedLists.Hidden, includedLists => includedLists.BaseTemplate));
+                    await this.Context.ExecuteQueryAsync();
                     foreach (List list in query)
                     {
                         result.Add(list);
@@ -199,6 +212,26 @@ namespace DalsaBex.Web.SharePoint
                 }
                 return result;
             }
+        }
+
+        /// <summary>
+        /// Gets a list of Lists using the given web
+        /// </summary>
+        /// <param name="web"></param>
+        /// <returns></returns>
+        public List<List> ListsGetListCollection(Web web)
+        {
+            try
+            {
+                IEnumerable<List> query = this.Context.LoadQuery(web.Lists.Include(includedLists => includedLists.Title, includedLists => includedLists.Hidden, includedLists => includedLists.BaseTemplate, includedLists => includedLists.BaseType, includedLists => includedLists.Description));
+                this.Context.ExecuteQuery();
+                return query.ToList();
+            }
+            catch (Exception)
+            {
+                MethodBase methodBase = MethodInfo.GetCurrentMethod();
+            }
+            return null;
         }
 
         /// <summary>
@@ -314,6 +347,27 @@ namespace DalsaBex.Web.SharePoint
             catch (Exception)
             {
 
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Gets the files in the given library (its root folder) or folder
+        /// </summary>
+        /// <param name="folder">a List or a Folder</param>
+        /// <returns></returns>
+        public List<Microsoft.SharePoint.Client.File> ListGetFiles(object folder)
+        {
+            try
+            {
+                Folder parent = (folder is List) ? ((List)folder).RootFolder : (Folder)folder;
+                this.Context.Load(parent.Files);
+                this.Context.ExecuteQuery();
+                return parent.Files.ToList();
+            }
+            catch (Exception)
+            {
+                MethodBase methodBase = MethodInfo.GetCurrentMethod();
             }
             return null;
         }
@@ -852,7 +906,7 @@ namespace DalsaBex.Web.SharePoint
                                 dataTable = result.Tables[keyValuePair.Key];
                             }
                             DataRow line = dataTable.NewRow();
-                            line["Filename"] = (object)Path.GetFileName((string)path);
+                            line["Filename"] = (object)System.IO.Path.GetFileName((string)path);
                             foreach (string key in resultrow.Keys)
                             {
                                 object obj;

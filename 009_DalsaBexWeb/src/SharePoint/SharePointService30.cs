@@ -38,12 +38,11 @@ namespace  DalsaBex.Web.SharePoint
         private static CookieContainer _authenticationCookie;
         public SharePointService30(string serverUrl,CredentialManager creds)
         {
-            // An empty url leaves both the url and the credentials unset, so later calls build
-            // services with null values.
+            // The credentials are kept even without a url, for the url set later.
+            _creds = creds;
             if (string.IsNullOrEmpty(serverUrl))
                 return;
             _serverUrl = serverUrl;
-            _creds = creds;
         }
 
         public string ServerUrl
@@ -375,8 +374,8 @@ namespace  DalsaBex.Web.SharePoint
                 batchElement.SetAttribute("ViewName", "");
                 batchElement.InnerXml = strBuilder.ToString();
 
-                // Use the batch element to delete the list item.
-                listsWs.UpdateListItems("listName", batchElement);
+                // Use the batch element to delete the list item from its library.
+                listsWs.UpdateListItems(file.ParentLibrary.Title, batchElement);
             }
             catch (Exception err)
             {
@@ -405,6 +404,7 @@ namespace  DalsaBex.Web.SharePoint
                 // Any object that is neither SPLibraryFolder nor SPList throws here. The outer
                 // catch then returns an empty list.
                 string siteUrl = (folder is SPLibraryFolder) ? ((SPLibraryFolder)folder).SiteUrl : ((SPList)folder).SiteUrl;
+                SPList library = (folder is SPLibraryFolder) ? ((SPLibraryFolder)folder).ParentLibrary : (SPList)folder;
                 Uri folderUrl =
                         (folder is SPLibraryFolder)
                             ? ((SPLibraryFolder)folder).ows_EncodedAbsUrl
@@ -426,7 +426,7 @@ namespace  DalsaBex.Web.SharePoint
                             // A null folder url keeps every row. This happens when an SPList has
                             // no Url.
                             if (folderUrl == null || Path.IsUrlEqual(folderUrl.AbsoluteUri, strFileDir))
-                                lstSPFiles.Add(new SPListItem(siteUrl, matchingNode));
+                                lstSPFiles.Add(new SPListItem(siteUrl, matchingNode) { ParentLibrary = library });
                         }
                             
                         catch(Exception )

@@ -308,8 +308,9 @@ namespace DalsaBex.Web.SharePoint
     {
       if ((uriSelect == null) || (string.IsNullOrEmpty(uriSelect.AbsolutePath)) || (Nodes.Count == 0)) return;
       // Each non-empty path segment allows one more level of descent; segments with no matching
-      // child are skipped.
-      string[] path = uriSelect.AbsolutePath.Split(Path.AltDirectorySeparatorChar);
+      // child are skipped. A URL path is split at '/', which the alternate directory separator is
+      // only on Windows.
+      string[] path = uriSelect.AbsolutePath.Split('/');
       // The search always starts from the first root node.
       SelectedNode = (Nodes[0]);
       if (!IsNodeInitalized(SelectedNode))
@@ -331,8 +332,9 @@ namespace DalsaBex.Web.SharePoint
     private void TreeViewAfterSelectEventHandler(object sender, TreeViewEventArgs e)
     {
       // Keeps the remembered address in step with the selection; it is null when nothing is
-      // selected.
-      uriSelected = GetSelectedFolder();
+      // selected. The tree selects its first node when it gets the focus, which may be the loading
+      // placeholder; that is no folder and keeps the address still to be selected.
+      if (e.Node.Tag != null) uriSelected = GetSelectedFolder();
     }
 
     private void WSSTreeViewNodeMouseDoubleClickEventHandler(object sender, TreeNodeMouseClickEventArgs e)

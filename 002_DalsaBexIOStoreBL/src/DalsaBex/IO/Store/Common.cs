@@ -13,12 +13,14 @@ namespace DalsaBex.IO.Store
         private static CredentialManager m_credentialMgr = new CredentialManager();
         private IStore m_store;
 
-        /// <summary>Initializes the store for the given project path: Tallatro for a Tallatro URL, otherwise a network folder.</summary>
+        /// <summary>Initializes the store for the given project path: Tallatro for a Tallatro URL, SharePoint for any other URL, otherwise a network folder.</summary>
         /// <param name="strProjectPath">The project path or URL.</param>
         public Common(string strProjectPath)
         {
             if (Tallatro.IsSupported(strProjectPath))
                 m_store = new Tallatro(strProjectPath);
+            else if (WSS.IsSupported(strProjectPath))
+                m_store = new WSS(strProjectPath);
             else
                 m_store = new Network(strProjectPath);
         }
@@ -75,7 +77,10 @@ namespace DalsaBex.IO.Store
             get
             {
                 Tallatro theTallatroStore = m_store as Tallatro;
-                return (theTallatroStore == null) ? null : theTallatroStore.ServerUrl;
+                WSS theWssStore = m_store as WSS;
+                if (theTallatroStore != null)
+                    return theTallatroStore.ServerUrl;
+                return (theWssStore == null) ? null : theWssStore.ServerUrl;
             }
         }
         #endregion

@@ -13,7 +13,7 @@ using System.Reflection;
 using DalsaBex.Forms;
 using DalsaBex.Forms.ErrorMgmt;
 using DalsaBex.Forms.ProgressDialogs.WndProgress;
-using DalsaBex.IO.Store.BL.WSS;
+using DalsaBex.Web.SharePoint;
 using DalsaBex.IO.Store.UI.WSS;
 
 namespace DalsaBex.IO.Store
@@ -26,7 +26,7 @@ namespace DalsaBex.IO.Store
         /// <summary>
         /// Instance for accessing WSS page based interaction.
         /// </summary>
-        SharePointService m_theWssService;
+        SharePointService30 m_theWssService;
         /// <summary>
         /// Saves unhandled upload errors.
         /// </summary>
@@ -143,7 +143,7 @@ namespace DalsaBex.IO.Store
         /// <summary>
         /// Accesses the WSS backend.
         /// </summary>
-        internal SharePointService WssService
+        internal SharePointService30 WssService
         {
             get { return m_theWssService; }
         }
@@ -337,6 +337,24 @@ namespace DalsaBex.IO.Store
         }
 
         /// <summary>
+        /// The check-out state is kept by the server; it is not asked for.
+        /// </summary>
+        /// <param name="strFileName">Fully qualified name of the file.</param>
+        /// <returns>Always false.</returns>
+        public bool IsCheckedOut(String strFileName)
+        {
+            return false;
+        }
+        /// <summary>
+        /// The check-out state is kept by the server; it is not asked for.
+        /// </summary>
+        /// <param name="strFileName">Fully qualified name of the file.</param>
+        /// <returns>Always null.</returns>
+        public String CheckedOutTo(String strFileName)
+        {
+            return null;
+        }
+        /// <summary>
         /// Checks out a file to the local directory so it can be edited.
         /// </summary>
         /// <param name="strFileName">Fully qualified URI of the file to check out.</param>
@@ -524,6 +542,26 @@ namespace DalsaBex.IO.Store
         {
             return System.IO.Path.GetFileName(strFileUrl);
         }
+        /// <summary>
+        /// Returns the title of the project site, used to show the location.
+        /// </summary>
+        /// <returns>The title of the site, or the server's host name when the site gives none.</returns>
+        public String GetTitle()
+        {
+            if (m_theWssService == null)
+                return m_uriProjPath.Host;
+            List<DalsaBex.Web.SharePoint.Services.Web> webs = m_theWssService.GetWeb(ProjectSite.AbsoluteUri);
+            return (webs.Count > 0) ? webs[0].Title : m_uriProjPath.Host;
+        }
+        /// <summary>
+        /// Returns the folder a new project made from the project path is proposed in: the local
+        /// folder of the project file's copy, which maps back to its library folder.
+        /// </summary>
+        /// <returns>Local folder below <see cref="TempFileFolder"/>.</returns>
+        public String GetNewProjectPath()
+        {
+            return System.IO.Path.GetDirectoryName(ConvertPathToLocal(ProjectPath));
+        }
         #endregion IIoPlugIn Members
 
         /// <summary>
@@ -556,7 +594,7 @@ namespace DalsaBex.IO.Store
         /// <param name="strProjectPath">Path to the project library.</param>
         private void SetWssService(String strProjectPath)
         {
-            m_theWssService = new SharePointService(this.ServerUrl, Common.CredentialMgr);
+            m_theWssService = new SharePointService30(this.ServerUrl, Common.CredentialMgr);
             SetProjectSiteUrl();
 
             // The service is replaced on every path change. SetProjectSiteUrl may set it back to

@@ -38,8 +38,7 @@ namespace DalsaBex.IO.Store.UI.Tallatro
         }
 
         /// <summary>
-        /// This list is never cleared inside the getter, so every read appends the current
-        /// selection again to what earlier reads left.
+        /// Each read with a selection gives the files selected now; without one, the last list.
         /// </summary>
         List<FileBO> m_selectedFiles = new List<FileBO>();
         internal List<FileBO> SelectedFiles
@@ -48,6 +47,7 @@ namespace DalsaBex.IO.Store.UI.Tallatro
             {
                 if (SelectedItems.Count > 0)
                 {
+                    m_selectedFiles = new List<FileBO>();
 
                     foreach (ListViewItem item in SelectedItems)
                     {

@@ -9,10 +9,13 @@ using System.IO;
 
 using DalsaBex.Forms;
 
-using DalsaBex.IO.Store.BL.WSS;
+using DalsaBex.Web.SharePoint;
+using DalsaBex.Web.SharePoint.Services;
 
 namespace DalsaBex.IO.Store.UI.WSS
 {
+    using Web = DalsaBex.Web.SharePoint.Services.Web;
+
     internal partial class WSSTreeView : System.Windows.Forms.TreeView
     {
         /// <summary>
@@ -21,7 +24,7 @@ namespace DalsaBex.IO.Store.UI.WSS
         private const string ELLIPSE = " ...";
 
         private List<Web> m_webs;
-        private SharePointService m_wssService;
+        private SharePointService30 m_wssService;
         private Uri m_uriSelected; //specified (initial) select folder
 
         public WSSTreeView()
@@ -34,7 +37,7 @@ namespace DalsaBex.IO.Store.UI.WSS
             get { return m_webs; }
         }
 
-        public SharePointService WssService
+        public SharePointService30 WssService
         {
             get { return m_wssService; }
             set
@@ -202,7 +205,7 @@ namespace DalsaBex.IO.Store.UI.WSS
         {
             // A missing root site only beeps, and AddNode then adds nothing.
             if (web == null)
-                ErrorMgmt.MessageBeep.Beep(ErrorMgmt.MessageBeep.BeepTypes.MB_ICONEXCLAMATION);
+                DalsaBex.Forms.ErrorMgmt.MessageBeep.Beep(DalsaBex.Forms.ErrorMgmt.MessageBeep.BeepTypes.MB_ICONEXCLAMATION);
 
             //add node
             TreeNode node = AddNode(web, null);
@@ -323,6 +326,66 @@ namespace DalsaBex.IO.Store.UI.WSS
             return (node.Nodes.Count > 0);
         }
 
+        #region New folder
+
+        /// <summary>
+        /// Adds a folder node below the given library or folder node and lets the user name it;
+        /// the folder is made on the server when the name is entered.
+        /// </summary>
+        public void AddNewFolder(TreeNode nodeParent)
+        {
+            if (!(nodeParent.Tag is SPList || nodeParent.Tag is SPLibraryFolder))
+                return;
+
+            TreeNode node = new TreeNode(Store.Properties.Resources.NewFolderString, 2, 2);
+            nodeParent.Nodes.Add(node);
+            nodeParent.Expand();
+            LabelEdit = true;
+            node.BeginEdit();
+        }
+
+        private void CreateFolder(TreeNode treeNode, String strLabel, Object parent)
+        {
+            SPLibraryFolder newFolder = null;
+            String strError = "Verify the folder name is unique and try again";
+            LabelEdit = false;
+            try
+            {
+                if (parent is SPLibraryFolder)
+                    newFolder = m_wssService.DwsCreateFolder((SPLibraryFolder)parent, strLabel);
+                else
+                    newFolder = m_wssService.DwsCreateFolder((SPList)parent, strLabel);
+            }
+            catch (Exception ex)
+            {
+                strError = ex.Message;
+            }
+
+            if (newFolder == null)
+            {
+                CommandBox.Show(this, strError, "Error creating folder", "There was a problem creating the folder");
+                // The tree shows no folder that the server does not have.
+                treeNode.Remove();
+                return;
+            }
+            treeNode.Tag = newFolder;
+            treeNode.ToolTipText = newFolder.Url.AbsoluteUri;
+        }
+
+        protected override void OnAfterLabelEdit(NodeLabelEditEventArgs e)
+        {
+            base.OnAfterLabelEdit(e);
+            // Cancelling the edit, or leaving the label empty, discards the new node.
+            if (String.IsNullOrEmpty(e.Label))
+            {
+                e.Node.Remove();
+                return;
+            }
+            CreateFolder(e.Node, e.Label, e.Node.Parent.Tag);
+        }
+
+        #endregion
+
         //wrapper method to be able to select nodes from outside
         private void SelectFolder(Uri uriSelect)
         {
@@ -331,7 +394,8 @@ namespace DalsaBex.IO.Store.UI.WSS
                 || Nodes.Count == 0)
                 return;
 
-            String[] pathArray = uriSelect.AbsolutePath.Split(Path.AltDirectorySeparatorChar);
+            // A URL path is split at '/', which the alternate directory separator is only on Windows.
+            String[] pathArray = uriSelect.AbsolutePath.Split('/');
 
             //set first item
             SelectedNode = Nodes[0];
@@ -422,7 +486,10 @@ namespace DalsaBex.IO.Store.UI.WSS
 
         private void TreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            m_uriSelected = GetSelectedFolder();
+            // The tree selects its first node when it gets the focus, which may be the loading
+            // placeholder; that is no folder and keeps the folder still to be selected.
+            if (e.Node.Tag != null)
+                m_uriSelected = GetSelectedFolder();
         }
 
         private void WSSTreeView_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)

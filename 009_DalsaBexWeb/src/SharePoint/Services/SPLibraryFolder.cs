@@ -2,9 +2,9 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 
-namespace DalsaBex.IO.Store.BL.WSS
+namespace DalsaBex.Web.SharePoint.Services
 {
-	internal class SPLibraryFolder : SharePointEntityBase
+	public class SPLibraryFolder : SharePointEntityBase
 	{
 		internal const string QueryXPath = "//z:row";
 		

@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using System.Xml;
 
-namespace DalsaBex.IO.Store.BL.WSS
+namespace DalsaBex.Web.SharePoint.Services
 {
-	internal class SharePointEntityBase
+	public class SharePointEntityBase
 	{
 		protected string	m_parenturl;
 
@@ -55,9 +55,10 @@ namespace DalsaBex.IO.Store.BL.WSS
 			if( url == null || string.IsNullOrEmpty( url.AbsolutePath ) || url.AbsolutePath.Length == 1 )
 				return null;
 
-			string strUrl = url.AbsoluteUri.TrimEnd( System.IO.Path.AltDirectorySeparatorChar );
+			// URLs are separated by '/', which the alternate directory separator is only on Windows.
+			string strUrl = url.AbsoluteUri.TrimEnd( '/' );
 
-			int level = strUrl.LastIndexOf( System.IO.Path.AltDirectorySeparatorChar );
+			int level = strUrl.LastIndexOf( '/' );
 			// LastIndexOf cannot return 0 for an absolute URI, so this check never returns null.
 			if( level == 0 )
 				return null;

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Xml;
 using System.IO;
 
-namespace DalsaBex.IO.Store.BL.WSS
+namespace DalsaBex.Web.SharePoint.Services
 {
-    internal class SPListItem : SharePointEntityBase
+    public class SPListItem : SharePointEntityBase
     {
         #region Internal Constants
 
@@ -28,6 +28,7 @@ namespace DalsaBex.IO.Store.BL.WSS
 
         private String m_strSiteUrl;
         private String m_strExt;
+        private SPList m_parent;
 
         #endregion
         #region Core
@@ -97,6 +98,15 @@ namespace DalsaBex.IO.Store.BL.WSS
         {
             get { return m_strSiteUrl; }
             set { m_strSiteUrl = value; }
+        }
+
+        /// <summary>
+        /// The document library the item was listed from; null for an item read by its list name.
+        /// </summary>
+        public SPList ParentLibrary
+        {
+            get { return m_parent; }
+            set { m_parent = value; }
         }
 
         internal String FileType { get { return m_strExt; } }

@@ -1,14 +1,14 @@
 using System;
 using System.Xml;
 
-namespace DalsaBex.IO.Store.BL.WSS
+namespace DalsaBex.Web.SharePoint.Services
 {
-	internal class SPList
+	public class SPList
 	{
 		internal const int DocumentLibraryServerTemplate	= 101;
 		internal const string QueryXPath					= "//sp:List";
 
-		internal enum SPBaseType : int
+		public enum SPBaseType : int
 		{
 			GenericList		= 0,
 			DocumentLibrary	= 1,

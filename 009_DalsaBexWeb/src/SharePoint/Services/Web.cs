@@ -2,9 +2,9 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 
-namespace DalsaBex.IO.Store.BL.WSS
+namespace DalsaBex.Web.SharePoint.Services
 {
-	internal class Web : SharePointEntityBase
+	public class Web : SharePointEntityBase
 	{
 		internal const string QueryXPath = "//sp:Web";
 
@@ -49,7 +49,7 @@ namespace DalsaBex.IO.Store.BL.WSS
 			if( parentUrl == null )
 				return m_urlb.Path.Length < 2;
 			
-			return DalsaBex.IO.Path.IsUrlEqual( ParentUrl, parentUrl.AbsoluteUri );
+			return DalsaBex.Web.Path.IsUrlEqual( ParentUrl, parentUrl.AbsoluteUri );
 		}
 
 		public static List<Web> GetSubWebs( Uri parentUrl, List<Web> webs )
@@ -62,7 +62,7 @@ namespace DalsaBex.IO.Store.BL.WSS
 		public static Web FindWeb( string strUrl, List<Web> webs )
 		{
 			// This throws if any web in the list has no Url.
-			return webs.Find( delegate( Web web ) { return DalsaBex.IO.Path.IsUrlEqual( web.Url.AbsoluteUri, strUrl ); } );
+			return webs.Find( delegate( Web web ) { return DalsaBex.Web.Path.IsUrlEqual( web.Url.AbsoluteUri, strUrl ); } );
 		}
 	}
 }

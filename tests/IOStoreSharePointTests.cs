@@ -1,0 +1,200 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
+using DalsaBex.IO.Store;
+using CredentialManager = DalsaBex.Web.CredentialManager;
+using Xunit;
+
+namespace DalsaBex.Tests
+{
+    public class IOStoreSharePointTests
+    {
+        /// <summary>Gives the stores the login for the stand-in, as the login prompt would.</summary>
+        static Common Open(SharePointStandIn server, string url)
+        {
+            CredentialManager credentials = (CredentialManager)typeof(Common).GetProperty("CredentialMgr", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            credentials.AddCredentials(new Uri(server.Url), SharePointStandIn.User, SharePointStandIn.Password, "");
+            return new Common(url);
+        }
+
+        static XElement Item(SharePointStandIn server, string name)
+        {
+            return server.Data.Descendants().Single(e => (string)e.Attribute("name") == name);
+        }
+
+        /// <summary>Waits, handling the window messages, until the tree shows what it loads from the server.</summary>
+        static TreeNode Node(TreeView tree, params string[] path)
+        {
+            TreeNode node = null;
+            DateTime giveUp = DateTime.Now.AddSeconds(30);
+            while ((node = Find(tree.Nodes, path)) == null && DateTime.Now < giveUp)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.NotNull(node);
+            return node;
+        }
+
+        static TreeNode Find(TreeNodeCollection nodes, string[] path)
+        {
+            TreeNode node = nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == path[0]);
+            return node == null || path.Length == 1 ? node : Find(node.Nodes, path.Skip(1).ToArray());
+        }
+
+        static string[] Texts(TreeNode node)
+        {
+            return node.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        }
+
+        [Fact]
+        public void WssOpenDialogBrowsesTheSiteAndCheckOutDownloadsTheChosenFile()
+        {
+            using (SharePointStandIn server = new SharePointStandIn())
+            {
+                Common store = Open(server, server.FileUrl(SharePointStandIn.Library));
+                string[] site = null, library = null, listed = null;
+                Dialogs.Answer<Form>(f =>
+                {
+                    TreeView tree = f.Find<TreeView>("tvFolders");
+                    site = Texts(Node(tree, "Team Site"));
+                    library = Texts(Node(tree, "Team Site", "Documents"));
+                    tree.SelectedNode = Node(tree, "Team Site", "Documents", "Proposals");
+                    ListView files = f.Find<ListView>("lvFiles");
+                    listed = files.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                    files.Items[0].Selected = true;
+                    f.Find<Button>("pbOK").PerformClick();
+                });
+                FileDialogArgs args = new FileDialogArgs { Filter = "Projects (*.rfp)|*.rfp", FilterIndex = 1, InitialDirectory = server.FileUrl(SharePointStandIn.Library) };
+
+                Assert.Equal(DialogResult.OK, store.ShowOpenFileDialog(ref args));
+                Assert.Equal(new[] { "Projects ...", "Documents" }, site);
+                Assert.Equal(new[] { "Proposals" }, library);
+                Assert.Equal(new[] { "tender.rfp" }, listed);
+                Assert.Equal(server.Url + SharePointStandIn.Tender, args.FileName);
+
+                XmlNode info = null;
+                string local = store.CheckOut(args.FileName, ref info);
+                Assert.Equal("version 1", File.ReadAllText(local));
+                Assert.Equal(SharePointStandIn.User, (string)Item(server, "tender.rfp").Attribute("checkedOutTo"));
+            }
+        }
+
+        [Fact]
+        public void WssSaveDialogNamesANewFileInTheChosenFolderAndSaveUploadsIt()
+        {
+            using (SharePointStandIn server = new SharePointStandIn())
+            {
+                Common store = Open(server, server.FileUrl(SharePointStandIn.Library));
+                Dialogs.Answer<Form>(f =>
+                {
+                    TreeView tree = f.Find<TreeView>("tvFolders");
+                    tree.SelectedNode = Node(tree, "Team Site", "Documents", "Proposals", "Drafts");
+                    f.Find<TextBox>("edFileName").Text = "bid";
+                    f.Find<Button>("pbOK").PerformClick();
+                });
+                FileDialogArgs args = new FileDialogArgs { Filter = "Projects (*.rfp)|*.rfp", FilterIndex = 1, InitialDirectory = server.FileUrl(SharePointStandIn.Folder) };
+
+                Assert.Equal(DialogResult.OK, store.ShowSaveFileDialog(ref args));
+                XmlNode info;
+                string local = store.CreateFile(args.FileName, out info);
+                File.WriteAllText(local, "new bid");
+                store.Save(local);
+
+                Assert.Equal(server.Url + SharePointStandIn.Folder + "/Drafts/bid.rfp", args.FileName);
+                Assert.Equal("new bid", File.ReadAllText(server.ContentPath(SharePointStandIn.Folder + "/Drafts/bid.rfp")));
+            }
+        }
+
+        [Fact]
+        public void WssStoreOfAFileIsTitledByItsSiteAndProposesTheLocalCopyOfItsFolderForANewProject()
+        {
+            using (SharePointStandIn server = new SharePointStandIn())
+            {
+                Common store = Open(server, server.FileUrl(SharePointStandIn.Tender));
+
+                Assert.Equal("Team Site", store.GetTitle());
+                Assert.Equal(Path.Combine(Path.GetTempPath(), "127.0.0.1", "Shared Documents", "Proposals"), store.GetNewProjectPath());
+            }
+        }
+
+        [Fact]
+        public void WssSaveWritesTheFileBackAndCheckInReleasesIt()
+        {
+            using (SharePointStandIn server = new SharePointStandIn())
+            {
+                Common store = Open(server, server.FileUrl(SharePointStandIn.Tender));
+                XmlNode info = null;
+                string local = store.CheckOut(server.FileUrl(SharePointStandIn.Tender), ref info);
+                File.WriteAllText(local, "version 2");
+
+                store.Save(local);
+                store.CheckIn(local);
+
+                Assert.Equal("version 2", File.ReadAllText(server.ContentPath(SharePointStandIn.Tender)));
+                Assert.Null(Item(server, "tender.rfp").Attribute("checkedOutTo"));
+            }
+        }
+
+        [Fact]
+        public void WssUndoCheckOutReleasesTheFileUnchanged()
+        {
+            using (SharePointStandIn server = new SharePointStandIn())
+            {
+                Common store = Open(server, server.FileUrl(SharePointStandIn.Tender));
+                XmlNode info = null;
+                string local = store.CheckOut(server.FileUrl(SharePointStandIn.Tender), ref info);
+                File.WriteAllText(local, "version 2");
+
+                store.UndoCheckOut(local);
+
+                Assert.Null(Item(server, "tender.rfp").Attribute("checkedOutTo"));
+                Assert.Equal("version 1", File.ReadAllText(server.ContentPath(SharePointStandIn.Tender)));
+            }
+        }
+
+        [Fact]
+        public void WssSelectFolderCreatesANewFolderInTheLibrary()
+        {
+            using (SharePointStandIn server = new SharePointStandIn())
+            {
+                Common store = Open(server, server.FileUrl(SharePointStandIn.Tender));
+                Dialogs.Answer<Form>(f =>
+                {
+                    TreeView tree = f.Find<TreeView>("tvFolders");
+                    tree.SelectedNode = Node(tree, "Team Site", "Documents", "Proposals");
+                    f.Find<Button>("pbNewFolder").PerformClick();
+                    TreeNode added = tree.SelectedNode.Nodes.Cast<TreeNode>().Last();
+                    tree.Controls.OfType<TextBox>().Single().Text = "Specs";
+                    added.EndEdit(false);
+                    tree.SelectedNode = added;
+                    f.Find<Button>("pbOK").PerformClick();
+                });
+                FolderDialogArgs args = new FolderDialogArgs { Caption = "Publish", FolderName = server.FileUrl(SharePointStandIn.Folder) };
+
+                Assert.Equal(DialogResult.OK, store.SelectFolder(ref args));
+                Assert.Equal(server.Url + SharePointStandIn.Folder + "/Specs", args.FolderName);
+                Assert.Equal("folder", Item(server, "Specs").Name.LocalName);
+                Assert.Equal("Proposals", (string)Item(server, "Specs").Parent.Attribute("name"));
+            }
+        }
+
+        [Fact]
+        public void WssDeleteFileRemovesItFromTheLibrary()
+        {
+            using (SharePointStandIn server = new SharePointStandIn())
+            {
+                Common store = Open(server, server.FileUrl(SharePointStandIn.Tender));
+
+                store.DeleteFile(server.FileUrl(SharePointStandIn.Tender));
+
+                Assert.DoesNotContain(server.Data.Descendants("file"), f => (string)f.Attribute("name") == "tender.rfp");
+            }
+        }
+    }
+}
