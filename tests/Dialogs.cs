@@ -46,5 +46,31 @@ namespace DalsaBex.Tests
         {
             return Answer<T>(f => f.Find<Button>(button).PerformClick());
         }
+
+        /// <summary>Answers the next Windows Forms common dialog (file or folder dialog).</summary>
+        public static void AnswerCommonDialog(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().DeclaringType == typeof(CommonDialog));
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
+        /// <summary>The file name box of the Windows Forms file dialogs (a ComboBox that can be typed into).</summary>
+        public static ComboBox FileNameBox(Form dialog)
+        {
+            return dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList);
+        }
+
+        public static Button Button(Form dialog, string text)
+        {
+            return dialog.Controls.OfType<Button>().Single(b => b.Text == text);
+        }
     }
 }

@@ -195,32 +195,6 @@ namespace DalsaBex.Tests
             return folder;
         }
 
-        /// <summary>Answers the next Windows Forms common dialog (file or folder dialog).</summary>
-        static void AnswerCommonDialog(Action<Form> answer)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().DeclaringType == typeof(CommonDialog));
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                answer(dialog);
-            };
-            timer.Start();
-        }
-
-        /// <summary>The file name box of the Windows Forms file dialogs (a ComboBox that can be typed into).</summary>
-        static ComboBox FileNameBox(Form dialog)
-        {
-            return dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList);
-        }
-
-        static Button Button(Form dialog, string text)
-        {
-            return dialog.Controls.OfType<Button>().Single(b => b.Text == text);
-        }
-
         [Fact]
         public void LocalStoreCreatesTheProjectFolderAndThenFindsTheFile()
         {
@@ -246,13 +220,13 @@ namespace DalsaBex.Tests
             File.WriteAllText(existing, "a");
             Common store = new Common(existing);
 
-            AnswerCommonDialog(f => { FileNameBox(f).Text = existing; Button(f, "Open").PerformClick(); });
+            Dialogs.AnswerCommonDialog(f => { Dialogs.FileNameBox(f).Text = existing; Dialogs.Button(f, "Open").PerformClick(); });
             FileDialogArgs open = new FileDialogArgs { Filter = "Projects (*.rfp)|*.rfp", FilterIndex = 1, InitialDirectory = folder };
             Assert.Equal(DialogResult.OK, store.ShowOpenFileDialog(ref open));
             Assert.Equal(existing, open.FileName);
             Assert.Equal(new[] { existing }, open.FileNames);
 
-            AnswerCommonDialog(f => { FileNameBox(f).Text = Path.Combine(folder, "b.rfp"); Button(f, "Save").PerformClick(); });
+            Dialogs.AnswerCommonDialog(f => { Dialogs.FileNameBox(f).Text = Path.Combine(folder, "b.rfp"); Dialogs.Button(f, "Save").PerformClick(); });
             FileDialogArgs save = new FileDialogArgs { Filter = "Projects (*.rfp)|*.rfp", FilterIndex = 1, InitialDirectory = folder };
             Assert.Equal(DialogResult.OK, store.ShowSaveFileDialog(ref save));
             Assert.Equal(Path.Combine(folder, "b.rfp"), save.FileName);
@@ -264,7 +238,7 @@ namespace DalsaBex.Tests
             string folder = Path.Combine(NewFolder(), "Bids");
             Directory.CreateDirectory(folder);
             Network local = new Network(folder);
-            AnswerCommonDialog(f => Button(f, "OK").PerformClick());
+            Dialogs.AnswerCommonDialog(f => Dialogs.Button(f, "OK").PerformClick());
             FolderDialogArgs args = new FolderDialogArgs { Caption = "Project folder", FolderName = folder };
 
             Assert.Equal(DialogResult.OK, local.SelectFolder(ref args));

@@ -245,6 +245,7 @@ namespace DalsaBex.Meridian.WinApp
 			this.projectPane.Name = "projectPane";
 			this.projectPane.Size = new System.Drawing.Size(216, 389);
 			this.projectPane.TabIndex = 4;
+			this.projectPane.AddNew += new DalsaBex.Meridian.WinApp.UI.DocOutline.ProjectPane.AddNewEventHandler(this.projectPane_AddNew);
 			// 
 			// tableView
 			// 
@@ -273,6 +274,7 @@ namespace DalsaBex.Meridian.WinApp
 			this.menuMain.Size = new System.Drawing.Size(309, 25);
 			this.menuMain.TabIndex = 8;
 			this.menuMain.Text = "menuStrip1";
+			this.menuMain.KeyDown += new System.Windows.Forms.KeyEventHandler(this.menuMain_KeyDown);
 			// 
 			// fileToolStripMenuItem1
 			// 
@@ -840,6 +842,7 @@ namespace DalsaBex.Meridian.WinApp
 			this.setAsDefaultToolStripMenuItem.Name = "setAsDefaultToolStripMenuItem";
 			this.setAsDefaultToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
 			this.setAsDefaultToolStripMenuItem.Text = "Set As Default";
+			this.setAsDefaultToolStripMenuItem.Click += new System.EventHandler(this.OnSetDefault);
 			// 
 			// MainForm
 			// 

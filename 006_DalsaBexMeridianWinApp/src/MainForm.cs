@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Data;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
@@ -115,15 +116,14 @@ namespace DalsaBex.Meridian.WinApp
 		{
 			get
 			{
-				// Null when no project is loaded, as opposed to no match, which is whatever Find
-				// returns.
+				// Null when no project is loaded, as opposed to no match, which is whatever
+				// GetByFileId returns.
 				if(Program.Project == null || Program.Project.Data == null)
 					return null;
 
 				if(tabCtlDocs.SelectedTab is DocTabPage)
 				{
-					// The file is looked up by the tab's caption, not by its FileId.
-					return Program.Project.Data.Files.Find( ((DocTabPage)tabCtlDocs.SelectedTab).Text, ProjectDataFileType.Document);
+					return Program.Project.Data.Files.GetByFileId( ((DocTabPage)tabCtlDocs.SelectedTab).FileId);
 				}
 
 				return null;
@@ -368,7 +368,8 @@ namespace DalsaBex.Meridian.WinApp
 			StringCollection openFiles = new StringCollection();
 			string openFileName;
 
-			foreach(TabPage p in this.tabCtlDocs.TabPages)
+			// A copy of the pages is walked, since closing a page removes it from the control.
+			foreach(TabPage p in this.tabCtlDocs.TabPages.Cast<TabPage>().ToArray())
 			{
 				if(p is DocTabPage)
 				{
@@ -503,6 +504,7 @@ namespace DalsaBex.Meridian.WinApp
 					addMenuItem.Image = XmlSerialColor.CreateSolidBitmap(eleType.HilightColor, 1, addMenuItem.Height);
 					addMenuItem.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
 					addMenuItem.Click += new EventHandler(OnClick);
+					addMenuItem.MouseDown += new MouseEventHandler(Program.UI.AddMenuItem_MouseDown);
 
 					subitem = new ToolStripMenuItem();
 					subitem.Name = "pbSetDefaultElementType";
@@ -778,6 +780,21 @@ namespace DalsaBex.Meridian.WinApp
 			{
 				MethodBase currentMethod = System.Reflection.MethodBase.GetCurrentMethod();
 			}
+		}
+
+		private void AddMenuItem_MouseDown(object sender, MouseEventArgs e)
+		{
+			// A right click on an element type of an add menu offers to make it the default.
+			if (e.Button != MouseButtons.Right)
+				return;
+			setAsDefaultToolStripMenuItem.Tag = ((ToolStripItem)sender).Tag;
+			cmuSetDefault.Show(Cursor.Position);
+		}
+
+		private void projectPane_AddNew(object sender, AddNewEventArgs e)
+		{
+			if (Program.Project != null)
+				Program.Project.AddSection(e.ElementType, OutlinePane.OutlineControl.SelectedIndex);
 		}
 
 		#region file menu

@@ -218,14 +218,13 @@ namespace DalsaBex.Meridian.WinApp
                         m_theProject.Close();
                     }
 
-                    // This assumes Styles was used at least once, since it reads the field
-                    // directly and not the lazy property.
-                    m_docStyles.UpdateCollection(null);
+                    Styles.UpdateCollection(null);
 
                     if( UI.TablePane != null ) UI.TablePane.Elements = null;
                     if( UI.OutlinePane != null ) UI.OutlinePane.Data = null;
                     if(UI.ExplorerPane != null) UI.ExplorerPane.Project = null;
                     if( UI.ReferenceView != null ) UI.ReferenceView = null;
+                    m_theProject = null;
                     UI.SetTitle();
                     EnableEvents( false );
                 }
@@ -306,10 +305,10 @@ namespace DalsaBex.Meridian.WinApp
             {
                 try
                 {
-                    // The timer is never started, so this tick handler does not run from here.
                     System.Windows.Forms.Timer timerClose = new System.Windows.Forms.Timer();
                     timerClose.Interval = 10; // milliseconds
                     timerClose.Tick += timerClose_Tick;
+                    timerClose.Start();
                 }
 #pragma warning disable 168
                 catch (System.Runtime.InteropServices.COMException e)

@@ -206,7 +206,11 @@ namespace SharePointServer
                 m_response.OutputStream.Write(bytes, 0, bytes.Length);
             }
 
-            /// <summary>PUT: stores a file in an existing folder; a file checked out to someone else is locked.</summary>
+            /// <summary>
+            /// PUT: stores a file in an existing folder; a file checked out to someone else is
+            /// locked. Libraries require check-out, so a new file stays checked out to its uploader
+            /// until it is checked in.
+            /// </summary>
             void Put()
             {
                 string parentUrl = m_path.Substring(0, Math.Max(m_path.TrimEnd('/').LastIndexOf('/'), 0));
@@ -224,7 +228,7 @@ namespace SharePointServer
                     return;
                 }
                 if (file == null)
-                    parent.Add(file = new XElement("file", new XAttribute("id", NextId(ListOf(parent))), new XAttribute("name", name), new XAttribute("author", Login)));
+                    parent.Add(file = new XElement("file", new XAttribute("id", NextId(ListOf(parent))), new XAttribute("name", name), new XAttribute("author", Login), new XAttribute("checkedOutTo", Login)));
                 file.SetAttributeValue("modified", DateTime.UtcNow.ToString("s", CultureInfo.InvariantCulture) + "Z");
                 Directory.CreateDirectory(Path.GetDirectoryName(Content(file)));
                 using (FileStream stream = File.Create(Content(file)))

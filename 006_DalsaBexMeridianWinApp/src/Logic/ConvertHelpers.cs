@@ -353,12 +353,13 @@ namespace DalsaBex.Meridian.WinApp.Logic
             {
                 // Releases the document and quits Word on every path, so no hidden Word process
                 // stays running.
-                if (wdDoc != null)
+                if (wdDoc != null && Marshal.IsComObject(wdDoc))
                     Marshal.ReleaseComObject(wdDoc);
                 if (app != null)
                 {
                     app.Quit(ref falseValue, ref missingObj, ref falseValue);
-                    Marshal.ReleaseComObject(app);
+                    if (Marshal.IsComObject(app))
+                        Marshal.ReleaseComObject(app);
                 }
             }
 
@@ -408,12 +409,13 @@ namespace DalsaBex.Meridian.WinApp.Logic
             }
             finally
             {
-                if (wdDoc != null)
+                if (wdDoc != null && Marshal.IsComObject(wdDoc))
                     Marshal.ReleaseComObject(wdDoc);
                 if (app != null)
                 {
                     app.Quit(ref falseValue, ref missingObj, ref falseValue);
-                    Marshal.ReleaseComObject(app);
+                    if (Marshal.IsComObject(app))
+                        Marshal.ReleaseComObject(app);
                 }
             }
 
@@ -437,7 +439,15 @@ namespace DalsaBex.Meridian.WinApp.Logic
                 Program.UI.SetAppProgress(5);
                 Program.UI.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                Type type = Type.GetTypeFromProgID("AcroExch.App");
+                Type type = null;
+                try
+                {
+                    type = Type.GetTypeFromProgID("AcroExch.App");
+                }
+                catch (NotImplementedException)
+                {
+                    // Mono keeps no registry of COM classes, so Acrobat is missing there too.
+                }
                 // Without a registered Acrobat, the user is told and null is returned before any
                 // COM object is created.
                 if (type == null)
@@ -942,7 +952,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                 LocationMrkBmk locs = new LocationMrkBmk(wdRange);
                 List<string> l = locs.Find();
                 // This mark's own id is not counted as a conflict.
-                int i = l.IndexOf(LocationId);
+                int i = l == null ? -1 : l.IndexOf(LocationId);
                 if (i != -1)
                     l.RemoveAt(i);
                 if (l != null && l.Count > 0)

@@ -629,9 +629,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				{
 					string strEleId = locations[i];
 					LM = new LocationMark(wdDoc, strEleId);
-					// A mark whose ID equals the file ID is skipped, so it does not become an
-					// element.
-					if (LM == null || strEleId == pdf.FileId.ToString())
+					if (LM == null)
 						continue;
 
 					// Get the Document Range for element
@@ -743,9 +741,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 					if (el == null)
 						continue;
 
-					// The visibility is flipped for each element, so bExclude has no effect and an
-					// element that is already excluded is included again.
-					el.Outline.Visiable = !el.Outline.Visiable;
+					el.Outline.Visiable = !bExclude;
 
 					if (i % MULTI_STEP_SIZE == 0)
 						Program.UI.IncrementProgress();
@@ -1314,7 +1310,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			}
 			catch (Exception e)
 			{
-				Errors.Report("Error Deleting Element", e);
+				Errors.Report("Error Filling Locations", e);
 			}
 			finally
 			{
@@ -1350,9 +1346,8 @@ namespace DalsaBex.Meridian.WinApp.Logic
 					case ElementAttributeCollection.DataTypes.String:
 						// if the text is not the same and the new value has contents
 						// (don't over write existing value with a null value)
-						if (eaTarget.Value != eaSource.Value
-							&& eaSource.Value != null && eaSource.Value != null)
-							eaTarget.Value += eaSource.Value;
+						if (eaTarget.Value != eaSource.Value && !string.IsNullOrEmpty(eaSource.Value))
+							eaTarget.Value = string.IsNullOrEmpty(eaTarget.Value) ? eaSource.Value : eaTarget.Value + " " + eaSource.Value;
 						break;
 
 					case ElementAttributeCollection.DataTypes.Choice:

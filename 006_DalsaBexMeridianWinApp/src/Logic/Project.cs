@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -56,6 +57,8 @@ namespace DalsaBex.Meridian.WinApp.Logic
             m_files = new ProjectFiles(this, strProjectFile);
             m_elementTypes = new ProjectElementTypes(this);
             m_history = new UndoRedoHistory<ElementCollection>(m_data.Elements);
+            m_data.Elements.CollectionChanged += Elements_CollectionChanged;
+            HookElements(m_data.Elements, true);
             m_storyboards = new StoryboardCollection(this);
         }
         #endregion
@@ -114,26 +117,30 @@ namespace DalsaBex.Meridian.WinApp.Logic
         }
 
         /// <summary>
-        /// Asks for a project file on a Tallatro server; null when the user cancels.
+        /// Asks for a project file on the Tallatro server last connected to; null when the user
+        /// cancels.
         /// </summary>
         internal static string PromptForTallatroProjectFile()
         {
-            Tallatro store = new Tallatro(null);
+            return PromptForProjectFile(new Tallatro(Program.FileLocationHistory.Newest));
+        }
+
+        /// <summary>
+        /// Asks for a project file in a SharePoint library; null when the user cancels.
+        /// </summary>
+        internal static string PromptForWebProjectFile()
+        {
+            return PromptForProjectFile(new WSS(null));
+        }
+
+        private static string PromptForProjectFile(IStore store)
+        {
             store.Parent = Program.UI;
             FileDialogArgs args = new FileDialogArgs();
             args.Title = Resources.SelectProjectFileString;
             args.Filter = ProjectFileFilter;
             args.LocationHistory = Program.FileLocationHistory.TheHistory;
             return store.ShowOpenFileDialog(ref args) == DialogResult.OK ? args.FileName : null;
-        }
-
-        /// <summary>
-        /// Asks for a project file in a SharePoint library. The SharePoint store is not part of
-        /// this build, so there is nothing to choose from.
-        /// </summary>
-        internal static string PromptForWebProjectFile()
-        {
-            return null;
         }
 
         /// <summary>
@@ -212,11 +219,13 @@ namespace DalsaBex.Meridian.WinApp.Logic
         }
 
         /// <summary>
-        /// Saves the project, closes its documents and ends the store session.
+        /// Saves the project and returns its file to the store, closes its documents and ends the
+        /// store session.
         /// </summary>
         internal void Close()
         {
             Save();
+            m_store.CheckIn(m_strProjectFile);
             Program.UI.CloseProjectFiles();
             m_store.Close();
         }
@@ -569,14 +578,16 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
         /// <summary>
         /// The active document's selection moved: the element whose mark holds it is selected in
-        /// the outline, when the view keeps document and outline in step.
+        /// the outline, when the view keeps document and outline in step and it is not selected
+        /// there already.
         /// </summary>
         internal void DocSelectionChanged(Word.Selection newSelection)
         {
             if (newSelection == null || !Settings.Default.View.SyncDM)
                 return;
             string strId = new LocationMark(newSelection.Range).Find(1);
-            if (FindElement(strId) != null)
+            List<string> selected = Program.UI.OutlinePane.OutlineControl.SelectedElements;
+            if (FindElement(strId) != null && (selected == null || !selected.Contains(strId)))
                 Program.UI.OutlinePane.SelectElements(new List<string> { strId });
         }
 
@@ -594,6 +605,61 @@ namespace DalsaBex.Meridian.WinApp.Logic
             LocationMark lm = Elements.LocateElement(element, Elements.LocateMarkOptions.SelectDocument);
             if (lm != null && lm.Exists())
                 lm.Select();
+        }
+        #endregion
+
+        #region Undo history ...
+        /// <summary>
+        /// The changes of the elements, their outlines and attribute values and the moves in the
+        /// list are recorded in the history as they happen; those that undo and redo make, and
+        /// those made while redo is not supported, are not.
+        /// </summary>
+        private void HookElements(IEnumerable elements, bool bHook)
+        {
+            foreach (ProjectElement pe in elements)
+            {
+                pe.PropertyChanging -= Element_PropertyChanging;
+                pe.Outline.PropertyChanging -= Outline_PropertyChanging;
+                pe.Attributes.ItemValueChanging -= Attributes_ItemValueChanging;
+                if (!bHook)
+                    continue;
+                pe.PropertyChanging += Element_PropertyChanging;
+                pe.Outline.PropertyChanging += Outline_PropertyChanging;
+                pe.Attributes.ItemValueChanging += Attributes_ItemValueChanging;
+            }
+        }
+
+        private bool IsRecording { get { return !m_history.InUndoRedo && m_history.SupportRedo; } }
+
+        private void Elements_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.OldItems != null)
+                HookElements(e.OldItems, false);
+            if (e.NewItems != null)
+                HookElements(e.NewItems, true);
+            if (e.Action == NotifyCollectionChangedAction.Move && IsRecording)
+                m_history.Do(new MoveElementMemento(e.OldStartingIndex, e.NewStartingIndex));
+        }
+
+        private void Element_PropertyChanging(object sender, PropertyChangingEventArgs e)
+        {
+            if (IsRecording)
+                m_history.Do(new ChangeElementPropertyMemento((ProjectElement)sender, e.PropertyName,
+                    sender.GetType().InvokeMember(e.PropertyName, BindingFlags.GetProperty, null, sender, null)));
+        }
+
+        private void Outline_PropertyChanging(object sender, PropertyChangingEventArgs e)
+        {
+            if (IsRecording)
+                m_history.Do(new ChangeOutlinePropertyMemento((ElementOutline)sender, e.PropertyName,
+                    sender.GetType().InvokeMember(e.PropertyName, BindingFlags.GetProperty, null, sender, null)));
+        }
+
+        private void Attributes_ItemValueChanging(object sender, PropertyChangingEventArgs e)
+        {
+            ElementAttribute ea = ((ElementAttributeCollection)sender).FirstOrDefault(a => a.Name == e.PropertyName);
+            if (ea != null && IsRecording)
+                m_history.Do(new ChangeAttributeValuePropertyMemento(ea, ea.Value));
         }
         #endregion
 
@@ -717,22 +783,34 @@ namespace DalsaBex.Meridian.WinApp.Logic
         internal void PublishToTallatro()
         {
             Save();
+            Tallatro store = new Tallatro(null);
+            store.Parent = Program.UI;
+            store.PubishProject(GetPublishFiles(), Program.FileLocationHistory.TheHistory);
+        }
+
+        /// <summary>
+        /// Saves the project and copies its file and documents into a SharePoint library or
+        /// folder the user selects.
+        /// </summary>
+        internal void PublishToSharePoint()
+        {
+            Save();
+            string[] files = GetPublishFiles();
+            WSS store = new WSS(null);
+            store.Parent = Program.UI;
+            store.PubishProject(ref files, Program.FileLocationHistory.TheHistory);
+        }
+
+        /// <summary>
+        /// The project file and the files of the project, as published.
+        /// </summary>
+        private string[] GetPublishFiles()
+        {
             List<string> files = new List<string>();
             files.Add(m_strProjectFile);
             foreach (ProjectDataFile pdf in m_data.Files.Where(f => f.Type != ProjectDataFileType.Data))
                 files.Add(m_files.GetProjectFileUrl(pdf));
-
-            Tallatro store = new Tallatro(null);
-            store.Parent = Program.UI;
-            store.PubishProject(files.ToArray(), Program.FileLocationHistory.TheHistory);
-        }
-
-        /// <summary>
-        /// Publishes to a SharePoint library. The SharePoint store is not part of this build, so
-        /// nothing is published.
-        /// </summary>
-        internal void PublishToSharePoint()
-        {
+            return files.ToArray();
         }
         #endregion
     }

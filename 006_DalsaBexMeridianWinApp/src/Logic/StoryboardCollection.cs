@@ -320,12 +320,14 @@ namespace DalsaBex.Meridian.WinApp.Logic
         if (oWordDocument != null)
         {
           oWordDocument.Close(ref oFalse, ref missing, ref missing);
-          Marshal.ReleaseComObject(oWordDocument);
+          if (Marshal.IsComObject(oWordDocument))
+            Marshal.ReleaseComObject(oWordDocument);
         }
         if (oWord != null)
         {
           oWord.Quit(ref oFalse, ref missing, ref missing);
-          Marshal.ReleaseComObject(oWord);
+          if (Marshal.IsComObject(oWord))
+            Marshal.ReleaseComObject(oWord);
           oWord = null;
         }
         return null;
@@ -334,7 +336,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
       {
         // On success only the application reference is released; the document is returned to the
         // caller, who then owns it.
-        if (oWord != null)
+        if (oWord != null && Marshal.IsComObject(oWord))
           Marshal.ReleaseComObject(oWord);
       }
       return oWordDocument;

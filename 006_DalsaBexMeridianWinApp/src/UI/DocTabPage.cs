@@ -120,7 +120,8 @@ namespace DalsaBex.Meridian.WinApp.UI
                     ret = !doc.Saved;
                     // ActiveDocument hands out a fresh runtime callable wrapper; releasing it here
                     // keeps the getter from leaking a COM reference on every poll.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(doc))
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
                 }
                 return ret;
             }
@@ -227,8 +228,7 @@ namespace DalsaBex.Meridian.WinApp.UI
                 axFramer.set_EnableFileCommand(
                     dsoFileCommandType.dsoCloseCmd, false);
                 axFramer.Menubar = true;
-                // Adds a new handler on every call, so repeated activation closes the tab through
-                // several handlers.
+                axFramer.OnDocumentClosed -= (new EventHandler(axFramer_OnDocumentClosed));
                 axFramer.OnDocumentClosed += (new EventHandler(axFramer_OnDocumentClosed));
                 axFramer.EventsEnabled = true;
                 axFramer.FrameHookPolicy = dsoFrameHookPolicy.dsoFrameHookOnActivate;

@@ -1293,7 +1293,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             // Whether the whole selection is excluded or included is decided by the first selected
             // element only.
             ProjectElement first = FindElement(SelectedElements[0]);
-            Elements.Exclude(m_ProjectElements.Project, SelectedElements, !first.Outline.Visiable);
+            Elements.Exclude(m_ProjectElements.Project, SelectedElements, first.Outline.Visiable);
         }
 
         private void cmuOutlineIndent_Click(object sender, System.EventArgs e)

@@ -315,7 +315,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                         // as coming from the Add button.
                         this.AddNew(this.tpbAdd, new AddNewEventArgs( (string)menuitem.Tag));
                     }
-                    else if (sender is ListBox)
+                    else if (sender is ListView)
                         this.AddNew(sender, new AddNewEventArgs(null));
                     else
                         return;

@@ -425,6 +425,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
 		{
 			switch ( e.KeyCode ) {
 				case Keys.Delete:
+					this.DeleteSelected();
 					break;
 				case Keys.Insert:
 					this.AddNew();
