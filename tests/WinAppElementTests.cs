@@ -196,6 +196,27 @@ namespace DalsaBex.Tests
             row.UpdateData(true);
             Pump();
         }
+
+        /// <summary>
+        /// Adds three subsections while the options have a reference attribute "Depends On",
+        /// which lets an element point at others.
+        /// </summary>
+        private void AddSectionsWithAReference()
+        {
+            var reference = new ElementAttribute(DataTypeCategory.OutlineHeading)
+            {
+                Name = "Depends On", DataType = ElementAttributeCollection.DataTypes.Reference, ElementType = "(All)"
+            };
+            Settings.Default.Attributes.Add(reference);
+            try
+            {
+                AddSections("Subsection", 0, 1, 2);
+            }
+            finally
+            {
+                Settings.Default.Attributes.Remove(reference);
+            }
+        }
         #endregion
 
         [Fact]
@@ -333,20 +354,7 @@ namespace DalsaBex.Tests
         [Fact]
         public void PropertiesChangeTypeTextAttributesAndReferences()
         {
-            // A reference attribute of the options lets an element point at others.
-            var reference = new ElementAttribute(DataTypeCategory.OutlineHeading)
-            {
-                Name = "Depends On", DataType = ElementAttributeCollection.DataTypes.Reference, ElementType = "(All)"
-            };
-            Settings.Default.Attributes.Add(reference);
-            try
-            {
-                AddSections("Subsection", 0, 1, 2);
-            }
-            finally
-            {
-                Settings.Default.Attributes.Remove(reference);
-            }
+            AddSectionsWithAReference();
             var properties = Field<ElementProperties>(m_ui.OutlinePane, "elementProperties");
 
             SelectInOutline(0, 1);
@@ -451,5 +459,398 @@ namespace DalsaBex.Tests
             Assert.Equal("The offeror shall quickly submit a plan.", Elements[1].Text);
             Assert.Equal("Scope", Elements[0].Text);
         }
+
+        #region Scan
+        [Fact]
+        public void ScanAddsAnElementForEachParagraphTheRecognizersFind()
+        {
+            // An expression recognizer put first finds the due date and fills an attribute from
+            // its named group; the default text recognizers find "shall".
+            var due = new Recognizer(@"due in (?<Comments>\w+)")
+            {
+                RecognizerType = Recognizer.RecognizerTypes.Expression, ElementType = "Instruction", Enabled = true
+            };
+            Settings.Default.Recognizers.Insert(0, due);
+            try
+            {
+                // The scan first shows the scan options.
+                OptionsDlg.ViewTab? tab = null;
+                Dialogs.Answer<OptionsDlg>(f => { tab = f.ActiveTab; f.Find<Button>("pbCancel").PerformClick(); });
+                Click(m_ui, "scanDocumentToolStripMenuItem");
+                Assert.Equal(OptionsDlg.ViewTab.Recognizers, tab);
+                // A second scan, from the toolbar, adds nothing for paragraphs marked already.
+                Dialogs.Click<OptionsDlg>("pbCancel");
+                Click(m_ui, "toolStripScan");
+            }
+            finally
+            {
+                Settings.Default.Recognizers.Remove(due);
+            }
+
+            Assert.Equal(new[] { Paragraphs[1], Paragraphs[5] }, Elements.Select(e => e.Text));
+            Assert.Equal(new[] { "Requirement", "Instruction" }, Elements.Select(e => e.Type));
+            Assert.Equal("May", Elements[1].Attributes.GetByName("Comments", DataTypeCategory.RfpElement).Value);
+            Assert.Equal(new[] { Paragraphs[1], Paragraphs[5] }, Elements.Select(MarkText));
+            Assert.Equal(new[] { Paragraphs[1], Paragraphs[5] }, OutlineTexts());
+        }
+
+        [Fact]
+        public void PreScanOnlyMarksWhatTheRecognizersFind()
+        {
+            Dialogs.Click<OptionsDlg>("pbCancel");
+            Click(m_ui, "preScanDocumnetToolStripMenuItem");
+            Assert.Empty(Elements);
+            var yellow = (Word.WdColor)System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Yellow);
+            Assert.Equal(new[] { false, true, false, false, false, true, false, false },
+                Paragraphs.Select((p, i) => Range(Start(i), Start(i) + p.Length).Borders[Word.WdBorderType.wdBorderTop].Color == yellow));
+        }
+        #endregion
+
+        #region Auto numbering
+        [Fact]
+        public void AutoNumberingNumbersTheOutlineByStyle()
+        {
+            // A new project numbers its outline.
+            AddSections("Section", 0, 1, 2, 3);
+            Assert.Equal(new[] { "1", "2", "3", "4" }, Elements.Select(e => e.Outline.Numbering));
+
+            // A restarted element keeps the number it shows and the next ones count on from it;
+            // an excluded one has none; a continued one counts on from the one before.
+            SelectInOutline(2);
+            Click(m_ui.OutlinePane, "restartAt1ToolStripMenuItem");
+            SelectInOutline(0);
+            OutlineMenu("cmuAutoNumExclude");
+            Assert.Equal(new[] { "", "1", "3", "4" }, Elements.Select(e => e.Outline.Numbering));
+            SelectInOutline(2);
+            OutlineMenu("cmuAutoNumContinue");
+            Assert.Equal(new[] { "", "1", "2", "3" }, Elements.Select(e => e.Outline.Numbering));
+
+            Click(m_ui.OutlinePane, "tpbAutoNum");
+            Assert.False(Program.Project.Data.IsAutoNumbered);
+            Assert.Equal(new[] { "", "", "", "" }, Elements.Select(e => e.Outline.Numbering));
+        }
+        #endregion
+
+        #region Options
+        /// <summary>
+        /// Runs the action and then puts the user settings back: the options dialog saves them, so
+        /// their files are restored and read again.
+        /// </summary>
+        private static void KeepingSettings(Action action)
+        {
+            var before = UserConfigs().ToDictionary(f => f, File.ReadAllBytes);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                foreach (string config in UserConfigs())
+                    if (before.ContainsKey(config))
+                        File.WriteAllBytes(config, before[config]);
+                    else
+                        File.Delete(config);
+                Settings.Default.Reload();
+                Settings.Default.InitalizeDefaults();
+            }
+        }
+
+        private static string[] UserConfigs()
+        {
+            return Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories);
+        }
+
+        private static void Press(Control control, Keys key)
+        {
+            Invoke(control, "OnKeyDown", new KeyEventArgs(key));
+        }
+
+        [Fact]
+        public void OptionsPagesEditTheSettingsAndOkSavesAndAppliesThem()
+        {
+            AddSections("Subsection", 0, 1);
+            SelectInOutline(1);
+            OutlineMenu("cmuOutlineExclude");
+            Assert.Equal(new[] { "Scope" }, OutlineTexts());
+            var tpbAdd = Field<ToolStripDropDownButton>(m_ui, "tpbAdd");
+            string[] types = tpbAdd.DropDownItems.Cast<ToolStripItem>().Select(i => (string)i.Tag).ToArray();
+            string[] attributes = Settings.Default.Attributes.Select(a => a.Name).ToArray();
+            KeepingSettings(() =>
+            {
+                Dialogs.Answer<OptionsDlg>(f =>
+                {
+                    f.Find<TextBox>("edProjectsFolder").Text = m_folder;
+                    f.Find<CheckBox>("ckAutoSave").Checked = true;
+                    f.Find<NumericUpDown>("numericSaveMins").Value = 15;
+                    f.Find<DataGridView>("dgvAutoNumber").Rows[0].Cells["Style"].Value = AutoNumberStyles.UpperRoman;
+                    f.ActiveTab = OptionsDlg.ViewTab.View;
+                    f.Find<CheckBox>("ckShowExcluded").Checked = true;
+                    // On the grids of element types and attributes, Insert adds a row to fill in.
+                    f.ActiveTab = OptionsDlg.ViewTab.ElementTypes;
+                    var typesGrid = f.Find<DataGridView>("dgvElements");
+                    Press(typesGrid, Keys.Insert);
+                    typesGrid.Rows[typesGrid.RowCount - 1].Cells["Name"].Value = "Exhibit";
+                    f.ActiveTab = OptionsDlg.ViewTab.Attributes;
+                    var attributesGrid = f.Find<DataGridView>("dgvAttributes");
+                    Press(attributesGrid, Keys.Insert);
+                    DataGridViewRow row = attributesGrid.Rows[attributesGrid.NewRowIndex - 1];
+                    row.Cells["Name"].Value = "Due Date";
+                    row.Cells["ElementType"].Value = "(All)";
+                    f.Find<Button>("pbOK").PerformClick();
+                });
+                Click(m_ui, "optionsToolStripMenuItem");
+
+                Assert.Equal(m_folder, Settings.Default.General.ProjectsDir);
+                Assert.Equal(15, Settings.Default.General.AutoSaveInterval);
+                Assert.Equal(AutoNumberStyles.UpperRoman, Settings.Default.General.DefaultAutoNumberStyles[0].Style);
+                Assert.Equal(attributes.Concat(new[] { "Due Date" }), Settings.Default.Attributes.Select(a => a.Name));
+                Assert.Contains(UserConfigs(), f => File.ReadAllText(f).Contains("Exhibit") && File.ReadAllText(f).Contains("Due Date"));
+                // The program shows excluded elements, offers the new type and gives new elements
+                // the new attribute.
+                Assert.True(Field<ToolStripButton>(m_ui.OutlinePane, "pbShowHidden").Checked);
+                Assert.Equal(Paragraphs.Take(2), OutlineTexts());
+                Assert.Equal(types.Concat(new[] { "Exhibit" }), tpbAdd.DropDownItems.Cast<ToolStripItem>().Select(i => (string)i.Tag));
+                AddSections("Exhibit", 2);
+                Assert.Equal("Exhibit", Elements[2].Type);
+                Assert.NotNull(Elements[2].Attributes.GetByName("Due Date", DataTypeCategory.OutlineHeading));
+                SelectInOutline(2);
+                Assert.NotNull(AttributeRow(Field<ElementProperties>(m_ui.OutlinePane, "elementProperties"), "Due Date"));
+            });
+        }
+
+        [Fact]
+        public void OptionsCancelLeavesTheSettingsAsTheyWere()
+        {
+            string folder = Settings.Default.General.ProjectsDir;
+            bool bShowExcluded = Settings.Default.View.ShowExcluded;
+            KeepingSettings(() =>
+            {
+                var before = UserConfigs().ToDictionary(f => f, File.ReadAllText);
+                Dialogs.Answer<OptionsDlg>(f =>
+                {
+                    f.Find<TextBox>("edProjectsFolder").Text = m_folder;
+                    f.ActiveTab = OptionsDlg.ViewTab.View;
+                    f.Find<CheckBox>("ckShowExcluded").Checked = !bShowExcluded;
+                    f.Find<Button>("pbCancel").PerformClick();
+                });
+                Click(m_ui, "toolStripOptions");
+
+                Assert.Equal(folder, Settings.Default.General.ProjectsDir);
+                Assert.Equal(bShowExcluded, Settings.Default.View.ShowExcluded);
+                Assert.Equal(before, UserConfigs().ToDictionary(f => f, File.ReadAllText));
+            });
+        }
+
+        [Fact]
+        public void ScanPromptsForTheRecognizersWhereDeleteAndInsertKeysEditThem()
+        {
+            KeepingSettings(() =>
+            {
+                Settings.Default.PromptForOptions.Scan = true;
+                Recognizer shall = Settings.Default.Recognizers.First(r => r.Text.StartsWith("shall;"));
+                int count = Settings.Default.Recognizers.Count;
+                OptionsDlg.ViewTab tab = OptionsDlg.ViewTab.General;
+                object[] afterDelete = null, afterInsert = null;
+                Dialogs.Answer<OptionsDlg>(f =>
+                {
+                    tab = f.ActiveTab;
+                    var grid = f.Find<DataGridView>("dgvRecognizers");
+                    grid.CurrentCell = grid.Rows[Settings.Default.Recognizers.IndexOf(shall)].Cells["Text"];
+                    Press(grid, Keys.Delete);
+                    afterDelete = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Text"].Value).ToArray();
+                    Press(grid, Keys.Insert);
+                    afterInsert = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Text"].Value).ToArray();
+                    f.Find<Button>("pbOK").PerformClick();
+                });
+                Click(m_ui, "scanDocumentToolStripMenuItem");
+
+                Assert.Equal(OptionsDlg.ViewTab.Recognizers, tab);
+                Assert.Equal(count - 1, afterDelete.Length);
+                Assert.DoesNotContain(shall.Text, afterDelete);
+                Assert.Equal(afterDelete.Concat(new[] { "New Recognizer" }), afterInsert);
+                Assert.Equal(afterInsert, Settings.Default.Recognizers.Select(r => r.Text));
+                // Without the "shall" recognizer the offeror's sentence is found as an instruction.
+                Assert.Equal(new[] { "Instruction", "Requirement" }, Elements.Select(e => e.Type));
+                Assert.Equal(new[] { Paragraphs[1], Paragraphs[5] }, Elements.Select(e => e.Text));
+            });
+        }
+
+        [Fact]
+        public void OptionsOfATrialLicenceAreShownButCannotBeSaved()
+        {
+            FieldInfo isTrial = typeof(XRLicense).GetField("isTrial", BindingFlags.Instance | BindingFlags.NonPublic);
+            isTrial.SetValue(Program.License, true);
+            bool[] enabled = null;
+            try
+            {
+                Dialogs.Answer<OptionsDlg>(f =>
+                {
+                    enabled = new[] { "pbOK", "pbApply", "pnlGeneral", "pnlAttributes", "pbCancel" }.Select(n => f.Find<Control>(n).Enabled).ToArray();
+                    f.Find<Button>("pbCancel").PerformClick();
+                });
+                Click(m_ui, "optionsToolStripMenuItem");
+            }
+            finally
+            {
+                isTrial.SetValue(Program.License, false);
+            }
+            Assert.Equal(new[] { false, false, false, false, true }, enabled);
+        }
+        #endregion
+
+        #region Table and reference
+        /// <summary>
+        /// Runs the test and then puts back the saved table views and the last view of each table.
+        /// The test changes no view in the table pane, whose state closing the project saves.
+        /// </summary>
+        private static void KeepingViews(Action test)
+        {
+            TableLayout[] layouts = Settings.Default.View.TableLayouts.ToArray();
+            string lastProject = Settings.Default.View.LastProjectTableLayout, lastRef = Settings.Default.View.LastRefTableLayout;
+            try
+            {
+                test();
+            }
+            finally
+            {
+                Settings.Default.View.TableLayouts.Clear();
+                foreach (TableLayout layout in layouts)
+                    Settings.Default.View.TableLayouts.Add(layout);
+                Settings.Default.View.LastProjectTableLayout = lastProject;
+                Settings.Default.View.LastRefTableLayout = lastRef;
+            }
+        }
+
+        private static string[] RowTexts(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Text"].Value).ToArray();
+        }
+
+        /// <summary>
+        /// Clicks the table's Save View button and names the view in the Edit Table Views dialog.
+        /// </summary>
+        private static void SaveView(TableViewControl table, string name)
+        {
+            Dialogs.Answer<EditTableViewsDialog>(f =>
+            {
+                f.Find<TextBox>("edName").Text = name;
+                f.Find<Button>("pbOK").PerformClick();
+            });
+            Click(table, "tspbSaveView");
+        }
+
+        [Fact]
+        public void TablePaneShowsTheElementsAndFollowsTheirChanges()
+        {
+            AddSections("Subsection", 0, 1);
+            bool shown = Settings.Default.TablePaneView;
+            try
+            {
+                Click(m_ui, "tableToolStripMenuItem");
+                Assert.Equal(!shown, Settings.Default.TablePaneView);
+                Assert.Equal(!shown, Field<ToolStripMenuItem>(m_ui, "tableToolStripMenuItem").Checked);
+            }
+            finally
+            {
+                Settings.Default.TablePaneView = shown;
+            }
+            var grid = Field<DataGridView>(m_ui.TablePane, "dgvElements");
+            Assert.Equal(Paragraphs.Take(2), RowTexts(grid));
+            Elements[0].Text = "Scope of work";
+            AddSections("Subsection", 2);
+            Assert.Equal(new[] { "Scope of work", Paragraphs[1], Paragraphs[2] }, RowTexts(grid));
+        }
+
+        [Fact]
+        public void TableWindowOpensAndClosesAsATab()
+        {
+            AddSections("Subsection", 0, 1);
+            var tabs = Field<TabControl>(m_ui, "tabCtlDocs");
+            var item = Field<ToolStripMenuItem>(m_ui, "tableWindowToolStripMenuItem");
+            Click(m_ui, "tableWindowToolStripMenuItem");
+            Assert.False(tabs.TabPages.ContainsKey("ProjectTableWnd"));
+            Click(m_ui, "tableWindowToolStripMenuItem");
+            Assert.Equal("ProjectTableWnd", tabs.TabPages[0].Name);
+            Assert.Equal(Paragraphs.Take(2), RowTexts(Field<DataGridView>(Field<TableViewControl>(m_ui.TableView, "tableView"), "dgvElements")));
+
+            // A project opened again shows its table once, with the menu item checked.
+            Program.CloseProject();
+            Assert.False(item.Checked);
+            Program.OpenProject(Path.Combine(m_folder, "Bid.mpml"));
+            Pump();
+            Assert.True(item.Checked);
+            Click(m_ui, "tableWindowToolStripMenuItem");
+            Assert.False(tabs.TabPages.ContainsKey("ProjectTableWnd"));
+        }
+
+        [Fact]
+        public void TableViewsFilterGroupAndAreSavedByName()
+        {
+            AddSections("Subsection", 0, 1, 2, 3);
+            KeepingViews(() =>
+            {
+                TableViewControl table = Field<TableViewControl>(m_ui.TableView, "tableView");
+                var grid = Field<DalsaBex.Forms.OutlookGrid>(table, "dgvElements");
+
+                // A search in the Text column filters the rows; grouping by the column sorts them.
+                var filter = Field<DataGridFilterToolStrip>(table, "tsFilter");
+                Field<ToolStripComboBox>(filter, "tscbColumns").SelectedItem = "Text";
+                Field<ToolStripTextBox>(filter, "tstxtFilter").Text = "s";
+                Invoke(table, "dgvElements_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["Text"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                Click(table, "cmuGroupBy");
+                Field<ContextMenuStrip>(table, "cmuColumn").Close();
+                string[] grouped = { "Schedule", "Scope", "The offeror shall submit a plan." };
+                Assert.Equal(grouped, RowTexts(grid));
+
+                // The view saved under a name comes back when it is chosen again, and is the last view.
+                SaveView(table, "Mine");
+                TableLayout mine = Settings.Default.View.TableLayouts.Single(l => l.ControlName == "tableView" && l.Name == "Mine");
+                Assert.Equal("Text", mine.GroupColumn);
+                var views = Field<ToolStripComboBox>(table, "tscbViews");
+                views.SelectedItem = "Default";
+                Pump();
+                Assert.Equal(Paragraphs.Take(4), RowTexts(grid));
+                Assert.Equal("Default", Settings.Default.View.LastProjectTableLayout);
+                views.SelectedItem = "Mine";
+                Pump();
+                Assert.Equal(grouped, RowTexts(grid));
+                Assert.Equal("Text", grid.GroupTemplate.Column.Name);
+                Assert.Equal("Mine", Settings.Default.View.LastProjectTableLayout);
+
+                // The dialog deletes a saved view; its Cancel saves nothing.
+                Dialogs.Answer<EditTableViewsDialog>(f =>
+                {
+                    f.Find<ListBox>("lbViews").SelectedItem = "Mine";
+                    f.Find<Button>("pbDelete").PerformClick();
+                    f.Find<Button>("pbCancel").PerformClick();
+                });
+                Click(table, "tspbSaveView");
+                Assert.DoesNotContain("Mine", views.Items.Cast<string>());
+                Assert.DoesNotContain(mine, Settings.Default.View.TableLayouts);
+            });
+        }
+
+        [Fact]
+        public void ReferenceWindowListsEachReferenceAndKeepsItsOwnViews()
+        {
+            AddSectionsWithAReference();
+            Elements[2].Attributes.GetByName("Depends On", DataTypeCategory.OutlineHeading).Value = Elements[0].ElementID + ";" + Elements[1].ElementID;
+            KeepingViews(() =>
+            {
+                Click(m_ui, "referenceWindowToolStripMenuItem");
+                TableViewControl table = Field<TableViewControl>(m_ui.ReferenceView, "tableView");
+                Assert.Equal(new[] { "Schedule|Depends On|Scope", "Schedule|Depends On|The offeror shall submit a plan." },
+                    table.Table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
+
+                // Its view saved under the name of the project table's view leaves that one be.
+                TableLayout projectDefault = Settings.Default.View.TableLayouts.Single(l => l.ControlName == "tableView" && l.Name == "Default");
+                SaveView(table, "Default");
+                Assert.Contains(projectDefault, Settings.Default.View.TableLayouts);
+                Assert.Single(Settings.Default.View.TableLayouts, l => l.ControlName == "referenceView" && l.Name == "Default");
+                Click(m_ui, "referenceWindowToolStripMenuItem");
+                Assert.Null(m_ui.ReferenceView);
+            });
+        }
+        #endregion
     }
 }

@@ -207,6 +207,7 @@ namespace DalsaBex.Meridian.WinApp
 				// The project table always sits at tab index 0, which ToggleTableWindow relies on
 				// when it removes the tab.
 				this.tabCtlDocs.TabPages.Insert(0, tabPage);
+				tableWindowToolStripMenuItem.Checked = true;
 
 				m_tableView.Parent = tabPage;
 				m_tableView.Dock = DockStyle.Fill;
@@ -238,8 +239,9 @@ namespace DalsaBex.Meridian.WinApp
 				tabPage.ToolTipText = Properties.Resources.ReferenceTableString;
 				tabPage.Name = "ReferenceWnd";
 
-				// The reference tab goes at index 1, after the project table slot.
-				this.tabCtlDocs.TabPages.Insert(1, tabPage);
+				// The reference tab goes at index 1, after the project table slot, or first when no
+				// tab is open.
+				this.tabCtlDocs.TabPages.Insert(Math.Min(1, this.tabCtlDocs.TabCount), tabPage);
 
 				m_referenceView.Parent = tabPage;
 				m_referenceView.Dock = DockStyle.Fill;

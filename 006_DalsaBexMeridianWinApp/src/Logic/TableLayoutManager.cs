@@ -75,8 +75,8 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
 			m_layouts.RemoveAt(index);
 			// The settings list is assumed to hold every layout of the per-grid list, so this
-			// index is not checked for -1.
-			index = Settings.Default.View.TableLayouts.IndexOf(layoutname);
+			// index is not checked for -1. Other grids' layouts may share the name.
+			index = IndexInSettings(layoutname);
 			Settings.Default.View.TableLayouts.RemoveAt(index);
 		}
 
@@ -89,13 +89,21 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			m_layouts[index] = layout;
 
 			// update settings
-			int pos = Settings.Default.View.TableLayouts.IndexOf(strLayoutName);
+			int pos = IndexInSettings(strLayoutName);
 			// The replaced layout moves to the end of the settings list, so settings order can
 			// differ from the per-grid order.
 			Settings.Default.View.TableLayouts.RemoveAt(pos);
 			Settings.Default.View.TableLayouts.Add(layout);
 
 			return true;
+		}
+
+		/// <summary>
+		/// Index in the settings list of this grid's layout of that name, or -1.
+		/// </summary>
+		private int IndexInSettings(string strLayoutName)
+		{
+			return Settings.Default.View.TableLayouts.ToList().FindIndex(l => l.Name == strLayoutName && l.ControlName == m_strControl);
 		}
 
 		internal void SetDefault(string strDefaultName)

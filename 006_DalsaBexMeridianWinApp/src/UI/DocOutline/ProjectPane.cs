@@ -471,10 +471,13 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
 
         void Default_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Only a change to the whole "View" setting refreshes the show-hidden check; the fonts
-            // button is not updated here.
+            // Only a change to the whole "View" setting refreshes the show-hidden check and the
+            // outline; the fonts button is not updated here.
             if (e.PropertyName == "View")
+            {
+                this.outlineListBox.ShowHidden = Properties.Settings.Default.View.ShowExcluded;
                 this.pbShowHidden.Checked = Properties.Settings.Default.View.ShowExcluded;
+            }
         }
 
         private void tspbOpenSB_Click(object sender, EventArgs e)

@@ -277,6 +277,8 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
             if (m_Attributes == null)
                 return;
             m_Attributes.Add(new ElementAttribute());
+            // The collection tells no binding of its changes, so the grid's rows are read again.
+            elementAttributeCollectionBindingSource.ResetBindings(false);
         }
         private void DeleteSelected()
         {

@@ -114,6 +114,8 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
                 return;
 
             m_Elements.Add(new ElementType());
+            // The collection tells no binding of its changes, so the grid's rows are read again.
+            ((CurrencyManager)dgvElements.BindingContext[m_Elements]).Refresh();
         }
 
         private void DeleteSelected()

@@ -230,6 +230,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
 			if ( this.m_Recognizers == null ) return;
 			// The new rule is appended, so it shows as the last row.
 			this.m_Recognizers.Add( new Recognizer( "New Recognizer" ) );
+			this.RefreshGrid();
 		}
 		private void DeleteSelected()
 		{
@@ -239,6 +240,12 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
 				|| ( this.dgvRecognizers.CurrentRow.Index < 0 ) )
 				return;
 			this.m_Recognizers.RemoveAt( this.dgvRecognizers.CurrentRow.Index );
+			this.RefreshGrid();
+		}
+		private void RefreshGrid()
+		{
+			// The collection tells no binding of its changes, so the grid's rows are read again.
+			( (CurrencyManager)this.dgvRecognizers.BindingContext[ this.m_Recognizers ] ).Refresh();
 		}
 
 		#endregion
