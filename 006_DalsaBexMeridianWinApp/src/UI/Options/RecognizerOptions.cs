@@ -432,7 +432,9 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
 		{
 			switch ( e.KeyCode ) {
 				case Keys.Delete:
+					// The row is removed here, so the grid does not remove another one.
 					this.DeleteSelected();
+					e.Handled = true;
 					break;
 				case Keys.Insert:
 					this.AddNew();
