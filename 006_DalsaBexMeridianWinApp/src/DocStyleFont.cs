@@ -52,10 +52,10 @@ namespace DalsaBex.Meridian.WinApp
         /// and of the styles it is based on, then the document defaults. Without a template or
         /// such a style the font stays unknown.
         /// </summary>
-        private static StyleDefinition GetStyleDefinition(string strTemplate, string Name)
+        private static StyleDefinition GetStyleDefinition(string strTemplate, string strName)
         {
             StyleDefinition def = new StyleDefinition();
-            if (string.IsNullOrEmpty(Name) || string.IsNullOrEmpty(strTemplate) || !File.Exists(strTemplate))
+            if (string.IsNullOrEmpty(strName) || string.IsNullOrEmpty(strTemplate) || !File.Exists(strTemplate))
                 return def;
 
             using (WordprocessingDocument template = WordprocessingDocument.Open(strTemplate, false))
@@ -64,7 +64,7 @@ namespace DalsaBex.Meridian.WinApp
                 if (part == null || part.Styles == null)
                     return def;
                 Styles styles = part.Styles;
-                WStyle style = styles.Elements<WStyle>().FirstOrDefault(s => s.StyleName != null && s.StyleName.Val == Name);
+                WStyle style = styles.Elements<WStyle>().FirstOrDefault(s => s.StyleName != null && s.StyleName.Val == strName);
                 if (style == null)
                     return def;
 

@@ -18,9 +18,6 @@ namespace DalsaBex.Meridian
     public TableLayoutCollection() { }
 
     /// <summary>
-    /// returns the index of the first layout with the specified name, or -1
-    /// </summary>
-    /// <summary>
     /// the default layouts of the project table and the reference table, from the assembly resources
     /// </summary>
     public static TableLayoutCollection LoadDefaults()
@@ -32,6 +29,9 @@ namespace DalsaBex.Meridian
       return layouts;
     }
 
+    /// <summary>
+    /// returns the index of the first layout with the specified name, or -1
+    /// </summary>
     public int IndexOf(string layoutName)
     {
       for (int i = 0; i < Count; i++)

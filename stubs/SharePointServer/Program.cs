@@ -407,17 +407,6 @@ namespace SharePointServer
                         }
                     case "lists.asmx/GetListCollection":
                         return new[] { Result(operation, new XElement(Sp + "Lists", web.Elements("list").Select(ListNode))) };
-                    case "lists.asmx/GetList":
-                        {
-                            XElement list = ListByName(web, args["listName"]);
-                            XElement node = ListNode(list);
-                            node.Add(new XElement(Sp + "Fields", Fields(list).Select(f => new XElement(Sp + "Field",
-                                new XAttribute("Name", (string)f.Attribute("name")), new XAttribute("DisplayName", (string)f.Attribute("title")),
-                                new XAttribute("Type", (string)f.Attribute("type")), new XAttribute("Required", Bool(f, "required") ? "TRUE" : "FALSE"),
-                                new XAttribute("Hidden", Bool(f, "hidden") ? "TRUE" : "FALSE"),
-                                f.Elements("choice").Any() ? new XElement(Sp + "CHOICES", f.Elements("choice").Select(c => new XElement(Sp + "CHOICE", c.Value))) : null))));
-                            return new[] { Result(operation, node) };
-                        }
                     case "lists.asmx/GetListItems":
                         return new[] { Result(operation, ListItems(web, args)) };
                     case "lists.asmx/UpdateListItems":
@@ -513,11 +502,10 @@ namespace SharePointServer
                 return new XElement(Z + "row", ItemFields(item).Select(f => new XAttribute("ows_" + f.Key, f.Value)));
             }
 
-            /// <summary>The batch's Delete and Update methods, each answered with its result.</summary>
+            /// <summary>The batch's Delete methods, each answered with its result; the first error ends the batch.</summary>
             XElement UpdateListItems(XElement list, XElement batch)
             {
                 XElement results = new XElement(Sp + "Results");
-                bool stopOnError = batch == null || (string)batch.Attribute("OnError") != "Continue";
                 foreach (XElement method in batch == null ? Enumerable.Empty<XElement>() : batch.Elements().Where(e => e.Name.LocalName == "Method"))
                 {
                     Dictionary<string, string> values = method.Elements().Where(e => e.Name.LocalName == "Field")
@@ -530,25 +518,20 @@ namespace SharePointServer
                     if (item != null && values.TryGetValue("FileRef", out fileRef) && !Same(ServerRelative(fileRef), Url(item)))
                         item = null;
                     string error = null;
-                    if (cmd != "Delete" && cmd != "Update")
+                    if (cmd != "Delete")
                         error = "The command " + cmd + " is not supported by this server.";
                     else if (item == null)
                         error = "The item does not exist. It may have been deleted by another user.";
                     else if (item.Name == "file" && !CheckedOutToMeOrNobody(item))
                         error = "The file is checked out for editing by " + (string)item.Attribute("checkedOutTo") + ".";
-                    else if (cmd == "Delete")
-                        Delete(item);
                     else
-                        foreach (KeyValuePair<string, string> value in values.Where(v => v.Key != "ID" && v.Key != "FileRef"))
-                            SetValue(item, value.Key, value.Value);
+                        Delete(item);
                     XElement result = new XElement(Sp + "Result", new XAttribute("ID", (string)method.Attribute("ID") + "," + cmd),
                         new XElement(Sp + "ErrorCode", error == null ? "0x00000000" : "0x81020016"));
                     if (error != null)
                         result.Add(new XElement(Sp + "ErrorText", error));
-                    else if (cmd == "Update")
-                        result.Add(Row(item));
                     results.Add(result);
-                    if (error != null && stopOnError)
+                    if (error != null)
                         break;
                 }
                 Save();
@@ -1088,14 +1071,6 @@ namespace SharePointServer
                 foreach (XElement value in item.Elements("value"))
                     fields[(string)value.Attribute("field")] = value.Value;
                 return fields;
-            }
-
-            static void SetValue(XElement item, string field, string value)
-            {
-                XElement existing = item.Elements("value").FirstOrDefault(v => (string)v.Attribute("field") == field);
-                if (existing == null)
-                    item.Add(existing = new XElement("value", new XAttribute("field", field)));
-                existing.Value = value;
             }
 
             /// <summary>A CAML condition (Eq, Neq, Contains, BeginsWith, Gt, Lt, Geq, Leq, IsNull, IsNotNull, And, Or) over the item's fields.</summary>

@@ -396,12 +396,14 @@ namespace TallatroServer
         static XElement WorkspaceBO(XElement workspace)
         {
             string id = (string)workspace.Attribute("id");
+            string parent = (string)workspace.Attribute("parent") ?? id;
+            // A sub-workspace is known by its context, the workspace above it.
             return new XElement("Result", ObjectID("Id", id),
                 new XElement(Tns + "Name", (string)workspace.Attribute("name")),
                 ObjectID("OwnerId", (string)workspace.Attribute("owner")),
                 ObjectID("OrganizationId", (string)workspace.Attribute("organization")),
-                ObjectID("ParentWorkspaceId", (string)workspace.Attribute("parent") ?? id),
-                ObjectID("ContextId", EmptyId));
+                ObjectID("ParentWorkspaceId", parent),
+                ObjectID("ContextId", Id(parent) == Id(id) ? EmptyId : parent));
         }
 
         /// <summary>A FileFolderBO; typed, when the client expects its base class FolderBaseDO.</summary>

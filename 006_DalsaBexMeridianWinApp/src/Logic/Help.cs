@@ -207,8 +207,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 			PropertyInfo pi = string.IsNullOrEmpty(strDisplayProperty) ? null : typeof(ProjectElement).GetProperty(strDisplayProperty);
 			foreach (string strId in (attribute.Value ?? string.Empty).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 			{
-				Guid id;
-				ProjectElement pe = Guid.TryParse(strId, out id) ? m_project.Elements.GetById(id) : null;
+				ProjectElement pe = UI.DocOutline.ElementsListView.FindElement(m_project.Elements, strId);
 				if (pe == null)
 					continue;
 				object oValue = pi == null ? null : pi.GetValue(pe, null);

@@ -393,10 +393,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                     return null;
                 strId = new LocationMark(wdDoc.Application.Selection.Range).Find(1);
             }
-            Guid id;
-            if (string.IsNullOrEmpty(strId) || !Guid.TryParse(strId, out id))
-                return null;
-            return m_data.Elements.GetById(id);
+            return UI.DocOutline.ElementsListView.FindElement(m_data.Elements, strId);
         }
 
         /// <summary>

@@ -118,7 +118,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
             {
                 wdApp.Quit(ref oFalse, ref oMissing, ref oMissing);
             }
-            return new Storyboard(ToIdString(elements), strFileName);
+            return new Storyboard(elements.ToIdString(), strFileName);
         }
 
         /// <summary>
@@ -136,8 +136,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                     Storyboard sb = Program.Project.Storyboards[strId];
                     if (sb == null)
                     {
-                        Guid id;
-                        ProjectElement element = Guid.TryParse(strId, out id) ? elements.GetById(id) : null;
+                        ProjectElement element = UI.DocOutline.ElementsListView.FindElement(elements, strId);
                         if (element == null)
                             continue;
                         sb = Program.Project.Storyboards.AddNew(element, null);
@@ -210,10 +209,6 @@ namespace DalsaBex.Meridian.WinApp.Logic
             }
         }
 
-        private static string ToIdString(IEnumerable<ProjectElement> elements)
-        {
-            return string.Join(ID_SEPARATOR.ToString(), elements.Select(e => e.ElementID));
-        }
         #endregion
 
         #region Instance Methods ...
@@ -285,8 +280,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
         private void Update(ProjectData data)
         {
             string[] ids = GetItemIds(m_strElementId);
-            Guid id;
-            ProjectElement element = ids.Length > 0 && Guid.TryParse(ids[0], out id) ? data.Elements.GetById(id) : null;
+            ProjectElement element = ids.Length > 0 ? UI.DocOutline.ElementsListView.FindElement(data.Elements, ids[0]) : null;
             if (element == null)
                 return;
 

@@ -55,8 +55,7 @@ namespace DalsaBex.Meridian.WinApp.UI
 						continue;
 					foreach (string strId in ea.Value.Split(';'))
 					{
-						Guid id;
-						ProjectElement peRef = Guid.TryParse(strId, out id) ? project.Elements.GetById(id) : null;
+						ProjectElement peRef = DocOutline.ElementsListView.FindElement(project.Elements, strId);
 						if (peRef != null)
 							dt.Rows.Add(pe.ToString(), ea.Name, peRef.GetReferenceValue());
 					}

@@ -262,9 +262,9 @@ namespace DalsaBex.Meridian.WinApp.UI
 
 		private void m_elements_ElementAttributeValueChanged(object sender, ElementCollection.ElementAttributeValueChangedEventArgs e)
 		{
-			Guid id;
-			if (Guid.TryParse(e.ElementId, out id) && m_elements.GetById(id) != null)
-				UpdateRow(m_elements.GetById(id));
+			ProjectElement pe = DocOutline.ElementsListView.FindElement(m_elements, e.ElementId);
+			if (pe != null)
+				UpdateRow(pe);
 		}
 
 		/// <summary>

@@ -142,6 +142,16 @@ namespace DalsaBex.Meridian.Analysis.Logic
         }
 
         /// <summary>
+        /// The project file of a new project: the title, without the characters a file name
+        /// cannot hold, in the location.
+        /// </summary>
+        internal static string DataFileUrl(string location, string title)
+        {
+            return DalsaBex.IO.Path.Combine(location,
+                Path.ChangeExtension(IllegalPathChars.GetTitle(title.Trim()), ProjectDataFile.DataFileExtension));
+        }
+
+        /// <summary>
         /// Creates the project file, named after the title, in the location, and imports the source
         /// files into the project.
         /// </summary>
@@ -156,8 +166,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             if (string.IsNullOrEmpty(info.ProjectLocation))
                 throw new ArgumentNullException("project location");
 
-            string dataFileUrl = DalsaBex.IO.Path.Combine(info.ProjectLocation,
-                Path.ChangeExtension(IllegalPathChars.GetTitle(info.Title.Trim()), ProjectDataFile.DataFileExtension));
+            string dataFileUrl = DataFileUrl(info.ProjectLocation, info.Title);
             // The store is made on the project file, as Open makes it, so it resolves the files
             // in the project folder also when the location is a folder not made yet.
             var projectStore = new Common(dataFileUrl);
@@ -673,7 +682,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
                 }
                 border.LineStyle = Word.WdLineStyle.wdLineStyleSingle;
                 border.LineWidth = Word.WdLineWidth.wdLineWidth075pt;
-                border.Color = (Word.WdColor)(color.R | (color.G << 8) | (color.B << 16));
+                border.Color = (Word.WdColor)ColorTranslator.ToOle(color);
             }
         }
 

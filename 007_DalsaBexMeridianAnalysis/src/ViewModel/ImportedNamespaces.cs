@@ -1,3 +1,6 @@
+// The command class is the one the licence dialogs of 001 use.
+global using RelayCommand = DalsaBex.Licensing.ViewModel.RelayCommand;
+
 // Namespaces that the view models and views import but that supply no type they use. Declaring
 // them empty lets those using directives compile; nothing is added to them.
 

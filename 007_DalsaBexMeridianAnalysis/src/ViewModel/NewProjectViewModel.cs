@@ -86,7 +86,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             {
                 if (string.IsNullOrEmpty(Title) || string.IsNullOrEmpty(ProjectLocation))
                     return string.Empty;
-                return DalsaBex.IO.Path.Combine(ProjectLocation, Title + "." + ProjectDataFile.DataFileExtension);
+                return Logic.Project.DataFileUrl(ProjectLocation, Title);
             }
         }
 

@@ -68,7 +68,7 @@ namespace Microsoft.SharePoint.Client
                 m_values[(string)property.Attribute("Name")] = Value(property);
         }
 
-        static object Value(XElement value)
+        internal static object Value(XElement value)
         {
             switch ((string)value.Attribute("Type"))
             {

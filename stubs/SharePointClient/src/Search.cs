@@ -5,7 +5,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -56,12 +55,7 @@ namespace Microsoft.SharePoint.Client.Search.Query
         {
             Dictionary<string, object> cells = new Dictionary<string, object>();
             foreach (XElement cell in row.Elements("P"))
-            {
-                string type = (string)cell.Attribute("Type");
-                cells[(string)cell.Attribute("Name")] = type == "Int32" ? (object)int.Parse(cell.Value, CultureInfo.InvariantCulture)
-                    : type == "DateTime" ? (object)DateTime.Parse(cell.Value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind)
-                    : cell.Value;
-            }
+                cells[(string)cell.Attribute("Name")] = ClientObject.Value(cell);
             return cells;
         }
 

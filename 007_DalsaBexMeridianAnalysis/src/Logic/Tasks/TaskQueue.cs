@@ -15,11 +15,6 @@ namespace DalsaBex.Meridian.Analysis.Logic.Tasks
         private readonly Dispatcher dispatcher = Dispatcher.CurrentDispatcher;
         private IQueuedTask running;
 
-        internal bool IsBusy
-        {
-            get { return running != null || tasks.Count > 0; }
-        }
-
         internal void Enqueue(IQueuedTask task)
         {
             if (task == null)

@@ -111,14 +111,6 @@ namespace DalsaBex.IO.Store
         {
             return m_store.SelectFolder(ref args);
         }
-        public bool IsCheckedOut(string strFileName)
-        {
-            return m_store.IsCheckedOut(strFileName);
-        }
-        public string CheckedOutTo(string strFileName)
-        {
-            return m_store.CheckedOutTo(strFileName);
-        }
         public string CheckOut(string strFileName, ref XmlNode xmlFileInfo)
         {
             return m_store.CheckOut(strFileName, ref xmlFileInfo);

@@ -25,10 +25,6 @@ namespace DalsaBex.IO.Store
         DialogResult ShowOpenFileDialog(ref FileDialogArgs param);
         /// <summary>Shows the folder selection dialog of the store.</summary>
         DialogResult SelectFolder(ref FolderDialogArgs args);
-        /// <summary>Determines whether the given file is checked out or otherwise locked.</summary>
-        bool IsCheckedOut(string strFileName);
-        /// <summary>Returns the name of the user the given file is checked out to.</summary>
-        string CheckedOutTo(string strFileName);
         /// <summary>Checks out the given file and returns the local file to work on.</summary>
         string CheckOut(string strFileName, ref XmlNode xmlFileInfo);
         /// <summary>Cancels the checkout of the given file.</summary>

@@ -337,24 +337,6 @@ namespace DalsaBex.IO.Store
         }
 
         /// <summary>
-        /// The check-out state is kept by the server; it is not asked for.
-        /// </summary>
-        /// <param name="strFileName">Fully qualified name of the file.</param>
-        /// <returns>Always false.</returns>
-        public bool IsCheckedOut(String strFileName)
-        {
-            return false;
-        }
-        /// <summary>
-        /// The check-out state is kept by the server; it is not asked for.
-        /// </summary>
-        /// <param name="strFileName">Fully qualified name of the file.</param>
-        /// <returns>Always null.</returns>
-        public String CheckedOutTo(String strFileName)
-        {
-            return null;
-        }
-        /// <summary>
         /// Checks out a file to the local directory so it can be edited.
         /// </summary>
         /// <param name="strFileName">Fully qualified URI of the file to check out.</param>

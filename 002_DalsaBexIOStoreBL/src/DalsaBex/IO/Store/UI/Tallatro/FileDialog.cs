@@ -68,41 +68,17 @@ namespace DalsaBex.IO.Store.UI.Tallatro
         /// <summary>Fills the filter box from "Name|pattern|Name|pattern" and selects the filter at FilterIndex.</summary>
         private void InitFilters()
         {
-            cbFilter.Items.Clear();
-            m_filters.Clear();
-            string[] format = string.IsNullOrEmpty(m_strFilter) ? new string[0] : m_strFilter.Split('|');
-            for (int j = 0; j + 1 < format.Length; j += 2)
-            {
-                m_filters[format[j]] = format[j + 1];
-                cbFilter.Items.Add(format[j]);
-            }
+            FileDialogFilters.Fill(cbFilter, m_filters, m_strFilter, m_nFilterIndex);
             // Without a filter every file is listed.
             if (cbFilter.Items.Count == 0)
-            {
                 lvFiles.FilterType = "*.*";
-                return;
-            }
-            cbFilter.SelectedIndex = (m_nFilterIndex > 0 && m_nFilterIndex <= cbFilter.Items.Count) ? m_nFilterIndex - 1 : 0;
         }
 
         /// <summary>Returns the name in the name box with the default extension, or the one of the filter, added when it has none.</summary>
         private string GetSaveFileName()
         {
-            string strName = System.IO.Path.GetFileName(edFileName.Text.Trim());
-            if (strName.Length == 0 || System.IO.Path.HasExtension(strName))
-                return strName;
-
-            string strExtension = DefaultExt;
-            if (string.IsNullOrEmpty(strExtension) && cbFilter.SelectedItem != null)
-            {
-                // "*.rfp" gives ".rfp"; a wild card such as "*.*" adds nothing.
-                strExtension = ((string)m_filters[cbFilter.SelectedItem]).TrimStart('*');
-                if (strExtension.EndsWith("*"))
-                    strExtension = string.Empty;
-            }
-            if (string.IsNullOrEmpty(strExtension))
-                return strName;
-            return strName + "." + strExtension.TrimStart('.');
+            return FileDialogFilters.SaveFileName(edFileName.Text, DefaultExt,
+                cbFilter.SelectedItem == null ? null : (string)m_filters[cbFilter.SelectedItem]);
         }
 
         /// <summary>Takes the selection into FileName and FileNames; returns false when nothing valid is selected.</summary>
