@@ -65,7 +65,7 @@ namespace DalsaBex.Tests
         {
             var data = new ProjectData(ElementTypeCollection.LoadDefaults());
             ProjectDataFile pdf = data.Files.Add("RFP.docx", ProjectDataFileType.Document, null);
-            Word._Document document = OpenDocument(WriteDocument("RFP.docx",
+            Word._Document document = OpenDocument(WordFiles.Write(Path.Combine(folder, "RFP.docx"),
                 "The offeror shall deliver the system.", "The offeror shall train the staff.", "The offeror shall keep spares."));
             var sections = new[] { Range(document, 0, 37), Range(document, 38, 72), Range(document, 73, 103) };
 
@@ -98,6 +98,55 @@ namespace DalsaBex.Tests
             LocationMark.Add(part.ID.ToString(), Range(document, 38, 72), pdf.FileId);
             Assert.Same(accepted[0], RfpElements.FromRange(data, sections[0]));
             Assert.Same(part, RfpElements.FromRange(data, sections[1]));
+        }
+
+        [Fact]
+        public void AmendmentIsComparedWithTheRequirementsOfTheSolicitation()
+        {
+            var data = new ProjectData(ElementTypeCollection.LoadDefaults()) { Title = "Bid" };
+            data.Files.Add("Bid.mpml", ProjectDataFileType.Data, null);
+            ProjectDataFile solicitation = data.Files.Add("RFP.docx", ProjectDataFileType.Document, null);
+            ProjectDataFile amendment = data.Files.Add("Amendment 1.docx", ProjectDataFileType.Amendment, null);
+            solicitation.WasOpenOnClose = false;
+            amendment.WasOpenOnClose = false;
+            var delivery = new RfpElement { ID = Guid.NewGuid(), Type = "Requirement", FileId = solicitation.FileId.ToString(), Text = "The contractor shall deliver the system within 90 days." };
+            var training = new RfpElement { ID = Guid.NewGuid(), Type = "Requirement", FileId = solicitation.FileId.ToString(), Text = "The contractor shall train ten operators." };
+            data.RfpElements.Add(delivery);
+            data.RfpElements.Add(training);
+            WordFiles.Write(Path.Combine(folder, "Amendment 1.docx"),
+                "The contractor shall deliver the system within 120 days.",
+                "The contractor shall train ten operators.",
+                "",
+                "Offers shall include a warranty of two years.");
+
+            Project project = SaveAndOpen(data);
+            ProjectFile file = project.Files.Single(f => f.PDF.Type == ProjectDataFileType.Amendment);
+            var task = new AnalyzeAmendmentQTask
+                       {
+                           TaskData = new AnalyzeAmendmentQTask.Args { Results = new CompareResultCollection(), ProjectFile = file, Document = OpenDocument(file.FullPath), MatchTolerance = 80 }
+                       };
+
+            task.Execute();
+
+            Assert.Null(task.Error);
+            Assert.Equal(TaskResult.Completed, task.Result);
+            Assert.Equal("Amendment 1.docx", task.TaskArgs.FileName);
+            Assert.Equal(amendment.FileId, task.TaskArgs.FileId);
+            // The unchanged requirement and the empty paragraph give no result.
+            Assert.Equal(2, task.TaskArgs.Results.Count);
+            CompareResult changed = task.TaskArgs.Results[0];
+            Assert.Equal(delivery.ID, changed.Match.ID);
+            Assert.True(changed.CanUpdate);
+            Assert.False(changed.CanAddNew);
+            Assert.Equal(89, changed.Equality);
+            Assert.Contains("<del", changed.HtmlDiffs);
+            Assert.Contains("<ins", changed.HtmlDiffs);
+            Assert.Equal(new System.Windows.Point(0, 56), changed.Range);
+            CompareResult added = task.TaskArgs.Results[1];
+            Assert.Null(added.Match);
+            Assert.True(added.CanAddNew);
+            Assert.Equal("Offers shall include a warranty of two years.", added.Text);
+            Assert.All(task.TaskArgs.Results, r => Assert.True(r.IsSelected));
         }
 
         [Fact]
@@ -357,17 +406,6 @@ namespace DalsaBex.Tests
         {
             return new W.SdtBlock(new W.SdtProperties(new W.Tag { Val = tag }),
                                   new W.SdtContentBlock(content.Length == 0 ? new[] { new W.Paragraph() } : content));
-        }
-
-        private string WriteDocument(string name, params string[] paragraphs)
-        {
-            string fileName = Path.Combine(folder, name);
-            using (WordprocessingDocument document = WordprocessingDocument.Create(fileName, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
-            {
-                document.AddMainDocumentPart().Document = new W.Document(new W.Body(
-                    paragraphs.Select(text => new W.Paragraph(new W.Run(new W.Text(text))))));
-            }
-            return fileName;
         }
 
         /// <summary>

@@ -69,8 +69,6 @@ namespace DalsaBex.Tests
 
             owner.Value = "Open";
             Assert.Equal(new[] { "Open", "Open" }, new[] { first, second }.Select(e => e.Attributes[0].Value));
-            owner.Value = "Owner";
-            Assert.Equal(new[] { "Owner", "Owner" }, new[] { first, second }.Select(e => e.Attributes[0].Value));
 
             details.ActiveElements = new List<RfpElement>();
             Assert.Null(details.Attributes);

@@ -1,13 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
-using System.Xml.Linq;
 using DalsaBex.IO.Store;
-using CredentialManager = DalsaBex.Web.CredentialManager;
 using Xunit;
 
 namespace DalsaBex.Tests
@@ -17,34 +13,8 @@ namespace DalsaBex.Tests
         /// <summary>Gives the stores the login for the stand-in, as the login prompt would.</summary>
         static Common Open(SharePointStandIn server, string url)
         {
-            CredentialManager credentials = (CredentialManager)typeof(Common).GetProperty("CredentialMgr", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            credentials.AddCredentials(new Uri(server.Url), SharePointStandIn.User, SharePointStandIn.Password, "");
+            server.GiveTheStoresTheLogin();
             return new Common(url);
-        }
-
-        static XElement Item(SharePointStandIn server, string name)
-        {
-            return server.Data.Descendants().Single(e => (string)e.Attribute("name") == name);
-        }
-
-        /// <summary>Waits, handling the window messages, until the tree shows what it loads from the server.</summary>
-        static TreeNode Node(TreeView tree, params string[] path)
-        {
-            TreeNode node = null;
-            DateTime giveUp = DateTime.Now.AddSeconds(30);
-            while ((node = Find(tree.Nodes, path)) == null && DateTime.Now < giveUp)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.NotNull(node);
-            return node;
-        }
-
-        static TreeNode Find(TreeNodeCollection nodes, string[] path)
-        {
-            TreeNode node = nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == path[0]);
-            return node == null || path.Length == 1 ? node : Find(node.Nodes, path.Skip(1).ToArray());
         }
 
         static string[] Texts(TreeNode node)
@@ -62,9 +32,9 @@ namespace DalsaBex.Tests
                 Dialogs.Answer<Form>(f =>
                 {
                     TreeView tree = f.Find<TreeView>("tvFolders");
-                    site = Texts(Node(tree, "Team Site"));
-                    library = Texts(Node(tree, "Team Site", "Documents"));
-                    tree.SelectedNode = Node(tree, "Team Site", "Documents", "Proposals");
+                    site = Texts(Dialogs.Node(tree.Nodes, "Team Site"));
+                    library = Texts(Dialogs.Node(tree.Nodes, "Team Site", "Documents"));
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Team Site", "Documents", "Proposals");
                     ListView files = f.Find<ListView>("lvFiles");
                     listed = files.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                     files.Items[0].Selected = true;
@@ -81,7 +51,7 @@ namespace DalsaBex.Tests
                 XmlNode info = null;
                 string local = store.CheckOut(args.FileName, ref info);
                 Assert.Equal("version 1", File.ReadAllText(local));
-                Assert.Equal(SharePointStandIn.User, (string)Item(server, "tender.rfp").Attribute("checkedOutTo"));
+                Assert.Equal(SharePointStandIn.User, (string)server.Item("tender.rfp").Attribute("checkedOutTo"));
             }
         }
 
@@ -94,7 +64,7 @@ namespace DalsaBex.Tests
                 Dialogs.Answer<Form>(f =>
                 {
                     TreeView tree = f.Find<TreeView>("tvFolders");
-                    tree.SelectedNode = Node(tree, "Team Site", "Documents", "Proposals", "Drafts");
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Team Site", "Documents", "Proposals", "Drafts");
                     f.Find<TextBox>("edFileName").Text = "bid";
                     f.Find<Button>("pbOK").PerformClick();
                 });
@@ -137,7 +107,7 @@ namespace DalsaBex.Tests
                 store.CheckIn(local);
 
                 Assert.Equal("version 2", File.ReadAllText(server.ContentPath(SharePointStandIn.Tender)));
-                Assert.Null(Item(server, "tender.rfp").Attribute("checkedOutTo"));
+                Assert.Null(server.Item("tender.rfp").Attribute("checkedOutTo"));
             }
         }
 
@@ -153,7 +123,7 @@ namespace DalsaBex.Tests
 
                 store.UndoCheckOut(local);
 
-                Assert.Null(Item(server, "tender.rfp").Attribute("checkedOutTo"));
+                Assert.Null(server.Item("tender.rfp").Attribute("checkedOutTo"));
                 Assert.Equal("version 1", File.ReadAllText(server.ContentPath(SharePointStandIn.Tender)));
             }
         }
@@ -167,7 +137,7 @@ namespace DalsaBex.Tests
                 Dialogs.Answer<Form>(f =>
                 {
                     TreeView tree = f.Find<TreeView>("tvFolders");
-                    tree.SelectedNode = Node(tree, "Team Site", "Documents", "Proposals");
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Team Site", "Documents", "Proposals");
                     f.Find<Button>("pbNewFolder").PerformClick();
                     TreeNode added = tree.SelectedNode.Nodes.Cast<TreeNode>().Last();
                     tree.Controls.OfType<TextBox>().Single().Text = "Specs";
@@ -179,8 +149,8 @@ namespace DalsaBex.Tests
 
                 Assert.Equal(DialogResult.OK, store.SelectFolder(ref args));
                 Assert.Equal(server.Url + SharePointStandIn.Folder + "/Specs", args.FolderName);
-                Assert.Equal("folder", Item(server, "Specs").Name.LocalName);
-                Assert.Equal("Proposals", (string)Item(server, "Specs").Parent.Attribute("name"));
+                Assert.Equal("folder", server.Item("Specs").Name.LocalName);
+                Assert.Equal("Proposals", (string)server.Item("Specs").Parent.Attribute("name"));
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
@@ -11,12 +12,6 @@ namespace DalsaBex.Tests
 {
     public class IOStoreTests
     {
-        static TreeNode Node(TreeNodeCollection nodes, params string[] path)
-        {
-            TreeNode node = nodes.Cast<TreeNode>().Single(n => n.Text == path[0]);
-            return path.Length == 1 ? node : Node(node.Nodes, path.Skip(1).ToArray());
-        }
-
         static Common LogOn(TallatroStandIn server)
         {
             server.LogOn(TallatroStandIn.User, TallatroStandIn.Password);
@@ -33,7 +28,7 @@ namespace DalsaBex.Tests
                 server.Answer("tvFolders", f =>
                 {
                     TreeView tree = f.Find<TreeView>("tvFolders");
-                    tree.SelectedNode = Node(tree.Nodes, "Acme", "Bids", "Proposals");
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Acme", "Bids", "Proposals");
                     ListView files = f.Find<ListView>("lvFiles");
                     listed = files.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                     files.Items[0].Selected = true;
@@ -68,7 +63,7 @@ namespace DalsaBex.Tests
                 string version = (string)file.Attribute("version");
                 Assert.NotEqual(server.TenderVersion, version);
                 Assert.Equal(server.FileUrl(server.Tender, version, "tender.rfp"), store.GetFileUrl(local, info));
-                Assert.Equal("version 2", new System.Net.WebClient().DownloadString(server.FileUrl(server.Tender, version, "tender.rfp")));
+                Assert.Equal("version 2", new WebClient().DownloadString(server.FileUrl(server.Tender, version, "tender.rfp")));
             }
         }
 
@@ -81,7 +76,7 @@ namespace DalsaBex.Tests
                 server.Answer("tvFolders", f =>
                 {
                     TreeView tree = f.Find<TreeView>("tvFolders");
-                    tree.SelectedNode = Node(tree.Nodes, "Acme", "Bids", "Proposals", "Drafts");
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Acme", "Bids", "Proposals", "Drafts");
                     f.Find<TextBox>("edFileName").Text = "bid";
                     f.Find<Button>("pbOK").PerformClick();
                 });
@@ -110,9 +105,9 @@ namespace DalsaBex.Tests
                 {
                     TreeView tree = f.Find<TreeView>("tvFolders");
                     organizations = tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
-                    bids = Node(tree.Nodes, "Acme", "Bids").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
-                    shared = Node(tree.Nodes, "Globex").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
-                    tree.SelectedNode = Node(tree.Nodes, "Acme", "Bids");
+                    bids = Dialogs.Node(tree.Nodes, "Acme", "Bids").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                    shared = Dialogs.Node(tree.Nodes, "Globex").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Acme", "Bids");
                     f.Find<Button>("pbNewFolder").PerformClick();
                     TreeNode added = tree.SelectedNode.Nodes.Cast<TreeNode>().Last();
                     tree.Controls.OfType<TextBox>().Single().Text = "Specs";

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.InteropServices;
@@ -237,22 +234,10 @@ namespace DalsaBex.Tests
 
             public LicensingServer()
             {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-
-                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DalsaBex.Stubs.LicensingServer.exe");
-                bool mono = Type.GetType("Mono.Runtime") != null;
-                process = new Process
-                {
-                    StartInfo = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port)
-                    {
-                        UseShellExecute = false,
-                        RedirectStandardInput = true,
-                        RedirectStandardOutput = true
-                    }
-                };
+                int port = StandIn.FreePort();
+                ProcessStartInfo start = StandIn.Program("DalsaBex.Stubs.LicensingServer.exe", port.ToString());
+                start.RedirectStandardInput = true;
+                process = new Process { StartInfo = start };
                 process.OutputDataReceived += (s, e) =>
                 {
                     if (e.Data == null)

@@ -1,12 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
-using System.Windows.Forms;
 using System.Xml.Linq;
+using DalsaBex.IO.Store;
+using CredentialManager = DalsaBex.Web.CredentialManager;
 
 namespace DalsaBex.Tests
 {
@@ -18,7 +18,8 @@ namespace DalsaBex.Tests
     /// view "All Documents", the folders "Proposals" and "Proposals/Drafts", and "tender.rfp"
     /// (content "version 1", Status Draft) in "Proposals". Alice and Bob may sign in; a login is
     /// best given before the code asks for it, e.g. with CredentialManager.AddCredentials(new
-    /// Uri(Url), User, Password, ""), so that no prompt opens.
+    /// Uri(Url), User, Password, "") or, for the stores, GiveTheStoresTheLogin(), so that no
+    /// prompt opens.
     /// </summary>
     sealed class SharePointStandIn : IDisposable
     {
@@ -28,7 +29,6 @@ namespace DalsaBex.Tests
         readonly string m_data = Path.Combine(Path.GetTempPath(), "sharepoint-" + Guid.NewGuid().ToString("N"));
         readonly Process m_server;
         readonly SynchronizationContext m_context;
-        static readonly HashSet<int> s_ports = new HashSet<int>();
 
         /// <param name="authentication">"Windows" (Basic logins) or "Forms" (Authentication.asmx sign-in).</param>
         public SharePointStandIn(string authentication = "Windows")
@@ -55,32 +55,11 @@ namespace DalsaBex.Tests
                                 new XElement("value", new XAttribute("field", "Status"), "Draft")))))
             ).Save(Path.Combine(m_data, "sharepoint.xml"));
 
-            // A port is used once per test run: the code keeps the logins it made per address.
-            int port;
-            do
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-            while (!s_ports.Add(port));
+            int port = StandIn.FreePort();
             Url = "http://127.0.0.1:" + port;
-
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SharePointServer.exe");
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            m_server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port + " \"" + m_data + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
+            m_server = Process.Start(StandIn.Program("SharePointServer.exe", port + " \"" + m_data + "\""));
             m_server.StandardOutput.ReadLine();
-
-            // As in TallatroStandIn: the store's transfers post to the WinForms context of the
-            // thread, so this thread gets a context of its own.
-            m_context = SynchronizationContext.Current;
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(new ThreadContext());
+            m_context = StandIn.OwnContext();
         }
 
         /// <summary>The server address, e.g. http://127.0.0.1:40123 (the address of the site's top web).</summary>
@@ -108,35 +87,20 @@ namespace DalsaBex.Tests
                 m_server.Kill();
             m_server.WaitForExit();
             Directory.Delete(m_data, true);
-            SynchronizationContext.SetSynchronizationContext(m_context);
-            WindowsFormsSynchronizationContext.AutoInstall = true;
+            StandIn.RestoreContext(m_context);
         }
 
-        /// <summary>Runs what is posted to it on the thread that made it, when that thread handles its messages.</summary>
-        sealed class ThreadContext : SynchronizationContext
+        /// <summary>The item (web, list, folder or file) of that name in the data, or null.</summary>
+        public XElement Item(string name)
         {
-            readonly Control m_control = new Control();
+            return Data.Descendants().SingleOrDefault(e => (string)e.Attribute("name") == name);
+        }
 
-            public ThreadContext()
-            {
-                // Reading the handle makes the window on this thread, which BeginInvoke needs.
-                IntPtr handle = m_control.Handle;
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                m_control.BeginInvoke(d, state);
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                m_control.Invoke(d, state);
-            }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
-            }
+        /// <summary>Gives the stores the login for the stand-in, as the login prompt would.</summary>
+        public void GiveTheStoresTheLogin()
+        {
+            CredentialManager credentials = (CredentialManager)typeof(Common).GetProperty("CredentialMgr", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            credentials.AddCredentials(new Uri(Url), User, Password, "");
         }
     }
 }

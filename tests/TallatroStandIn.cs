@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -31,7 +29,6 @@ namespace DalsaBex.Tests
         readonly Process m_server;
         readonly SynchronizationContext m_context;
         readonly List<Timer> m_timers = new List<Timer>();
-        static readonly HashSet<int> s_ports = new HashSet<int>();
 
         public TallatroStandIn()
         {
@@ -50,34 +47,11 @@ namespace DalsaBex.Tests
                 Item("file", Tender, "name", "tender.rfp", "folder", Proposals, "owner", Alice, "version", TenderVersion)
             ).Save(Path.Combine(m_data, "tallatro.xml"));
 
-            // A port is used once per test run: the store keeps the logins it made per address.
-            int port;
-            do
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-            while (!s_ports.Add(port));
+            int port = StandIn.FreePort();
             Url = "http://127.0.0.1:" + port;
-
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TallatroServer.exe");
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            m_server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port + " \"" + m_data + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
+            m_server = Process.Start(StandIn.Program("TallatroServer.exe", port + " \"" + m_data + "\""));
             m_server.StandardOutput.ReadLine();
-
-            // The store's transfers post their progress (and the web requests their continuations)
-            // to the WinForms context of the thread. Mono's posts to the first thread that used
-            // Windows Forms, which need not be the thread this test runs on and then never runs
-            // them: this thread gets a context of its own, as on the program's UI thread.
-            m_context = SynchronizationContext.Current;
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(new ThreadContext());
+            m_context = StandIn.OwnContext();
         }
 
         /// <summary>The server address, e.g. http://127.0.0.1:40123.</summary>
@@ -118,18 +92,10 @@ namespace DalsaBex.Tests
             Answer(f => f.Controls.Find(control, true).Length > 0, f => { answer(f); return true; });
         }
 
-        /// <summary>Answers visible windows that match until the answer returns true; Dispose stops it.</summary>
+        /// <summary>Answers visible windows that match until the answer returns true; Dispose stops it, or it gives up after a minute.</summary>
         void Answer(Func<Form, bool> which, Func<Form, bool> answer)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && which(f));
-                if (form != null && answer(form))
-                    timer.Stop();
-            };
-            m_timers.Add(timer);
-            timer.Start();
+            m_timers.Add(Dialogs.Answer(which, answer));
         }
 
         /// <summary>Stops the answers, closes the progress windows left open, stops the server and deletes its data and the store's local copies of its folders.</summary>
@@ -150,35 +116,7 @@ namespace DalsaBex.Tests
                     Directory.Delete(mirror, true);
             }
             Directory.Delete(m_data, true);
-            SynchronizationContext.SetSynchronizationContext(m_context);
-            WindowsFormsSynchronizationContext.AutoInstall = true;
-        }
-
-        /// <summary>Runs what is posted to it on the thread that made it, when that thread handles its messages.</summary>
-        sealed class ThreadContext : SynchronizationContext
-        {
-            readonly Control m_control = new Control();
-
-            public ThreadContext()
-            {
-                // Reading the handle makes the window on this thread, which BeginInvoke needs.
-                IntPtr handle = m_control.Handle;
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                m_control.BeginInvoke(d, state);
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                m_control.Invoke(d, state);
-            }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
-            }
+            StandIn.RestoreContext(m_context);
         }
 
         static string NewId()

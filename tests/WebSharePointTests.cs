@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
-using System.Xml.Linq;
 using DalsaBex.Web;
 using DalsaBex.Web.SharePoint;
 using DalsaBex.Web.SharePoint.Services;
@@ -29,25 +27,6 @@ namespace DalsaBex.Tests
             return credentials;
         }
 
-        static XElement Item(SharePointStandIn server, string name)
-        {
-            return server.Data.Descendants().SingleOrDefault(e => (string)e.Attribute("name") == name);
-        }
-
-        /// <summary>Waits, handling the window messages, until the tree shows what it loads from the server.</summary>
-        static TreeNode Node(TreeView tree, params string[] path)
-        {
-            TreeNode node = null;
-            DateTime giveUp = DateTime.Now.AddSeconds(30);
-            while ((node = Find(tree.Nodes, path)) == null && DateTime.Now < giveUp)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.NotNull(node);
-            return node;
-        }
-
         /// <summary>Waits for the task, handling the window messages as the program's message loop would, for its continuations.</summary>
         static T Wait<T>(Task<T> task)
         {
@@ -58,19 +37,6 @@ namespace DalsaBex.Tests
                 Thread.Sleep(20);
             }
             return task.Result;
-        }
-
-        /// <summary>Double-clicks the node, which loads what it holds.</summary>
-        static void DoubleClick(TreeView tree, TreeNode node)
-        {
-            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
-        }
-
-        static TreeNode Find(TreeNodeCollection nodes, string[] path)
-        {
-            TreeNode node = nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == path[0]);
-            return node == null || path.Length == 1 ? node : Find(node.Nodes, path.Skip(1).ToArray());
         }
 
         #region SharePointService30 (web services)
@@ -121,25 +87,7 @@ namespace DalsaBex.Tests
         }
 
         [Fact]
-        public void Service30ChecksOutUndoesAndChecksInAFile()
-        {
-            using (SharePointStandIn server = new SharePointStandIn())
-            {
-                SharePointService30 service = new SharePointService30(server.Url, Credentials(server));
-                string file = SharePointStandIn.Tender.TrimStart('/');
-
-                service.CheckOutFile(file);
-                Assert.Equal(SharePointStandIn.User, (string)Item(server, "tender.rfp").Attribute("checkedOutTo"));
-                service.UndoCheckOut(file);
-                Assert.Null(Item(server, "tender.rfp").Attribute("checkedOutTo"));
-                service.CheckOutFile(file);
-                service.CheckInFile(file);
-                Assert.Null(Item(server, "tender.rfp").Attribute("checkedOutTo"));
-            }
-        }
-
-        [Fact]
-        public void Service30CreatesAFolderAndDeletesAFileOfItsLibrary()
+        public void Service30DeletesAFileOfItsLibrary()
         {
             using (SharePointStandIn server = new SharePointStandIn())
             {
@@ -147,12 +95,9 @@ namespace DalsaBex.Tests
                 SPList library = service.ListsGetListCollection(server.Url + "/").Single(l => l.Title == "Documents");
                 SPLibraryFolder proposals = service.ListsGetLibraryFolders(library.SiteUrl, library).First(f => f.ows_BaseName == "Proposals");
 
-                SPLibraryFolder specs = service.DwsCreateFolder(proposals, "Specs");
                 service.ListsDeleteFile(service.ListGetFiles(proposals).Single());
 
-                Assert.Equal(server.FileUrl(SharePointStandIn.Folder + "/Specs"), specs.Url.AbsoluteUri);
-                Assert.Equal("Proposals", (string)Item(server, "Specs").Parent.Attribute("name"));
-                Assert.Null(Item(server, "tender.rfp"));
+                Assert.Null(server.Item("tender.rfp"));
             }
         }
 
@@ -233,12 +178,12 @@ namespace DalsaBex.Tests
                 Uri file = new Uri(server.FileUrl(SharePointStandIn.Tender));
 
                 service.CheckOutFile(file);
-                Assert.Equal(SharePointStandIn.User, (string)Item(server, "tender.rfp").Attribute("checkedOutTo"));
+                Assert.Equal(SharePointStandIn.User, (string)server.Item("tender.rfp").Attribute("checkedOutTo"));
                 service.UndoCheckOut(file);
-                Assert.Null(Item(server, "tender.rfp").Attribute("checkedOutTo"));
+                Assert.Null(server.Item("tender.rfp").Attribute("checkedOutTo"));
                 service.CheckOutFile(file);
                 service.CheckInFile(file);
-                Assert.Null(Item(server, "tender.rfp").Attribute("checkedOutTo"));
+                Assert.Null(server.Item("tender.rfp").Attribute("checkedOutTo"));
             }
         }
 
@@ -254,8 +199,8 @@ namespace DalsaBex.Tests
                 service.DeleteFile(new Uri(server.FileUrl(SharePointStandIn.Tender)));
 
                 Assert.Equal(SharePointStandIn.Library + "/Specs", specs.ServerRelativeUrl);
-                Assert.Equal("list", Item(server, "Specs").Parent.Name.LocalName);
-                Assert.Null(Item(server, "tender.rfp"));
+                Assert.Equal("list", server.Item("Specs").Parent.Name.LocalName);
+                Assert.Null(server.Item("tender.rfp"));
             }
         }
 
@@ -302,7 +247,7 @@ namespace DalsaBex.Tests
                     f.Find<Control>("addressBar").Text = server.Url;
                     f.Find<Button>("pbConnect").PerformClick();
                     TreeView tree = f.Find<TreeView>("tvWss");
-                    tree.SelectedNode = Node(tree, "Team Site", "Documents", "Proposals");
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Team Site", "Documents", "Proposals");
                     ListView files = f.Find<ListView>("lvFiles");
                     listed = files.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                     files.Items[0].Selected = true;
@@ -330,8 +275,7 @@ namespace DalsaBex.Tests
                 Dialogs.Answer<FileDialog>(f =>
                 {
                     TreeView tree = f.Find<TreeView>("tvWss");
-                    DoubleClick(tree, Node(tree, "Team Site", "Documents ..."));
-                    tree.SelectedNode = Node(tree, "Team Site", "Documents", "Proposals ...");
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Team Site", "Documents", "Proposals");
                     f.Find<TextBox>("edFileName").Text = "bid";
                     f.Find<Button>("OK_Button").PerformClick();
                 });

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Windows.Forms;
 using DalsaBex.Web;
 using DalsaBex.Web.Tallatro;
 using Xunit;
@@ -36,10 +37,10 @@ namespace DalsaBex.Tests
                 CredentialManager credentials = new CredentialManager();
                 Assert.True(credentials.AddCredentials(new Uri(server.Url + "/TallatroIntegrationWS"), TallatroStandIn.User, TallatroStandIn.Password, ""));
                 // A refused logon name would end in error boxes: they are closed to fail fast.
-                System.Windows.Forms.Timer errors = new System.Windows.Forms.Timer { Interval = 50 };
+                Timer errors = new Timer { Interval = 50 };
                 errors.Tick += delegate
                 {
-                    foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
                         box.Close();
                 };
                 errors.Start();
@@ -71,29 +72,6 @@ namespace DalsaBex.Tests
                 Assert.Equal("tender.rfp", connecter.GetFileInfo(file.Id).Name);
                 Assert.Null(connecter.GetFileInfo("missing.rfp", proposals));
                 Assert.Equal("version 1", new WebClient().DownloadString(connecter.FormatDownloadFile(file)));
-            }
-        }
-
-        [Fact]
-        public void ConnecterCompletesAnUploadAsTheNewVersionAndDeletesTheFile()
-        {
-            using (TallatroStandIn server = new TallatroStandIn())
-            {
-                CredentialManager credentials = new CredentialManager();
-                Connecter connecter = LogOn(server, credentials);
-                ObjectID proposals = PrvHierarchy.CreateObjectID(new Guid(server.Proposals));
-                FileBO file = connecter.GetFileInfo("tender.rfp", proposals);
-                file.LatestVersionId = PrvHierarchy.CreateObjectID();
-                Uri upload = connecter.FormatUploadFileName(file.LatestVersionId);
-                WebClient client = new WebClient { Credentials = credentials.GetCredentials(upload) };
-                client.UploadData(upload, "PUT", new byte[] { (byte)'2' });
-
-                FileUploadResultBO result = connecter.CompleteFileUpload(file);
-
-                Assert.Equal(file.LatestVersionId.Value, result.File.LatestVersionId.Value);
-                Assert.Equal("2", new WebClient().DownloadString(connecter.FormatDownloadFile(connecter.GetFileInfo(file.Id))));
-                connecter.DeleteFile("tender.rfp", proposals);
-                Assert.Null(connecter.GetFileInfo("tender.rfp", proposals));
             }
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using DalsaBex.Licensing;
@@ -12,10 +11,8 @@ using DalsaBex.Meridian.WinApp;
 using DalsaBex.Meridian.WinApp.Logic;
 using DalsaBex.Meridian.WinApp.UI;
 using DalsaBex.Meridian.WinApp.UI.DocOutline;
-using DocumentFormat.OpenXml.Packaging;
 using Xunit;
 using Settings = DalsaBex.Meridian.WinApp.Properties.Settings;
-using W = DocumentFormat.OpenXml.Wordprocessing;
 using Word = Microsoft.Office.Interop.Word;
 
 namespace DalsaBex.Tests
@@ -40,22 +37,14 @@ namespace DalsaBex.Tests
         {
             m_folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(m_folder);
-            using (var package = WordprocessingDocument.Create(Path.Combine(m_folder, "Bid.docx"), DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
-            {
-                package.AddMainDocumentPart().Document = new W.Document(new W.Body(
-                    Paragraphs.Select(t => new W.Paragraph(new W.Run(new W.Text(t))))));
-            }
+            WordFiles.Write(Path.Combine(m_folder, "Bid.docx"), Paragraphs);
             var data = new ProjectData(ElementTypeCollection.LoadDefaults()) { Title = "Bid" };
             // The document was open when the project was last closed, so it opens with it.
             data.Files.Add("Bid.docx", ProjectDataFileType.Document, null).WasOpenOnClose = true;
             string file = Path.Combine(m_folder, "Bid.mpml");
             data.Save(file);
 
-            typeof(Program).GetField("m_license", BindingFlags.Static | BindingFlags.NonPublic)
-                .SetValue(null, (XRLicense)FormatterServices.GetUninitializedObject(typeof(XRLicense)));
-            m_ui = new MainForm();
-            typeof(Program).GetField("m_theUi", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, m_ui);
-            m_ui.Show();
+            m_ui = WinApp.BehindTheCheck(false);
             Pump();
             Program.OpenProject(file);
             // The user works in the document's tab.
@@ -68,7 +57,7 @@ namespace DalsaBex.Tests
         {
             Program.CloseProject();
             m_ui.Close();
-            typeof(Program).GetField("m_theUi", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            WinApp.ForgetTheMainWindow();
             Directory.Delete(m_folder, true);
         }
 
@@ -86,17 +75,9 @@ namespace DalsaBex.Tests
             }
         }
 
-        /// <summary>
-        /// A control or menu item that the designer keeps in a private field.
-        /// </summary>
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         private static void Click(object owner, string item)
         {
-            Field<ToolStripItem>(owner, item).PerformClick();
+            WinApp.Field<ToolStripItem>(owner, item).PerformClick();
             Pump();
         }
 
@@ -128,7 +109,7 @@ namespace DalsaBex.Tests
             foreach (int paragraph in paragraphs)
             {
                 SelectParagraph(paragraph);
-                Field<ToolStripDropDownButton>(m_ui, "tpbAdd").DropDownItems["add" + type].PerformClick();
+                WinApp.Field<ToolStripDropDownButton>(m_ui, "tpbAdd").DropDownItems["add" + type].PerformClick();
                 Pump();
             }
         }
@@ -155,10 +136,10 @@ namespace DalsaBex.Tests
         /// </summary>
         private void OutlineMenu(string item)
         {
-            var menu = Field<ContextMenuStrip>(Outline, "cmuOutline");
+            var menu = WinApp.Field<ContextMenuStrip>(Outline, "cmuOutline");
             menu.Show(Outline, 1, 1);
             Pump();
-            Field<ToolStripItem>(Outline, item).PerformClick();
+            WinApp.Field<ToolStripItem>(Outline, item).PerformClick();
             menu.Close();
             Pump();
         }
@@ -183,7 +164,7 @@ namespace DalsaBex.Tests
         /// </summary>
         private static LabelValue AttributeRow(Control properties, string name)
         {
-            return (LabelValue)Field<AttributesGrid>(properties, "attributesGrid").Controls.Find(name, true).Single();
+            return (LabelValue)WinApp.Field<AttributesGrid>(properties, "attributesGrid").Controls.Find(name, true).Single();
         }
 
         /// <summary>
@@ -222,7 +203,7 @@ namespace DalsaBex.Tests
         [Fact]
         public void AddsASectionOfEachTypeFromTheSelection()
         {
-            var tpbAdd = Field<ToolStripDropDownButton>(m_ui, "tpbAdd");
+            var tpbAdd = WinApp.Field<ToolStripDropDownButton>(m_ui, "tpbAdd");
             string[] types = tpbAdd.DropDownItems.Cast<ToolStripItem>().Select(i => (string)i.Tag).ToArray();
             Assert.Equal(new[] { "Section", "Subsection", "Paragraph", "Requirement", "Instruction", "Evaluation" }, types);
             for (int i = 0; i < types.Length; i++)
@@ -248,7 +229,7 @@ namespace DalsaBex.Tests
             typeof(ToolStripItem).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(tpbAdd.DropDownItems["addParagraph"], new object[] { new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0) });
             Pump();
-            Assert.True(Field<ContextMenuStrip>(m_ui, "cmuSetDefault").Visible);
+            Assert.True(WinApp.Field<ContextMenuStrip>(m_ui, "cmuSetDefault").Visible);
             Click(m_ui, "setAsDefaultToolStripMenuItem");
             tpbAdd.HideDropDown();
             Assert.Equal("Paragraph", Program.Project.Data.ElementTypes.DefaultOutlineType.Name);
@@ -355,10 +336,10 @@ namespace DalsaBex.Tests
         public void PropertiesChangeTypeTextAttributesAndReferences()
         {
             AddSectionsWithAReference();
-            var properties = Field<ElementProperties>(m_ui.OutlinePane, "elementProperties");
+            var properties = WinApp.Field<ElementProperties>(m_ui.OutlinePane, "elementProperties");
 
             SelectInOutline(0, 1);
-            var cbType = Field<ComboBox>(properties, "cbType");
+            var cbType = WinApp.Field<ComboBox>(properties, "cbType");
             cbType.SelectedItem = "Paragraph";
             Invoke(cbType, "OnSelectionChangeCommitted", EventArgs.Empty);
             Assert.Equal(new[] { "Paragraph", "Paragraph", "Subsection" }, Elements.Select(e => e.Type));
@@ -368,7 +349,7 @@ namespace DalsaBex.Tests
             // Locations filled in for several elements follow the numbering levels they have.
             Elements[0].Location = "A";
             Elements[1].Location = "1";
-            Field<Button>(properties, "pbAutoFill").PerformClick();
+            WinApp.Field<Button>(properties, "pbAutoFill").PerformClick();
             Pump();
             Assert.Equal(new[] { "A", "A 1" }, Elements.Take(2).Select(e => e.Location));
             Assert.Equal("[A 1]\tThe offeror shall submit a plan.", Outline.Items[1].Text);
@@ -400,7 +381,7 @@ namespace DalsaBex.Tests
         public void SplitsAndMergesElementsAndTheirMarks()
         {
             AddSections("Subsection", 1, 2);
-            var properties = Field<ElementProperties>(m_ui.OutlinePane, "elementProperties");
+            var properties = WinApp.Field<ElementProperties>(m_ui.OutlinePane, "elementProperties");
             SelectInOutline(0);
             EnterValue(properties, "Owner", "Kim");
             SelectInOutline(1);
@@ -532,34 +513,6 @@ namespace DalsaBex.Tests
         #endregion
 
         #region Options
-        /// <summary>
-        /// Runs the action and then puts the user settings back: the options dialog saves them, so
-        /// their files are restored and read again.
-        /// </summary>
-        private static void KeepingSettings(Action action)
-        {
-            var before = UserConfigs().ToDictionary(f => f, File.ReadAllBytes);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                foreach (string config in UserConfigs())
-                    if (before.ContainsKey(config))
-                        File.WriteAllBytes(config, before[config]);
-                    else
-                        File.Delete(config);
-                Settings.Default.Reload();
-                Settings.Default.InitalizeDefaults();
-            }
-        }
-
-        private static string[] UserConfigs()
-        {
-            return Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories);
-        }
-
         private static void Press(Control control, Keys key)
         {
             Invoke(control, "OnKeyDown", new KeyEventArgs(key));
@@ -572,10 +525,10 @@ namespace DalsaBex.Tests
             SelectInOutline(1);
             OutlineMenu("cmuOutlineExclude");
             Assert.Equal(new[] { "Scope" }, OutlineTexts());
-            var tpbAdd = Field<ToolStripDropDownButton>(m_ui, "tpbAdd");
+            var tpbAdd = WinApp.Field<ToolStripDropDownButton>(m_ui, "tpbAdd");
             string[] types = tpbAdd.DropDownItems.Cast<ToolStripItem>().Select(i => (string)i.Tag).ToArray();
             string[] attributes = Settings.Default.Attributes.Select(a => a.Name).ToArray();
-            KeepingSettings(() =>
+            WinApp.KeepingSettings(() =>
             {
                 Dialogs.Answer<OptionsDlg>(f =>
                 {
@@ -604,17 +557,17 @@ namespace DalsaBex.Tests
                 Assert.Equal(15, Settings.Default.General.AutoSaveInterval);
                 Assert.Equal(AutoNumberStyles.UpperRoman, Settings.Default.General.DefaultAutoNumberStyles[0].Style);
                 Assert.Equal(attributes.Concat(new[] { "Due Date" }), Settings.Default.Attributes.Select(a => a.Name));
-                Assert.Contains(UserConfigs(), f => File.ReadAllText(f).Contains("Exhibit") && File.ReadAllText(f).Contains("Due Date"));
+                Assert.Contains(WinApp.UserConfigs(), f => File.ReadAllText(f).Contains("Exhibit") && File.ReadAllText(f).Contains("Due Date"));
                 // The program shows excluded elements, offers the new type and gives new elements
                 // the new attribute.
-                Assert.True(Field<ToolStripButton>(m_ui.OutlinePane, "pbShowHidden").Checked);
+                Assert.True(WinApp.Field<ToolStripButton>(m_ui.OutlinePane, "pbShowHidden").Checked);
                 Assert.Equal(Paragraphs.Take(2), OutlineTexts());
                 Assert.Equal(types.Concat(new[] { "Exhibit" }), tpbAdd.DropDownItems.Cast<ToolStripItem>().Select(i => (string)i.Tag));
                 AddSections("Exhibit", 2);
                 Assert.Equal("Exhibit", Elements[2].Type);
                 Assert.NotNull(Elements[2].Attributes.GetByName("Due Date", DataTypeCategory.OutlineHeading));
                 SelectInOutline(2);
-                Assert.NotNull(AttributeRow(Field<ElementProperties>(m_ui.OutlinePane, "elementProperties"), "Due Date"));
+                Assert.NotNull(AttributeRow(WinApp.Field<ElementProperties>(m_ui.OutlinePane, "elementProperties"), "Due Date"));
             });
         }
 
@@ -623,9 +576,9 @@ namespace DalsaBex.Tests
         {
             string folder = Settings.Default.General.ProjectsDir;
             bool bShowExcluded = Settings.Default.View.ShowExcluded;
-            KeepingSettings(() =>
+            WinApp.KeepingSettings(() =>
             {
-                var before = UserConfigs().ToDictionary(f => f, File.ReadAllText);
+                var before = WinApp.UserConfigs().ToDictionary(f => f, File.ReadAllText);
                 Dialogs.Answer<OptionsDlg>(f =>
                 {
                     f.Find<TextBox>("edProjectsFolder").Text = m_folder;
@@ -637,14 +590,14 @@ namespace DalsaBex.Tests
 
                 Assert.Equal(folder, Settings.Default.General.ProjectsDir);
                 Assert.Equal(bShowExcluded, Settings.Default.View.ShowExcluded);
-                Assert.Equal(before, UserConfigs().ToDictionary(f => f, File.ReadAllText));
+                Assert.Equal(before, WinApp.UserConfigs().ToDictionary(f => f, File.ReadAllText));
             });
         }
 
         [Fact]
         public void ScanPromptsForTheRecognizersWhereDeleteAndInsertKeysEditThem()
         {
-            KeepingSettings(() =>
+            WinApp.KeepingSettings(() =>
             {
                 Settings.Default.PromptForOptions.Scan = true;
                 Recognizer shall = Settings.Default.Recognizers.First(r => r.Text.StartsWith("shall;"));
@@ -748,13 +701,13 @@ namespace DalsaBex.Tests
             {
                 Click(m_ui, "tableToolStripMenuItem");
                 Assert.Equal(!shown, Settings.Default.TablePaneView);
-                Assert.Equal(!shown, Field<ToolStripMenuItem>(m_ui, "tableToolStripMenuItem").Checked);
+                Assert.Equal(!shown, WinApp.Field<ToolStripMenuItem>(m_ui, "tableToolStripMenuItem").Checked);
             }
             finally
             {
                 Settings.Default.TablePaneView = shown;
             }
-            var grid = Field<DataGridView>(m_ui.TablePane, "dgvElements");
+            var grid = WinApp.Field<DataGridView>(m_ui.TablePane, "dgvElements");
             Assert.Equal(Paragraphs.Take(2), RowTexts(grid));
             Elements[0].Text = "Scope of work";
             AddSections("Subsection", 2);
@@ -765,13 +718,13 @@ namespace DalsaBex.Tests
         public void TableWindowOpensAndClosesAsATab()
         {
             AddSections("Subsection", 0, 1);
-            var tabs = Field<TabControl>(m_ui, "tabCtlDocs");
-            var item = Field<ToolStripMenuItem>(m_ui, "tableWindowToolStripMenuItem");
+            var tabs = WinApp.Field<TabControl>(m_ui, "tabCtlDocs");
+            var item = WinApp.Field<ToolStripMenuItem>(m_ui, "tableWindowToolStripMenuItem");
             Click(m_ui, "tableWindowToolStripMenuItem");
             Assert.False(tabs.TabPages.ContainsKey("ProjectTableWnd"));
             Click(m_ui, "tableWindowToolStripMenuItem");
             Assert.Equal("ProjectTableWnd", tabs.TabPages[0].Name);
-            Assert.Equal(Paragraphs.Take(2), RowTexts(Field<DataGridView>(Field<TableViewControl>(m_ui.TableView, "tableView"), "dgvElements")));
+            Assert.Equal(Paragraphs.Take(2), RowTexts(WinApp.Field<DataGridView>(WinApp.Field<TableViewControl>(m_ui.TableView, "tableView"), "dgvElements")));
 
             // A project opened again shows its table once, with the menu item checked.
             Program.CloseProject();
@@ -789,16 +742,16 @@ namespace DalsaBex.Tests
             AddSections("Subsection", 0, 1, 2, 3);
             KeepingViews(() =>
             {
-                TableViewControl table = Field<TableViewControl>(m_ui.TableView, "tableView");
-                var grid = Field<DalsaBex.Forms.OutlookGrid>(table, "dgvElements");
+                TableViewControl table = WinApp.Field<TableViewControl>(m_ui.TableView, "tableView");
+                var grid = WinApp.Field<DalsaBex.Forms.OutlookGrid>(table, "dgvElements");
 
                 // A search in the Text column filters the rows; grouping by the column sorts them.
-                var filter = Field<DataGridFilterToolStrip>(table, "tsFilter");
-                Field<ToolStripComboBox>(filter, "tscbColumns").SelectedItem = "Text";
-                Field<ToolStripTextBox>(filter, "tstxtFilter").Text = "s";
+                var filter = WinApp.Field<DataGridFilterToolStrip>(table, "tsFilter");
+                WinApp.Field<ToolStripComboBox>(filter, "tscbColumns").SelectedItem = "Text";
+                WinApp.Field<ToolStripTextBox>(filter, "tstxtFilter").Text = "s";
                 Invoke(table, "dgvElements_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["Text"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
                 Click(table, "cmuGroupBy");
-                Field<ContextMenuStrip>(table, "cmuColumn").Close();
+                WinApp.Field<ContextMenuStrip>(table, "cmuColumn").Close();
                 string[] grouped = { "Schedule", "Scope", "The offeror shall submit a plan." };
                 Assert.Equal(grouped, RowTexts(grid));
 
@@ -806,7 +759,7 @@ namespace DalsaBex.Tests
                 SaveView(table, "Mine");
                 TableLayout mine = Settings.Default.View.TableLayouts.Single(l => l.ControlName == "tableView" && l.Name == "Mine");
                 Assert.Equal("Text", mine.GroupColumn);
-                var views = Field<ToolStripComboBox>(table, "tscbViews");
+                var views = WinApp.Field<ToolStripComboBox>(table, "tscbViews");
                 views.SelectedItem = "Default";
                 Pump();
                 Assert.Equal(Paragraphs.Take(4), RowTexts(grid));
@@ -838,7 +791,7 @@ namespace DalsaBex.Tests
             KeepingViews(() =>
             {
                 Click(m_ui, "referenceWindowToolStripMenuItem");
-                TableViewControl table = Field<TableViewControl>(m_ui.ReferenceView, "tableView");
+                TableViewControl table = WinApp.Field<TableViewControl>(m_ui.ReferenceView, "tableView");
                 Assert.Equal(new[] { "Schedule|Depends On|Scope", "Schedule|Depends On|The offeror shall submit a plan." },
                     table.Table.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
 

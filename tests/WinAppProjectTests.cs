@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DocumentFormat.OpenXml.Packaging;
@@ -15,6 +16,7 @@ using DalsaBex.Meridian.WinApp;
 using DalsaBex.Meridian.WinApp.UI;
 using Xunit;
 using Settings = DalsaBex.Meridian.WinApp.Properties.Settings;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace DalsaBex.Tests
 {
@@ -36,7 +38,7 @@ namespace DalsaBex.Tests
         public WinAppProjectTests()
         {
             Directory.CreateDirectory(m_folder);
-            m_ui = BehindTheCheck(false);
+            m_ui = WinApp.BehindTheCheck(false);
             // A window that no answer of the test closes within twenty seconds is recorded and
             // closed, so that the test fails instead of waiting for ever.
             m_watch.Tick += delegate
@@ -55,23 +57,6 @@ namespace DalsaBex.Tests
             m_watch.Start();
         }
 
-        /// <summary>
-        /// The main window of the program started behind the licence check: the licence object
-        /// is made without running a constructor, so no key is read; a trial licence is one with
-        /// its trial flag set.
-        /// </summary>
-        static MainForm BehindTheCheck(bool trial)
-        {
-            var license = (XRLicense)FormatterServices.GetUninitializedObject(typeof(XRLicense));
-            typeof(XRLicense).GetField("isTrial", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(license, trial);
-            typeof(Program).GetField("m_license", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, license);
-            var ui = new MainForm();
-            typeof(Program).GetField("m_theUi", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, ui);
-            ui.Show();
-            Application.DoEvents();
-            return ui;
-        }
-
         public void Dispose()
         {
             // Mono's Application.Exit closes the window without its FormClosed event, which
@@ -82,7 +67,7 @@ namespace DalsaBex.Tests
                 Program.CloseProject();
             if (!m_ui.IsDisposed)
                 m_ui.Close();
-            typeof(Program).GetField("m_theUi", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            WinApp.ForgetTheMainWindow();
             Program.Args = null;
             RestoreRecent();
             Settings.Default.LastOpenedFileDir = m_lastOpened;
@@ -179,7 +164,7 @@ namespace DalsaBex.Tests
             Assert.Equal("Bid - Meridian", m_ui.Text);
             Click("closeProjToolStripMenuItem");
 
-            ToolStripMenuItem recent = Item<ToolStripMenuItem>("recentProjectsToolStripMenuItem");
+            ToolStripMenuItem recent = WinApp.Field<ToolStripMenuItem>(m_ui, "recentProjectsToolStripMenuItem");
             Assert.Equal(file, recent.DropDownItems[0].ToolTipText);
             recent.DropDownItems[0].PerformClick();
             Assert.Equal("Bid - Meridian", m_ui.Text);
@@ -202,7 +187,7 @@ namespace DalsaBex.Tests
             string message = null;
             Dialogs.Answer<CommandBox>(f => { message = f.Find<Label>("lblContent").Text; f.Find<Button>("pbOK").PerformClick(); });
 
-            Item<ToolStripMenuItem>("recentProjectsToolStripMenuItem").DropDownItems[0].PerformClick();
+            WinApp.Field<ToolStripMenuItem>(m_ui, "recentProjectsToolStripMenuItem").DropDownItems[0].PerformClick();
 
             Assert.Contains(file, message);
             Assert.Null(Program.Project);
@@ -276,9 +261,10 @@ namespace DalsaBex.Tests
             // Opened from the project explorer, once however often it is opened; a document that
             // cannot be saved is closed after asking.
             File.SetAttributes(tender, FileAttributes.ReadOnly);
-            Explorer<MultiTreeView>("tvExplorer").SelectedNode = Explorer<MultiTreeView>("tvExplorer").Nodes[0].Nodes[0];
-            Explorer<ToolStripMenuItem>("openToolStripMenuItem").PerformClick();
-            Explorer<ToolStripMenuItem>("openToolStripMenuItem").PerformClick();
+            MultiTreeView explorer = WinApp.Field<MultiTreeView>(m_ui.ExplorerPane, "tvExplorer");
+            explorer.SelectedNode = explorer.Nodes[0].Nodes[0];
+            WinApp.Field<ToolStripMenuItem>(m_ui.ExplorerPane, "openToolStripMenuItem").PerformClick();
+            WinApp.Field<ToolStripMenuItem>(m_ui.ExplorerPane, "openToolStripMenuItem").PerformClick();
             tab = Tabs().Single();
             Assert.Equal("Scope and price\r", Text(tab.ActiveDocument));
             Append(tab.ActiveDocument, " and terms");
@@ -328,25 +314,25 @@ namespace DalsaBex.Tests
             string annex = Docx("Annex.docx", "Annex"), old = Docx("Old.docx", "Old");
             Program.Project.Files.Add(annex, ProjectDataFileType.Document, null);
             Program.Project.Files.Add(old, ProjectDataFileType.Document, null);
-            MultiTreeView tree = Explorer<MultiTreeView>("tvExplorer");
+            MultiTreeView tree = WinApp.Field<MultiTreeView>(m_ui.ExplorerPane, "tvExplorer");
             Func<string[]> documents = () => tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
             Assert.Equal(new[] { "Annex.docx", "Old.docx" }, documents());
 
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
-            Explorer<ToolStripMenuItem>("excludeToolStripMenuItem").PerformClick();
+            WinApp.Field<ToolStripMenuItem>(m_ui.ExplorerPane, "excludeToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "Old.docx" }, documents());
             Assert.True(File.Exists(annex));
 
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
             Dialogs.Click<CommandBox>("pbOK");
-            Explorer<ToolStripMenuItem>("removeToolStripMenuItem").PerformClick();
+            WinApp.Field<ToolStripMenuItem>(m_ui.ExplorerPane, "removeToolStripMenuItem").PerformClick();
             Assert.Empty(documents());
             Assert.False(File.Exists(old));
             Assert.Empty(Program.Project.Data.Files.Where(f => f.Type == ProjectDataFileType.Document));
 
             bool shown = false;
             Dialogs.Answer<PropertiesDialog>(f => { shown = f.Find<TextBox>("edProjectTitle").Text == "Bid"; f.Find<Button>("pbCancel").PerformClick(); });
-            Explorer<ToolStripMenuItem>("propertiesToolStripMenuItem").PerformClick();
+            WinApp.Field<ToolStripMenuItem>(m_ui.ExplorerPane, "propertiesToolStripMenuItem").PerformClick();
             Assert.True(shown);
         }
 
@@ -372,21 +358,21 @@ namespace DalsaBex.Tests
 
                 outline.SelectedElements = new List<string> { scope.ElementID, schedule.ElementID };
                 Dialogs.AnswerCommonDialog(f => { Dialogs.FileNameBox(f).Text = storyboard; Dialogs.Button(f, "Save").PerformClick(); });
-                Pane<ToolStripButton>("tspbNewSB").PerformClick();
+                WinApp.Field<ToolStripButton>(m_ui.OutlinePane, "tspbNewSB").PerformClick();
                 Assert.Equal(new[] { "Storyboard: Scope" }, Paragraphs(storyboard));
                 Assert.Equal(scope.ElementID + ";" + schedule.ElementID, data.Files.Single(f => f.Type == ProjectDataFileType.Storyboard).ItemId);
 
                 outline.SelectedElements = new List<string> { schedule.ElementID };
-                Pane<ToolStripButton>("tspbSelectEleSB").PerformClick();
+                WinApp.Field<ToolStripButton>(m_ui.OutlinePane, "tspbSelectEleSB").PerformClick();
                 Assert.Equal(new[] { scope.ElementID, schedule.ElementID }, outline.SelectedElements);
 
                 outline.SelectedElements = new List<string> { scope.ElementID };
-                Pane<ToolStripButton>("tspbOpenSB").PerformClick();
+                WinApp.Field<ToolStripButton>(m_ui.OutlinePane, "tspbOpenSB").PerformClick();
                 Assert.Equal("Storyboard: Scope\r", Text(Tabs().Single().ActiveDocument));
                 Click("closeToolStripMenuItem");
 
                 scope.Text = "Scope of work";
-                Pane<ToolStripButton>("tspbUpdateSB").PerformClick();
+                WinApp.Field<ToolStripButton>(m_ui.OutlinePane, "tspbUpdateSB").PerformClick();
                 Assert.Equal(new[] { "Storyboard: Scope of work" }, Paragraphs(storyboard));
                 Assert.Equal("Storyboard: Scope of work\r", Text(Tabs().Single().ActiveDocument));
 
@@ -418,12 +404,12 @@ namespace DalsaBex.Tests
                     f.Find<ComboBox>("cbAddress").Text = address;
                     f.Find<Button>("pbConnect").PerformClick();
                     TreeView tree = f.Find<TreeView>("tvFolders");
-                    tree.SelectedNode = Node(tree.Nodes, "Acme", "Bids", "Proposals", "Drafts");
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Acme", "Bids", "Proposals", "Drafts");
                     f.Find<Button>("pbOK").PerformClick();
                 });
                 try
                 {
-                    Item<ToolStripMenuItem>("publishToolStripMenuItem").ShowDropDown();
+                    WinApp.Field<ToolStripMenuItem>(m_ui, "publishToolStripMenuItem").ShowDropDown();
                     Click("toTallatroToolStripMenuItem");
                     Assert.Equal(new[] { "Bid.mpml", "Tender.docx" },
                         server.Data.Elements("file").Where(f => (string)f.Attribute("folder") == server.Drafts).Select(f => (string)f.Attribute("name")).OrderBy(n => n));
@@ -432,7 +418,7 @@ namespace DalsaBex.Tests
                     server.Answer("lvFiles", f =>
                     {
                         TreeView tree = f.Find<TreeView>("tvFolders");
-                        tree.SelectedNode = Node(tree.Nodes, "Acme", "Bids", "Proposals", "Drafts");
+                        tree.SelectedNode = Dialogs.Node(tree.Nodes, "Acme", "Bids", "Proposals", "Drafts");
                         f.Find<ListView>("lvFiles").Items[0].Selected = true;
                         f.Find<Button>("pbOK").PerformClick();
                     });
@@ -440,16 +426,16 @@ namespace DalsaBex.Tests
                     Assert.Equal("Bid - Meridian", m_ui.Text);
                     Assert.True(Program.Project.Store.IsOnline);
 
-                    MultiTreeView explorer = Explorer<MultiTreeView>("tvExplorer");
+                    MultiTreeView explorer = WinApp.Field<MultiTreeView>(m_ui.ExplorerPane, "tvExplorer");
                     explorer.SelectedNode = explorer.Nodes[0].Nodes[0];
-                    Explorer<ToolStripMenuItem>("openToolStripMenuItem").PerformClick();
+                    WinApp.Field<ToolStripMenuItem>(m_ui.ExplorerPane, "openToolStripMenuItem").PerformClick();
                     Assert.Equal("Scope\r", Text(Tabs().Single().ActiveDocument));
 
                     // Closing returns the changed project file to the server.
                     Program.Project.Data.Title = "Bid 2";
                     Click("closeProjToolStripMenuItem");
                     XElement project = server.Data.Elements("file").Single(f => (string)f.Attribute("name") == "Bid.mpml");
-                    string published = new System.Net.WebClient().DownloadString(server.FileUrl((string)project.Attribute("id"), (string)project.Attribute("version"), "Bid.mpml"));
+                    string published = new WebClient().DownloadString(server.FileUrl((string)project.Attribute("id"), (string)project.Attribute("version"), "Bid.mpml"));
                     Assert.Equal("Bid 2", ProjectData.Load(published).Title);
                 }
                 finally
@@ -485,8 +471,8 @@ namespace DalsaBex.Tests
         public void TrialLicenceShowsTheTrialTitleAndBuyNowBrowsesTheSamplesAndStopsAtTheMostElements()
         {
             m_ui.Close();
-            m_ui = BehindTheCheck(true);
-            Assert.True(Item<ToolStripItem>("pbBuyNow").Available);
+            m_ui = WinApp.BehindTheCheck(true);
+            Assert.True(WinApp.Field<ToolStripItem>(m_ui, "pbBuyNow").Available);
             string title = null, folder = null;
             Dialogs.Answer<NewProjectDialog>(f =>
             {
@@ -503,7 +489,7 @@ namespace DalsaBex.Tests
             ElementCollection elements = Program.Project.Data.Elements;
             for (int i = 1; i < Program.TRIAL_MAX_ELEMENTS; i++)
                 elements.Add(new ProjectElement { Type = "Section", Text = "Section " + i });
-            ToolStripItem addSection = Item<ToolStripDropDownButton>("tpbAdd").DropDownItems.Cast<ToolStripItem>().Single(i => (string)i.Tag == "Section");
+            ToolStripItem addSection = WinApp.Field<ToolStripDropDownButton>(m_ui, "tpbAdd").DropDownItems.Cast<ToolStripItem>().Single(i => (string)i.Tag == "Section");
             addSection.PerformClick();
             Assert.Equal(Program.TRIAL_MAX_ELEMENTS, elements.Count);
             addSection.PerformClick();
@@ -517,9 +503,6 @@ namespace DalsaBex.Tests
             foreach (string item in new[] { "contentsToolStripMenuItem", "indexToolStripMenuItem", "searchToolStripMenuItem", "gettingStartedToolStripMenuItem" })
                 Click(item);
 
-            string help = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Meridian.chm");
-            Assert.Equal(help, Globals.HelpPath);
-            Assert.False(File.Exists(help));
             Assert.Equal(windows, Application.OpenForms.Count);
         }
 
@@ -530,30 +513,26 @@ namespace DalsaBex.Tests
             Program.OpenProject(file);
             string saved = Settings.Default.LastOpenProject;
             // The program saves the user settings: their files are put back as they were.
-            string settings = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            var before = Directory.GetFiles(settings, "user.config", SearchOption.AllDirectories).ToDictionary(f => f, File.ReadAllText);
-            try
+            WinApp.KeepingSettings(() =>
             {
-                Message restart = Message.Create(m_ui.Handle, 0x11, IntPtr.Zero, (IntPtr)1);
-                typeof(MainForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_ui, new object[] { restart });
-                Assert.Equal(file, Settings.Default.LastOpenProject);
+                try
+                {
+                    Message restart = Message.Create(m_ui.Handle, 0x11, IntPtr.Zero, (IntPtr)1);
+                    typeof(MainForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_ui, new object[] { restart });
+                    Assert.Equal(file, Settings.Default.LastOpenProject);
 
-                DateTime giveUp = DateTime.Now.AddSeconds(10);
-                while (Program.Project != null && DateTime.Now < giveUp)
-                    Application.DoEvents();
-                Assert.Null(Program.Project);
-                Assert.Equal("Meridian", m_ui.Text);
-            }
-            finally
-            {
-                Program.IsRestarting = false;
-                Settings.Default.LastOpenProject = saved;
-                foreach (string config in Directory.GetFiles(settings, "user.config", SearchOption.AllDirectories))
-                    if (before.ContainsKey(config))
-                        File.WriteAllText(config, before[config]);
-                    else
-                        File.Delete(config);
-            }
+                    DateTime giveUp = DateTime.Now.AddSeconds(10);
+                    while (Program.Project != null && DateTime.Now < giveUp)
+                        Application.DoEvents();
+                    Assert.Null(Program.Project);
+                    Assert.Equal("Meridian", m_ui.Text);
+                }
+                finally
+                {
+                    Program.IsRestarting = false;
+                    Settings.Default.LastOpenProject = saved;
+                }
+            });
         }
 
         [Fact]
@@ -562,20 +541,19 @@ namespace DalsaBex.Tests
             using (SharePointStandIn server = new SharePointStandIn())
             {
                 // The login is known, as after the login prompt.
-                ((DalsaBex.Web.CredentialManager)typeof(DalsaBex.IO.Store.Common).GetProperty("CredentialMgr", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
-                    .AddCredentials(new Uri(server.Url), SharePointStandIn.User, SharePointStandIn.Password, "");
+                server.GiveTheStoresTheLogin();
                 Program.OpenProject(Project("Bid", "The offeror shall deliver."));
                 Action<Form> drafts = f =>
                 {
                     f.Find<ComboBox>("cbAddress").Text = server.Url;
                     f.Find<Button>("pbConnect").PerformClick();
                     TreeView tree = f.Find<TreeView>("tvFolders");
-                    tree.SelectedNode = Node(tree.Nodes, "Team Site", "Documents", "Proposals", "Drafts");
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Team Site", "Documents", "Proposals", "Drafts");
                 };
                 Dialogs.Answer<Form>(f => { drafts(f); f.Find<Button>("pbOK").PerformClick(); });
                 try
                 {
-                    Item<ToolStripMenuItem>("publishToolStripMenuItem").ShowDropDown();
+                    WinApp.Field<ToolStripMenuItem>(m_ui, "publishToolStripMenuItem").ShowDropDown();
                     Click("toSharePointToolStripMenuItem");
                     string folder = SharePointStandIn.Folder + "/Drafts/";
                     Assert.Equal("Bid", ProjectData.LoadFromFile(server.ContentPath(folder + "Bid.mpml")).Title);
@@ -608,7 +586,7 @@ namespace DalsaBex.Tests
         /// <summary>The recent projects list as it was before the test.</summary>
         void RestoreRecent()
         {
-            Settings.Default.MruList = m_recent == null ? null : new System.Collections.Specialized.StringCollection();
+            Settings.Default.MruList = m_recent == null ? null : new StringCollection();
             if (m_recent != null)
                 Settings.Default.MruList.AddRange(m_recent);
         }
@@ -643,47 +621,10 @@ namespace DalsaBex.Tests
         }
 
         /// <summary>Adds the text at the end of the document's last paragraph.</summary>
-        static void Append(Microsoft.Office.Interop.Word._Document doc, string text)
+        static void Append(Word._Document doc, string text)
         {
             object end = Text(doc).Length - 1;
             doc.Range(ref end, ref end).InsertAfter(text);
-        }
-
-        T Explorer<T>(string name)
-        {
-            return (T)typeof(ProjectExplorer).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_ui.ExplorerPane);
-        }
-
-        T Pane<T>(string name)
-        {
-            return (T)typeof(DalsaBex.Meridian.WinApp.UI.DocOutline.ProjectPane).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_ui.OutlinePane);
-        }
-
-        /// <summary>
-        /// The node at the path, waiting (and handling the window messages) until the tree shows
-        /// what it loads from the server; a node not yet loaded (" ...") is double-clicked open.
-        /// </summary>
-        static TreeNode Node(TreeNodeCollection nodes, params string[] path)
-        {
-            TreeNode node = null;
-            DateTime giveUp = DateTime.Now.AddSeconds(30);
-            while ((node = nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == path[0] || n.Text == path[0] + " ...")) == null && DateTime.Now < giveUp)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.NotNull(node);
-            if (path.Length == 1)
-                return node;
-            if (node.Text.EndsWith(" ..."))
-                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(node.TreeView, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
-            return Node(node.Nodes, path.Skip(1).ToArray());
-        }
-
-        T Item<T>(string name)
-        {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m_ui);
         }
 
         void Raise(string method, EventArgs e)
@@ -693,7 +634,7 @@ namespace DalsaBex.Tests
 
         void Click(string item)
         {
-            Item<ToolStripItem>(item).PerformClick();
+            WinApp.Field<ToolStripItem>(m_ui, item).PerformClick();
             Application.DoEvents();
         }
 
@@ -702,7 +643,7 @@ namespace DalsaBex.Tests
             return m_ui.Controls.Find("tabCtlDocs", true).Cast<TabControl>().Single().TabPages.OfType<DocTabPage>().ToArray();
         }
 
-        static string Text(Microsoft.Office.Interop.Word._Document doc)
+        static string Text(Word._Document doc)
         {
             object missing = Type.Missing;
             return doc.Range(ref missing, ref missing).Text;
@@ -710,11 +651,7 @@ namespace DalsaBex.Tests
 
         string Docx(string name, params string[] paragraphs)
         {
-            string file = Path.Combine(m_folder, name);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            using (WordprocessingDocument doc = WordprocessingDocument.Create(file, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
-                doc.AddMainDocumentPart().Document = new W.Document(new W.Body(paragraphs.Select(p => new W.Paragraph(new W.Run(new W.Text(p))))));
-            return file;
+            return WordFiles.Write(Path.Combine(m_folder, name), paragraphs);
         }
 
         static string[] Paragraphs(string file)

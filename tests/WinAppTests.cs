@@ -2,10 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
-using DalsaBex.Licensing;
 using DalsaBex.Meridian;
 using DalsaBex.Meridian.WinApp;
 using Xunit;
@@ -55,11 +52,9 @@ namespace DalsaBex.Tests
 
             bool tablePaneView = Settings.Default.TablePaneView;
             Settings.Default.TablePaneView = true;
-            MainForm ui = BehindTheCheck();
+            MainForm ui = WinApp.BehindTheCheck(false);
             try
             {
-                ui.Show();
-                Application.DoEvents();
                 Assert.True(ui.OutlinePane.Visible && ui.ExplorerPane.Visible && ui.TablePane.Visible);
 
                 Program.OpenProject(file);
@@ -76,23 +71,10 @@ namespace DalsaBex.Tests
             {
                 Program.CloseProject();
                 ui.Close();
-                typeof(Program).GetField("m_theUi", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+                WinApp.ForgetTheMainWindow();
                 Settings.Default.TablePaneView = tablePaneView;
                 Directory.Delete(folder, true);
             }
-        }
-
-        /// <summary>
-        /// The main window of the program set up behind the licence check: the licence object is
-        /// made without running a constructor, so no key is read.
-        /// </summary>
-        private static MainForm BehindTheCheck()
-        {
-            typeof(Program).GetField("m_license", BindingFlags.Static | BindingFlags.NonPublic)
-                .SetValue(null, (XRLicense)FormatterServices.GetUninitializedObject(typeof(XRLicense)));
-            var ui = new MainForm();
-            typeof(Program).GetField("m_theUi", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, ui);
-            return ui;
         }
     }
 }

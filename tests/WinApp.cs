@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using DalsaBex.Licensing;
+using DalsaBex.Meridian.WinApp;
+using Settings = DalsaBex.Meridian.WinApp.Properties.Settings;
+
+namespace DalsaBex.Tests
+{
+    /// <summary>
+    /// What the tests of the WinForms program (006) share: its main window behind the licence
+    /// check, the controls its designer keeps in private fields, and the user settings put back.
+    /// </summary>
+    static class WinApp
+    {
+        /// <summary>
+        /// The main window of the program started behind the licence check, shown: the licence
+        /// object is made without running a constructor, so no key is read; a trial licence is
+        /// one with its trial flag set.
+        /// </summary>
+        public static MainForm BehindTheCheck(bool trial)
+        {
+            var license = (XRLicense)FormatterServices.GetUninitializedObject(typeof(XRLicense));
+            typeof(XRLicense).GetField("isTrial", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(license, trial);
+            typeof(Program).GetField("m_license", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, license);
+            var ui = new MainForm();
+            typeof(Program).GetField("m_theUi", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, ui);
+            ui.Show();
+            Application.DoEvents();
+            return ui;
+        }
+
+        /// <summary>Makes the program forget its main window, after the test closed it.</summary>
+        public static void ForgetTheMainWindow()
+        {
+            typeof(Program).GetField("m_theUi", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        }
+
+        /// <summary>
+        /// A control or menu item that the designer keeps in a private field.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs the action and then puts the user settings back: the program saves them, so their
+        /// files are restored and read again.
+        /// </summary>
+        public static void KeepingSettings(Action action)
+        {
+            var before = UserConfigs().ToDictionary(f => f, File.ReadAllBytes);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                foreach (string config in UserConfigs())
+                    if (before.ContainsKey(config))
+                        File.WriteAllBytes(config, before[config]);
+                    else
+                        File.Delete(config);
+                Settings.Default.Reload();
+                Settings.Default.InitalizeDefaults();
+            }
+        }
+
+        /// <summary>The files the user settings are saved in.</summary>
+        public static string[] UserConfigs()
+        {
+            return Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories);
+        }
+    }
+}
