@@ -291,8 +291,7 @@ namespace DalsaBex.Tests
         [Fact]
         public void ToolsOptionsHandTheUpdateScheduleToTheUpdater()
         {
-            string before = Config.ExternUpdateSchedule;
-            try
+            WinApp.KeepingSettings(() =>
             {
                 var tools = new ToolsViewModel(MainWindow());
                 tools.UpdateSchedule = tools.UpdateSchedule == UpdateScheduleOptions.Weekly ? UpdateScheduleOptions.Daily : UpdateScheduleOptions.Weekly;
@@ -304,11 +303,7 @@ namespace DalsaBex.Tests
                 Assert.Equal(chosen.ToString(), Config.ExternUpdateSchedule);
                 Assert.False(tools.IsDirty);
                 Assert.Equal(chosen, new ToolsViewModel(MainWindow()).UpdateSchedule);
-            }
-            finally
-            {
-                Config.ExternUpdateSchedule = string.IsNullOrEmpty(before) ? UpdateScheduleOptions.Monthly.ToString() : before;
-            }
+            });
         }
 
         private string Source(string name)

@@ -10,11 +10,13 @@ namespace DalsaBex.Tests
         [Fact]
         public void ScheduleIsReadAndWrittenInTheUserConfig()
         {
-            Config.ExternUpdateSchedule = UpdateScheduleOptions.Weekly.ToString();
+            WinApp.KeepingSettings(() =>
+            {
+                Config.ExternUpdateSchedule = UpdateScheduleOptions.Weekly.ToString();
 
-            Assert.Equal("Weekly", Config.ExternUpdateSchedule);
-            Assert.Contains("<value>Weekly</value>", File.ReadAllText(Config.SettingsPath.FullName));
-            Config.ExternUpdateSchedule = UpdateScheduleOptions.Monthly.ToString();
+                Assert.Equal("Weekly", Config.ExternUpdateSchedule);
+                Assert.Contains("<value>Weekly</value>", File.ReadAllText(Config.SettingsPath.FullName));
+            });
         }
 
         [Fact]

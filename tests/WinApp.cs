@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
+using DalsaBex.AppUpdater.Context;
 using DalsaBex.Licensing;
 using DalsaBex.Meridian.WinApp;
 using Settings = DalsaBex.Meridian.WinApp.Properties.Settings;
@@ -48,8 +49,9 @@ namespace DalsaBex.Tests
         }
 
         /// <summary>
-        /// Runs the action and then puts the user settings back: the program saves them, so their
-        /// files are restored and read again.
+        /// Runs the action and then puts the user settings back, the program's and the updater's:
+        /// the program saves them, so their files are restored, or removed where the action made
+        /// them, and read again.
         /// </summary>
         public static void KeepingSettings(Action action)
         {
@@ -65,15 +67,22 @@ namespace DalsaBex.Tests
                         File.WriteAllBytes(config, before[config]);
                     else
                         File.Delete(config);
-                Settings.Default.Reload();
+                // Reload would raise PropertyChanged for each setting before it is read again, and
+                // the panes of the tests' windows stay subscribed: the values are dropped quietly.
+                Settings.Default.PropertyValues.Clear();
                 Settings.Default.InitalizeDefaults();
+                // The updater's settings keep the path of their file, which they make only once.
+                typeof(Config).GetField("userConfigFile", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             }
         }
 
         /// <summary>The files the user settings are saved in.</summary>
         public static string[] UserConfigs()
         {
-            return Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories);
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            if (!Directory.Exists(folder))
+                return new string[0];
+            return Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories);
         }
     }
 }

@@ -422,17 +422,13 @@ namespace DalsaBex.Tests
             Assert.Equal(Start(2), m_doc.Application.Selection.Range.Start);
             Assert.Equal(Start(2) + Paragraphs[2].Length, m_doc.Application.Selection.Range.End);
 
-            // Synchronize turns it off.
-            OutlineMenu("cmuSync");
-            try
-            {
-                SelectInOutline(0);
-                Assert.Equal(Start(2), m_doc.Application.Selection.Range.Start);
-            }
-            finally
+            // Synchronize turns it off; the program saves the user settings, which are put back.
+            WinApp.KeepingSettings(() =>
             {
                 OutlineMenu("cmuSync");
-            }
+                SelectInOutline(0);
+                Assert.Equal(Start(2), m_doc.Application.Selection.Range.Start);
+            });
 
             Range(Start(1) + "The offeror shall ".Length, Start(1) + "The offeror shall ".Length).InsertAfter("quickly ");
             SelectInOutline(1);
