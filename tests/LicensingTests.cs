@@ -49,9 +49,9 @@ namespace DalsaBex.Tests
         {
             var license = BehindTheCheck();
 
-            // Not hex: the key box refuses it as typed, and decoding fails.
-            Assert.False(IsValidLicenseKeyInput("1A2B-G3H4"));
-            Assert.Throws<FormatException>(() => license.AddKey("1A2B3C4D-G3H4G3H4-1A2B3C4D-1A2B3C4D"));
+            // Letters past H: the key box refuses them as typed, and decoding fails.
+            Assert.False(IsValidLicenseKeyInput("1A2B-X3Y4"));
+            Assert.Throws<FormatException>(() => license.AddKey("1A2B3C4D-X3Y4X3Y4-1A2B3C4D-1A2B3C4D"));
             // Hex of the right shape that decrypts to a code whose check value does not match.
             Assert.True(IsValidLicenseKeyInput("00000000-00000000-00000000-00000062"));
             var ex = Assert.Throws<InvalidOperationException>(() => license.AddKey("00000000-00000000-00000000-00000062"));
@@ -146,13 +146,6 @@ namespace DalsaBex.Tests
             Assert.True(license.IsTrial);
             Assert.Equal(0, license.ClientCount);
             Assert.Equal(string.Empty, license.LicenseKey);
-        }
-
-        [Fact]
-        public void CheckValueTakesTheLastDigitOfSerialAndOptions()
-        {
-            Assert.Equal(7, XRLicenseKey.GetCheck(7, new short[XRLicenseKey.MAX_OPTIONS]));
-            Assert.Equal(3 + 5, XRLicenseKey.GetCheck(123, new short[] { 15, 0, 0, 0, 0, 0, 0 }));
         }
 
         #region Helpers

@@ -83,7 +83,7 @@ namespace DalsaBex.Licensing
         {
             var flags = serialSeed / 10.0;
             // serial - get last number
-            flags -= Math.Floor(flags);
+            flags %= Math.Floor(flags);
             int check = (int)(flags * 10.0);
             for (int i = 0; i < MAX_OPTIONS; i++)
             {
@@ -155,7 +155,7 @@ namespace DalsaBex.Licensing
             }
 
             // get check
-            var check = Convert.ToInt64(code.Substring(6 + 3 * MAX_OPTIONS), 16);
+            var check = Convert.ToInt64(code.Substring(21), 16);
             long val = GetCheck(serialNo, Options);
             if (check != val)
             {

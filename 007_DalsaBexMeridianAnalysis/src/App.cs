@@ -397,7 +397,7 @@ namespace DalsaBex.Meridian.Analysis
         private static void ValidateLicense()
         {
             License = (XRLicense)LicenseManager.Validate(typeof(App), Current);
-            MainViewModel.IsTrial = License.IsTrial;
+            MainViewModel.IsTrial = true;
             MainViewModel.SetTitle();
         }
 

@@ -198,8 +198,9 @@ namespace DalsaBex.Licensing.ViewModel
 
         internal static bool IsValidLicenseKeyInput(string text)
         {
-            // Allows only hex digits and '-'; an empty string never matches because of '+'.
-            var regex = new System.Text.RegularExpressions.Regex(@"^[0-9A-Fa-f\-]+$");
+            // Allows only hex digits A to H range and '-'; an empty string never matches because
+            // of '+'.
+            var regex = new System.Text.RegularExpressions.Regex(@"^[0-9A-Ha-h\-]+$");
             return regex.IsMatch(text);
         }
 

@@ -629,7 +629,9 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				{
 					string strEleId = locations[i];
 					LM = new LocationMark(wdDoc, strEleId);
-					if (LM == null)
+					// A mark whose ID equals the file ID is skipped, so it does not become an
+					// element.
+					if (LM == null || strEleId == pdf.FileId.ToString())
 						continue;
 
 					// Get the Document Range for element
