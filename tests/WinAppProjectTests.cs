@@ -49,7 +49,7 @@ namespace DalsaBex.Tests
                         m_seen[form] = DateTime.Now;
                     else if (DateTime.Now - m_seen[form] > TimeSpan.FromSeconds(20))
                     {
-                        m_unanswered.Add(form.Text + ": " + string.Join(" ", form.Controls.Find("lblErrMessage", true).Concat(form.Controls.Find("lblContent", true)).Select(c => c.Text)));
+                        m_unanswered.Add(form.Text + ": " + MessageOf(form));
                         form.Close();
                     }
                 }
@@ -192,6 +192,12 @@ namespace DalsaBex.Tests
             Assert.Contains(file, message);
             Assert.Null(Program.Project);
             Assert.DoesNotContain(file, Settings.Default.MruList.Cast<string>());
+
+            // A file that holds no project is reported with its error, and nothing more.
+            File.WriteAllText(file, "not a project");
+            string[] messages = Messages(() => Program.OpenProject(file));
+            Assert.StartsWith("Error occured opening the project.", messages.Single());
+            Assert.Null(Program.Project);
         }
 
         [Fact]
@@ -397,7 +403,7 @@ namespace DalsaBex.Tests
             using (TallatroStandIn server = new TallatroStandIn())
             {
                 Program.OpenProject(Project("Bid", "Scope"));
-                string address = server.Url + "/tallatro/";
+                string address = server.Url + "/tallatro/", sharePoint = "http://127.0.0.1:" + StandIn.FreePort() + "/sites/team/";
                 server.LogOn(TallatroStandIn.User, TallatroStandIn.Password);
                 server.Answer("cbAddress", f =>
                 {
@@ -415,8 +421,14 @@ namespace DalsaBex.Tests
                         server.Data.Elements("file").Where(f => (string)f.Attribute("folder") == server.Drafts).Select(f => (string)f.Attribute("name")).OrderBy(n => n));
                     Click("closeProjToolStripMenuItem");
 
+                    // With a SharePoint site used last, the dialog opens on no server, and the
+                    // user connects through its address box.
+                    Program.FileLocationHistory.TheHistory.Remove(address);
+                    Program.FileLocationHistory.TheHistory.Add(sharePoint);
                     server.Answer("lvFiles", f =>
                     {
+                        f.Find<ComboBox>("cbAddress").Text = address;
+                        f.Find<Button>("pbConnect").PerformClick();
                         TreeView tree = f.Find<TreeView>("tvFolders");
                         tree.SelectedNode = Dialogs.Node(tree.Nodes, "Acme", "Bids", "Proposals", "Drafts");
                         f.Find<ListView>("lvFiles").Items[0].Selected = true;
@@ -440,7 +452,8 @@ namespace DalsaBex.Tests
                 }
                 finally
                 {
-                    Settings.Default.ProjectStoreHistory.Remove(address);
+                    Program.FileLocationHistory.TheHistory.Remove(address);
+                    Program.FileLocationHistory.TheHistory.Remove(sharePoint);
                 }
             }
         }
@@ -574,15 +587,45 @@ namespace DalsaBex.Tests
                     Program.Project.Data.Title = "Bid 2";
                     Click("closeProjToolStripMenuItem");
                     Assert.Equal("Bid 2", ProjectData.LoadFromFile(server.ContentPath(folder + "Bid.mpml")).Title);
+
+                    // A project file that is gone from the site is reported as not found, and
+                    // nothing more; the progress window lists the failed download.
+                    string gone = server.FileUrl(folder + "Gone.mpml");
+                    Assert.Equal(new[] { string.Format(DalsaBex.Meridian.WinApp.Properties.Resources.FileNotFoundErrString, gone) }, Messages(() => Program.OpenProject(gone)));
+                    Application.OpenForms.OfType<DalsaBex.Forms.ProgressDialogs.WndProgress.ProgressDialog>().Single(w => w.Visible).Close();
+                    Assert.Null(Program.Project);
                 }
                 finally
                 {
-                    Settings.Default.ProjectStoreHistory.Remove(server.Url);
+                    Program.FileLocationHistory.TheHistory.Remove(server.Url);
                 }
             }
         }
 
         #region helpers
+        /// <summary>The message of an error or message box.</summary>
+        static string MessageOf(Form box)
+        {
+            return string.Join(" ", box.Controls.Find("lblErrMessage", true).Concat(box.Controls.Find("lblContent", true)).Select(c => c.Text));
+        }
+
+        /// <summary>The messages of the windows that the action opens, each closed as it opens.</summary>
+        static string[] Messages(Action action)
+        {
+            var messages = new List<string>();
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Timer timer = Dialogs.Answer(f => f.Modal && !before.Contains(f), f => { messages.Add(MessageOf(f)); f.Close(); return false; });
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return messages.ToArray();
+        }
+
         /// <summary>The recent projects list as it was before the test.</summary>
         void RestoreRecent()
         {

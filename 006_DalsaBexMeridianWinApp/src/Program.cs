@@ -210,8 +210,9 @@ namespace DalsaBex.Meridian.WinApp
                     // Files are flagged before Close, so the project can record which documents
                     // were open.
                     List<ProjectDataFile> openUIFiles = UI.OpenProjectFiles;
-                    foreach( ProjectDataFile df in openUIFiles )
-                        df.WasOpenOnClose = true;
+                    if( openUIFiles != null )
+                        foreach( ProjectDataFile df in openUIFiles )
+                            df.WasOpenOnClose = true;
                     if( m_theProject != null )
                     {
                         UI.TablePane.SaveView();

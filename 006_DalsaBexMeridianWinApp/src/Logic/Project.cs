@@ -117,12 +117,14 @@ namespace DalsaBex.Meridian.WinApp.Logic
         }
 
         /// <summary>
-        /// Asks for a project file on the Tallatro server last connected to; null when the user
-        /// cancels.
+        /// Asks for a project file on the Tallatro server last connected to, or on one the user
+        /// connects to; null when the user cancels.
         /// </summary>
         internal static string PromptForTallatroProjectFile()
         {
-            return PromptForProjectFile(new Tallatro(Program.FileLocationHistory.Newest));
+            StringCollection history = Program.FileLocationHistory.TheHistory;
+            string strServer = history == null ? null : history.Cast<string>().LastOrDefault(Tallatro.IsSupported);
+            return PromptForProjectFile(new Tallatro(strServer));
         }
 
         /// <summary>

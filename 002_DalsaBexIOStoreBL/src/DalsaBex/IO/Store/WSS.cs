@@ -363,6 +363,9 @@ namespace DalsaBex.IO.Store
 
             //Checkout projectfile.
             this.DownloadFile(srcUri, strDestPath, true);
+            // A file the server does not have leaves no local copy and is not checked out.
+            if (!File.Exists(strDestPath))
+                return strDestPath;
             String strSiteUrl, strWebUrl;
             WssService.SiteDataGetSiteAndWeb(srcUri.AbsoluteUri, out strWebUrl, out strSiteUrl);
             String strRelPath = srcUri.AbsoluteUri.Replace(strSiteUrl, String.Empty);
@@ -609,12 +612,17 @@ namespace DalsaBex.IO.Store
             {
                 throw;
             }
-            catch (WebException /*exWs*/)
+            catch (WebException exWs)
             {
-                Errors.ReportMessage(Properties.Resources.ConnectErrorDescriptionString,
-                                    Properties.Resources.SrvConnFailedString,
-                                    MessageBoxButtons.OK);
-                m_theWssService = null;
+                // A missing page is no failed connection: the site falls back to the server root.
+                HttpWebResponse response = exWs.Response as HttpWebResponse;
+                if (response == null || response.StatusCode != HttpStatusCode.NotFound)
+                {
+                    Errors.ReportMessage(Properties.Resources.ConnectErrorDescriptionString,
+                                        Properties.Resources.SrvConnFailedString,
+                                        MessageBoxButtons.OK);
+                    m_theWssService = null;
+                }
             }
             catch (Exception /*ex*/)
             {

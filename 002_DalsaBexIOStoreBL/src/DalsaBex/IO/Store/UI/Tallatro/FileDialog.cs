@@ -59,6 +59,7 @@ namespace DalsaBex.IO.Store.UI.Tallatro
         public bool RestoreDirectory { get; set; }
         public bool OverwritePrompt { get; set; }
         public bool MultiSelect { get; set; }
+        /// <summary>The server addresses offered in the address box; a connected address is added.</summary>
         public StringCollection History { get; set; }
         public bool ShowHelp { get { return HelpButton; } set { HelpButton = value; } }
         public string Title { get { return Text; } set { Text = value; } }
@@ -79,6 +80,15 @@ namespace DalsaBex.IO.Store.UI.Tallatro
         {
             return FileDialogFilters.SaveFileName(edFileName.Text, DefaultExt,
                 cbFilter.SelectedItem == null ? null : (string)m_filters[cbFilter.SelectedItem]);
+        }
+
+        private void LoadTree()
+        {
+            // Clearing first, because loading again adds the nodes to those already shown.
+            tvFolders.PrvConnecter = null;
+            lvFiles.PrvConnecter = m_prvStore.PrvConnecter;
+            tvFolders.PrvConnecter = m_prvStore.PrvConnecter;
+            tvFolders.SelectedFolder = InitialDirectory;
         }
 
         /// <summary>Takes the selection into FileName and FileNames; returns false when nothing valid is selected.</summary>
@@ -114,12 +124,18 @@ namespace DalsaBex.IO.Store.UI.Tallatro
             edFileName.Text = System.IO.Path.GetFileName(m_strFileName);
             lvFiles.MultiSelect = MultiSelect && !bSave;
             InitFilters();
+            AddressBox.Fill(cbAddress, History);
 
             if (m_prvStore == null || m_prvStore.PrvConnecter == null)
                 return;
-            lvFiles.PrvConnecter = m_prvStore.PrvConnecter;
-            tvFolders.PrvConnecter = m_prvStore.PrvConnecter;
-            tvFolders.SelectedFolder = InitialDirectory;
+            cbAddress.Text = m_prvStore.ServerUrl;
+            LoadTree();
+        }
+
+        private void pbConnect_Click(object sender, EventArgs e)
+        {
+            if (AddressBox.Connect(m_prvStore, cbAddress, History))
+                LoadTree();
         }
 
         private void tvFolders_AfterSelect(object sender, TreeViewEventArgs e)

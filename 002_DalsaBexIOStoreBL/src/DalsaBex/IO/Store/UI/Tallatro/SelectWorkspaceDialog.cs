@@ -50,9 +50,7 @@ namespace DalsaBex.IO.Store.UI.Tallatro
         #region Event Handlers
         private void SelectWorkspaceDialog_Load(object sender, EventArgs e)
         {
-            if (m_history != null)
-                foreach (string strUrl in m_history)
-                    cbAddress.Items.Add(strUrl);
+            AddressBox.Fill(cbAddress, m_history);
             if (m_prvStore == null || m_prvStore.PrvConnecter == null)
                 return;
             cbAddress.Text = m_prvStore.ServerUrl;
@@ -61,20 +59,8 @@ namespace DalsaBex.IO.Store.UI.Tallatro
 
         private void pbConnect_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(cbAddress.Text))
-                return;
-            try
-            {
-                m_prvStore.ProjectPath = cbAddress.Text;
-            }
-            catch (OperationCanceledException)
-            {
-                // The user cancelled the logon.
-                return;
-            }
-            if (m_history != null && !m_history.Contains(cbAddress.Text))
-                m_history.Add(cbAddress.Text);
-            LoadTree();
+            if (AddressBox.Connect(m_prvStore, cbAddress, m_history))
+                LoadTree();
         }
 
         private void pbNewFolder_Click(object sender, EventArgs e)

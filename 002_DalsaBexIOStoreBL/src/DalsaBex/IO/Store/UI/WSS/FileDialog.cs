@@ -135,9 +135,7 @@ namespace DalsaBex.IO.Store.UI.WSS
             edFileName.Text = System.IO.Path.GetFileName(m_strFileName);
             lvFiles.MultiSelect = MultiSelect && !bSave;
             InitFilters();
-            if (m_history != null)
-                foreach (string strUrl in m_history)
-                    cbAddress.Items.Add(strUrl);
+            AddressBox.Fill(cbAddress, m_history);
 
             if (m_wssStore == null || m_wssStore.WssService == null)
                 return;
@@ -147,20 +145,8 @@ namespace DalsaBex.IO.Store.UI.WSS
 
         private void pbConnect_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(cbAddress.Text))
-                return;
-            try
-            {
-                m_wssStore.ProjectPath = cbAddress.Text;
-            }
-            catch (OperationCanceledException)
-            {
-                // The user cancelled the logon.
-                return;
-            }
-            if (m_history != null && !m_history.Contains(cbAddress.Text))
-                m_history.Add(cbAddress.Text);
-            LoadTree();
+            if (AddressBox.Connect(m_wssStore, cbAddress, m_history))
+                LoadTree();
         }
 
         private void tvFolders_AfterSelect(object sender, TreeViewEventArgs e)

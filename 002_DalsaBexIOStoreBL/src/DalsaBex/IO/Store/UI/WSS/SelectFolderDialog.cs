@@ -49,9 +49,7 @@ namespace DalsaBex.IO.Store.UI.WSS
         #region Event Handlers
         private void SelectFolderDialog_Load(object sender, EventArgs e)
         {
-            if (m_history != null)
-                foreach (string strUrl in m_history)
-                    cbAddress.Items.Add(strUrl);
+            AddressBox.Fill(cbAddress, m_history);
             if (m_wssStore == null || m_wssStore.WssService == null)
                 return;
             cbAddress.Text = m_wssStore.ProjectSite.AbsoluteUri;
@@ -60,20 +58,8 @@ namespace DalsaBex.IO.Store.UI.WSS
 
         private void pbConnect_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(cbAddress.Text))
-                return;
-            try
-            {
-                m_wssStore.ProjectPath = cbAddress.Text;
-            }
-            catch (OperationCanceledException)
-            {
-                // The user cancelled the logon.
-                return;
-            }
-            if (m_history != null && !m_history.Contains(cbAddress.Text))
-                m_history.Add(cbAddress.Text);
-            LoadTree();
+            if (AddressBox.Connect(m_wssStore, cbAddress, m_history))
+                LoadTree();
         }
 
         private void pbNewFolder_Click(object sender, EventArgs e)
