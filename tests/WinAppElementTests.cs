@@ -27,7 +27,7 @@ namespace DalsaBex.Tests
         private static readonly string[] Paragraphs =
         {
             "Scope", "The offeror shall submit a plan.", "Schedule", "Price",
-            "Instructions", "Proposals are due in May.", "Evaluation", "Award goes to the best value."
+            "Instructions", "Proposals are due in May.", "Evaluation", "The mayor weighs price at 40%."
         };
         private readonly string m_folder;
         private readonly MainForm m_ui;
@@ -214,13 +214,16 @@ namespace DalsaBex.Tests
             Assert.Equal(Paragraphs.Take(types.Length), Elements.Select(MarkText));
             Assert.Equal(Paragraphs.Take(types.Length), OutlineTexts());
 
-            // The outline pane's add menu puts the new element after the one selected there.
-            SelectInOutline(0);
+            // The outline pane's add menu puts the new element after the one selected there,
+            // also while an excluded element is hidden before it.
+            SelectInOutline(1);
+            OutlineMenu("cmuOutlineExclude");
+            SelectInOutline(1);
             SelectParagraph(6);
             m_ui.OutlinePane.AddMenu.DropDownItems["addSubsection"].PerformClick();
             Pump();
-            Assert.Equal(Paragraphs[6], Elements[1].Text);
-            Assert.Equal("Subsection", Elements[1].Type);
+            Assert.Equal(Paragraphs[6], Elements[3].Text);
+            Assert.Equal("Subsection", Elements[3].Type);
 
             // A right click on an item of the add menu offers "Set As Default" for its type, which
             // Ctrl+N in the outline then adds.
@@ -234,12 +237,12 @@ namespace DalsaBex.Tests
             tpbAdd.HideDropDown();
             Assert.Equal("Paragraph", Program.Project.Data.ElementTypes.DefaultOutlineType.Name);
 
-            SelectInOutline(0);
+            SelectInOutline(1);
             SelectParagraph(7);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Outline, new object[] { new KeyEventArgs(Keys.Control | Keys.N) });
             Pump();
-            Assert.Equal(Paragraphs[7], Elements[1].Text);
-            Assert.Equal("Paragraph", Elements[1].Type);
+            Assert.Equal(Paragraphs[7], Elements[3].Text);
+            Assert.Equal("Paragraph", Elements[3].Type);
         }
 
         [Fact]
@@ -324,10 +327,14 @@ namespace DalsaBex.Tests
             Click(m_ui, "redoToolStripMenuItem");
             Assert.Equal(new[] { 1, 1, 0 }, Elements.Select(e => e.Outline.Indent));
 
-            // Undo follows the adds back to an empty outline.
-            while (Program.Project.History.CanUndo)
+            // Undo follows the adds back to an empty outline, one add with its number at a time.
+            Click(m_ui, "undoToolStripMenuItem");
+            for (int i = added.Length - 1; i >= 0; i--)
+            {
                 Click(m_ui, "undoToolStripMenuItem");
-            Assert.Empty(Elements);
+                Assert.Equal(added.Take(i), Elements);
+            }
+            Assert.False(Program.Project.History.CanUndo);
             Assert.Empty(OutlineTexts());
             Assert.Equal(new string[] { null, null, null }, added.Select(MarkText));
         }
@@ -464,11 +471,15 @@ namespace DalsaBex.Tests
                 Settings.Default.Recognizers.Remove(due);
             }
 
-            Assert.Equal(new[] { Paragraphs[1], Paragraphs[5] }, Elements.Select(e => e.Text));
-            Assert.Equal(new[] { "Requirement", "Instruction" }, Elements.Select(e => e.Type));
+            // The default recognizers take the offeror's sentence as an instruction, and the
+            // weight, in no word that holds "may", as a weighted evaluation.
+            string[] found = { Paragraphs[1], Paragraphs[5], Paragraphs[7] };
+            Assert.Equal(found, Elements.Select(e => e.Text));
+            Assert.Equal(new[] { "Instruction", "Instruction", "Evaluation" }, Elements.Select(e => e.Type));
             Assert.Equal("May", Elements[1].Attributes.GetByName("Comments", DataTypeCategory.RfpElement).Value);
-            Assert.Equal(new[] { Paragraphs[1], Paragraphs[5] }, Elements.Select(MarkText));
-            Assert.Equal(new[] { Paragraphs[1], Paragraphs[5] }, OutlineTexts());
+            Assert.Equal("40", Elements[2].Attributes.GetByName("Weight", DataTypeCategory.RfpElement).Value);
+            Assert.Equal(found, Elements.Select(MarkText));
+            Assert.Equal(found, OutlineTexts());
         }
 
         [Fact]
@@ -478,7 +489,7 @@ namespace DalsaBex.Tests
             Click(m_ui, "preScanDocumnetToolStripMenuItem");
             Assert.Empty(Elements);
             var yellow = (Word.WdColor)System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Yellow);
-            Assert.Equal(new[] { false, true, false, false, false, true, false, false },
+            Assert.Equal(new[] { false, true, false, false, false, true, false, true },
                 Paragraphs.Select((p, i) => Range(Start(i), Start(i) + p.Length).Borders[Word.WdBorderType.wdBorderTop].Color == yellow));
         }
         #endregion
@@ -505,6 +516,9 @@ namespace DalsaBex.Tests
             Click(m_ui.OutlinePane, "tpbAutoNum");
             Assert.False(Program.Project.Data.IsAutoNumbered);
             Assert.Equal(new[] { "", "", "", "" }, Elements.Select(e => e.Outline.Numbering));
+            // One undo brings all the numbers back.
+            Click(m_ui, "undoToolStripMenuItem");
+            Assert.Equal(new[] { "", "1", "2", "3" }, Elements.Select(e => e.Outline.Numbering));
         }
         #endregion
 
@@ -618,9 +632,9 @@ namespace DalsaBex.Tests
                 Assert.DoesNotContain(shall.Text, afterDelete);
                 Assert.Equal(afterDelete.Concat(new[] { "New Recognizer" }), afterInsert);
                 Assert.Equal(afterInsert, Settings.Default.Recognizers.Select(r => r.Text));
-                // Without the "shall" recognizer the offeror's sentence is found as an instruction.
-                Assert.Equal(new[] { "Instruction", "Requirement" }, Elements.Select(e => e.Type));
-                Assert.Equal(new[] { Paragraphs[1], Paragraphs[5] }, Elements.Select(e => e.Text));
+                // The scan takes the recognizers as edited.
+                Assert.Equal(new[] { "Instruction", "Requirement", "Evaluation" }, Elements.Select(e => e.Type));
+                Assert.Equal(new[] { Paragraphs[1], Paragraphs[5], Paragraphs[7] }, Elements.Select(e => e.Text));
             });
         }
 
@@ -735,26 +749,31 @@ namespace DalsaBex.Tests
         [Fact]
         public void TableViewsFilterGroupAndAreSavedByName()
         {
-            AddSections("Subsection", 0, 1, 2, 3);
+            AddSections("Subsection", 0, 1);
+            AddSections("Section", 2, 3);
             KeepingViews(() =>
             {
                 TableViewControl table = WinApp.Field<TableViewControl>(m_ui.TableView, "tableView");
                 var grid = WinApp.Field<DalsaBex.Forms.OutlookGrid>(table, "dgvElements");
 
-                // A search in the Text column filters the rows; grouping by the column sorts them.
+                // A search in the Text column filters the rows; grouping by the Type column sorts
+                // them by type first, also when another column is sorted.
                 var filter = WinApp.Field<DataGridFilterToolStrip>(table, "tsFilter");
                 WinApp.Field<ToolStripComboBox>(filter, "tscbColumns").SelectedItem = "Text";
                 WinApp.Field<ToolStripTextBox>(filter, "tstxtFilter").Text = "s";
-                Invoke(table, "dgvElements_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["Text"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                Invoke(table, "dgvElements_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["Type"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
                 Click(table, "cmuGroupBy");
                 WinApp.Field<ContextMenuStrip>(table, "cmuColumn").Close();
-                string[] grouped = { "Schedule", "Scope", "The offeror shall submit a plan." };
+                // Two clicks on the Text column's header sort it descending.
+                for (int i = 0; i < 2; i++)
+                    Invoke(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns["Text"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                string[] grouped = { "Schedule", "The offeror shall submit a plan.", "Scope" };
                 Assert.Equal(grouped, RowTexts(grid));
 
                 // The view saved under a name comes back when it is chosen again, and is the last view.
                 SaveView(table, "Mine");
                 TableLayout mine = Settings.Default.View.TableLayouts.Single(l => l.ControlName == "tableView" && l.Name == "Mine");
-                Assert.Equal("Text", mine.GroupColumn);
+                Assert.Equal("Type", mine.GroupColumn);
                 var views = WinApp.Field<ToolStripComboBox>(table, "tscbViews");
                 views.SelectedItem = "Default";
                 Pump();
@@ -763,7 +782,7 @@ namespace DalsaBex.Tests
                 views.SelectedItem = "Mine";
                 Pump();
                 Assert.Equal(grouped, RowTexts(grid));
-                Assert.Equal("Text", grid.GroupTemplate.Column.Name);
+                Assert.Equal("Type", grid.GroupTemplate.Column.Name);
                 Assert.Equal("Mine", Settings.Default.View.LastProjectTableLayout);
 
                 // The dialog deletes a saved view; its Cancel saves nothing.

@@ -80,8 +80,21 @@ namespace DalsaBex.Tests
         public void NewProjectIsMadeFromASourceDocumentInItsOwnFolder()
         {
             string source = Docx("Tender.docx", "Scope", "The offeror shall submit a plan.");
+            string[] errors = null;
             Dialogs.Answer<NewProjectDialog>(f =>
             {
+                // An empty title and a missing document are marked, and OK keeps the dialog open.
+                ErrorProvider provider = WinApp.Field<ErrorProvider>(f, "errorProvider");
+                TextBox title = f.Find<TextBox>("edTitle");
+                f.Find<TextBox>("edFile").Text = Path.Combine(m_folder, "Missing.docx");
+                title.Text = string.Empty;
+                MethodInfo validating = typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+                validating.Invoke(title, new object[] { new System.ComponentModel.CancelEventArgs() });
+                f.Find<Button>("pbOK").PerformClick();
+                errors = new[] { provider.GetError(title), provider.GetError(f.Find<TextBox>("edFile")) };
+                title.Text = "Tender";
+                validating.Invoke(title, new object[] { new System.ComponentModel.CancelEventArgs() });
+
                 f.Find<TextBox>("edFile").Focus();
                 f.Find<TextBox>("edFile").Text = source;
                 ComboBox location = f.Find<ComboBox>("cbProjLocation");
@@ -91,6 +104,7 @@ namespace DalsaBex.Tests
             });
             Click("newToolStripMenuItem");
 
+            Assert.Equal(new[] { "edTitle must not be empty.", "The specified file could not be found" }, errors);
             string project = Path.Combine(m_folder, "Tender", "Tender.mpml");
             ProjectData data = ProjectData.LoadFromFile(project);
             Assert.Equal("Tender", data.Title);
@@ -219,8 +233,10 @@ namespace DalsaBex.Tests
         {
             string first = Project("Bid", "Scope"), second = Project("Offer");
             Program.OpenProject(first);
-            Dialogs.Click<CommandBox>("pbNo");
+            string asked = null;
+            Dialogs.Answer<CommandBox>(f => { asked = MessageOf(f); f.Find<Button>("pbNo").PerformClick(); });
             Program.OpenProject(second);
+            Assert.Equal("Are you sure you would like to close the project?", asked);
             Assert.Equal("Bid - Meridian", m_ui.Text);
 
             Dialogs.Click<CommandBox>("pbYes");
@@ -330,8 +346,10 @@ namespace DalsaBex.Tests
             Assert.True(File.Exists(annex));
 
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
-            Dialogs.Click<CommandBox>("pbOK");
+            string asked = null;
+            Dialogs.Answer<CommandBox>(f => { asked = MessageOf(f); f.Find<Button>("pbOK").PerformClick(); });
             WinApp.Field<ToolStripMenuItem>(m_ui.ExplorerPane, "removeToolStripMenuItem").PerformClick();
+            Assert.Equal("Are you sure you would like to delete the selected files?", asked);
             Assert.Empty(documents());
             Assert.False(File.Exists(old));
             Assert.Empty(Program.Project.Data.Files.Where(f => f.Type == ProjectDataFileType.Document));
@@ -350,6 +368,7 @@ namespace DalsaBex.Tests
                 doc.AddMainDocumentPart().Document = new W.Document(new W.Body(new W.Paragraph(new W.Run(new W.Text("Storyboard: ") { Space = DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve }),
                     new W.SimpleField(new W.Run(new W.Text("Text"))) { Instruction = "QUAVITEC_Text \\* MERGEFORMAT" })));
             string previous = Settings.Default.General.StoryboardTemplate;
+            bool includeStoryboards = Settings.Default.General.IncludeStoryboards;
             Settings.Default.General.StoryboardTemplate = template;
             try
             {
@@ -382,10 +401,12 @@ namespace DalsaBex.Tests
                 Assert.Equal(new[] { "Storyboard: Scope of work" }, Paragraphs(storyboard));
                 Assert.Equal("Storyboard: Scope of work\r", Text(Tabs().Single().ActiveDocument));
 
+                // The exported outline holds the storyboard of its two elements once.
                 string exported = Path.Combine(m_folder, "Bid Outline.docx");
+                Settings.Default.General.IncludeStoryboards = true;
                 Dialogs.AnswerCommonDialog(f => { Dialogs.FileNameBox(f).Text = exported; Dialogs.Button(f, "Save").PerformClick(); });
                 Click("outlineToolStripMenuItem1");
-                Assert.Equal(new[] { "Scope of work", "Schedule", "" }, Paragraphs(exported));
+                Assert.Equal(new[] { "Scope of work", "Storyboard: Scope of work", "Schedule", "" }, Paragraphs(exported));
                 Assert.Equal("Bid Outline.docx", data.Files.Single(f => f.Type == ProjectDataFileType.Outline).Url);
 
                 Click("storyboardsToolStripMenuItem");
@@ -394,6 +415,7 @@ namespace DalsaBex.Tests
             finally
             {
                 Settings.Default.General.StoryboardTemplate = previous;
+                Settings.Default.General.IncludeStoryboards = includeStoryboards;
             }
         }
 
@@ -591,7 +613,7 @@ namespace DalsaBex.Tests
                     // A project file that is gone from the site is reported as not found, and
                     // nothing more; the progress window lists the failed download.
                     string gone = server.FileUrl(folder + "Gone.mpml");
-                    Assert.Equal(new[] { string.Format(DalsaBex.Meridian.WinApp.Properties.Resources.FileNotFoundErrString, gone) }, Messages(() => Program.OpenProject(gone)));
+                    Assert.Equal(new[] { DalsaBex.Meridian.WinApp.Properties.Resources.FileNotFoundErrString + "\r\n" + gone }, Messages(() => Program.OpenProject(gone)));
                     Application.OpenForms.OfType<DalsaBex.Forms.ProgressDialogs.WndProgress.ProgressDialog>().Single(w => w.Visible).Close();
                     Assert.Null(Program.Project);
                 }

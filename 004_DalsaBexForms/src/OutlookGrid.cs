@@ -6,11 +6,14 @@ namespace DalsaBex.Forms
 {
     /// <summary>
     /// A grid whose rows are grouped by one column. The group template holds the column and its
-    /// order; grouping sorts the rows by that column, so rows of a group stand together.
+    /// order; the group column is the first sort key, so rows of a group stand together, and the
+    /// sorted column orders the rows within each group.
     /// </summary>
     public class OutlookGrid : DataGridView
     {
         readonly IOutlookGridGroup m_groupTemplate = new OutlookGridDefaultGroup();
+        DataGridViewColumn m_sortColumn;
+        ListSortDirection m_sortDirection;
 
         /// <summary>
         /// Gets the group that the rows are grouped by; its Column is null when there is none.
@@ -41,27 +44,54 @@ namespace DalsaBex.Forms
         }
 
         /// <summary>
-        /// Sorts by the column; a null column removes the sort of the BindingSource.
+        /// Sorts by the column within the groups, also when a column header is clicked; a null
+        /// column leaves the rows in the order of the group, or removes the sort of the
+        /// BindingSource.
         /// </summary>
-        public new void Sort(DataGridViewColumn column, ListSortDirection direction)
+        public override void Sort(DataGridViewColumn column, ListSortDirection direction)
         {
-            if (column != null)
-                base.Sort(column, direction);
-            else if (DataSource is BindingSource)
-                ((BindingSource)DataSource).RemoveSort();
+            m_sortColumn = column;
+            m_sortDirection = direction;
+            ApplySort();
         }
 
         public void Group(DataGridViewColumn column, ListSortDirection direction)
         {
             m_groupTemplate.Column = column;
             m_groupTemplate.SortOrder = direction == ListSortDirection.Ascending ? SortOrder.Ascending : SortOrder.Descending;
-            Sort(column, direction);
+            ApplySort();
         }
 
         public void ClearGroups()
         {
             m_groupTemplate.Column = null;
             m_groupTemplate.SortOrder = SortOrder.None;
+            ApplySort();
+        }
+
+        /// <summary>
+        /// Sorts the rows by the group column and then by the sorted column.
+        /// </summary>
+        void ApplySort()
+        {
+            DataGridViewColumn group = m_groupTemplate.Column;
+            ListSortDirection groupDirection = m_groupTemplate.SortOrder == SortOrder.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            BindingSource source = DataSource as BindingSource;
+            if (m_sortColumn != null)
+                base.Sort(m_sortColumn, m_sortDirection);
+            else if (group != null)
+                base.Sort(group, groupDirection);
+            else if (source != null)
+                source.RemoveSort();
+
+            if (group == null || m_sortColumn == null || m_sortColumn == group || source == null)
+                return;
+            PropertyDescriptorCollection properties = source.GetItemProperties(null);
+            source.ApplySort(new ListSortDescriptionCollection(new[]
+            {
+                new ListSortDescription(properties[group.DataPropertyName], groupDirection),
+                new ListSortDescription(properties[m_sortColumn.DataPropertyName], m_sortDirection)
+            }));
         }
     }
 

@@ -796,7 +796,7 @@ namespace DalsaBex.Meridian.WinApp
 		private void projectPane_AddNew(object sender, AddNewEventArgs e)
 		{
 			if (Program.Project != null)
-				Program.Project.AddSection(e.ElementType, OutlinePane.OutlineControl.SelectedIndex);
+				Program.Project.AddSection(e.ElementType, OutlinePane.OutlineControl.SelectedElementIndex);
 		}
 
 		#region file menu
@@ -1029,7 +1029,7 @@ namespace DalsaBex.Meridian.WinApp
 				// With the outline pane hidden the reference index is -1; otherwise the new
 				// element is placed relative to the outline's selection.
 				int nRef = Properties.Settings.Default.OutlinePaneView
-					? Program.UI.OutlinePane.OutlineControl.SelectedIndex
+					? Program.UI.OutlinePane.OutlineControl.SelectedElementIndex
 					: -1;
 				Program.Project.AddSection(typeTag, nRef);
 

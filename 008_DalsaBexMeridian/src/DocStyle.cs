@@ -27,7 +27,10 @@ namespace DalsaBex.Meridian
 
         public StyleSource Source = StyleSource.Unknown;
 
-        public string Name;
+        /// <summary>
+        /// The style's name; a property, so that WPF lists can bind it.
+        /// </summary>
+        public string Name { get; set; }
         public string Tag;
 
         /// <summary>

@@ -185,7 +185,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
             string strLocalFile = store.CheckOut(strProjectFile, ref xmlFileInfo);
             if (string.IsNullOrEmpty(strLocalFile) || !File.Exists(strLocalFile))
             {
-                Errors.ReportMessage(string.Format(Resources.FileNotFoundErrString, strProjectFile), Resources.SelectProjectFileString, MessageBoxButtons.OK);
+                Errors.ReportMessage(Resources.FileNotFoundErrString + "\r\n" + strProjectFile, Resources.SelectProjectFileString, MessageBoxButtons.OK);
                 return null;
             }
 
@@ -426,8 +426,18 @@ namespace DalsaBex.Meridian.WinApp.Logic
                     return null;
             }
 
-            ProjectElement element = Elements.AddNew(m_data, strId, strElementType, index, pdf, wdRange);
-            AutoNumbering.Update(m_data);
+            // The add and the renumbering it brings are one undo step.
+            ProjectElement element;
+            m_history.BeginCompoundDo();
+            try
+            {
+                element = Elements.AddNew(m_data, strId, strElementType, index, pdf, wdRange);
+                AutoNumbering.Update(m_data);
+            }
+            finally
+            {
+                m_history.EndCompoundDo();
+            }
             if (Program.UI.SelectNewElements)
                 Program.UI.OutlinePane.OutlineControl.Select(element.ElementID, false);
             return element;
@@ -503,7 +513,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 
         /// <summary>
         /// The first enabled recognizer that finds the text: a text recognizer by one of its
-        /// ';'-separated phrases, an expression recognizer by its regular expression.
+        /// ';'-separated phrases as whole words, an expression recognizer by its regular expression.
         /// </summary>
         private static Recognizer FindRecognizer(string strText)
         {
@@ -517,7 +527,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                         return recognizer;
                 }
                 else if (recognizer.Text.Split(';').Any(phrase => phrase.Trim().Length > 0
-                             && strText.IndexOf(phrase.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0))
+                             && Regex.IsMatch(strText, @"\b" + Regex.Escape(phrase.Trim()) + @"\b", RegexOptions.IgnoreCase)))
                     return recognizer;
             }
             return null;
@@ -733,6 +743,8 @@ namespace DalsaBex.Meridian.WinApp.Logic
             try
             {
                 Word._Document wdDoc = wdApp.Documents.Add(ref oTemplate, ref oMissing, ref oMissing, ref oMissing);
+                // A storyboard of several elements follows the first of them only.
+                List<Storyboard> written = new List<Storyboard>();
                 foreach (ProjectElement element in m_data.Elements.Where(e => e.Outline.Visiable))
                 {
                     Word.Range wdRange = wdDoc.Range(ref oMissing, ref oMissing);
@@ -746,8 +758,9 @@ namespace DalsaBex.Meridian.WinApp.Logic
                         wdApp.Selection.set_Style(ref oStyle);
                     }
                     Storyboard sb = m_storyboards[element.ElementID];
-                    if (Settings.Default.General.IncludeStoryboards && sb != null)
+                    if (Settings.Default.General.IncludeStoryboards && sb != null && !written.Contains(sb))
                     {
+                        written.Add(sb);
                         wdRange = wdDoc.Range(ref oMissing, ref oMissing);
                         sb.ImportStoryboard(wdRange);
                     }

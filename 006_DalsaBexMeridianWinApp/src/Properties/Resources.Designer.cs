@@ -132,7 +132,7 @@ namespace DalsaBex.Meridian.WinApp.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Are you sure you would like to close the project '{0}'?.
+        ///   Looks up a localized string similar to Are you sure you would like to close the project?.
         /// </summary>
         internal static string CloseProjectContentString {
             get {
@@ -214,7 +214,7 @@ namespace DalsaBex.Meridian.WinApp.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Are you sure you would like to delete '{0}'?.
+        ///   Looks up a localized string similar to Are you sure you would like to delete the selected files?.
         /// </summary>
         internal static string DeleteFileContentString {
             get {
@@ -298,7 +298,7 @@ namespace DalsaBex.Meridian.WinApp.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Before saving please select at least on scan document type in the left list and one output file type.
+        ///   Looks up a localized string similar to  must not be empty..
         /// </summary>
         internal static string EmptyErrString {
             get {
@@ -326,7 +326,7 @@ namespace DalsaBex.Meridian.WinApp.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The specified file '{0}' could not be found.
+        ///   Looks up a localized string similar to The specified file could not be found.
         /// </summary>
         internal static string FileNotFoundErrString {
             get {

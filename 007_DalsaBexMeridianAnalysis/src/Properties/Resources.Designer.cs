@@ -132,7 +132,7 @@ namespace DalsaBex.Meridian.Analysis.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Are you sure you would like to close the project &apos;{0}&apos;?.
+        ///   Looks up a localized string similar to Are you sure you would like to close the project?.
         /// </summary>
         internal static string CloseProjectContentString {
             get {

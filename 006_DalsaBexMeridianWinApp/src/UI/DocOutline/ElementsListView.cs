@@ -246,6 +246,20 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             }
         }
 
+        /// <summary>
+        /// The place in the project's element list of the first selected element, or -1: while
+        /// excluded elements are hidden, rows and places differ.
+        /// </summary>
+        internal int SelectedElementIndex
+        {
+            get
+            {
+                return SelectedItems.Count > 0
+                    ? m_ProjectElements.IndexOf(FindElement((string)SelectedItems[0].Tag))
+                    : -1;
+            }
+        }
+
         public int SelectedIndex
         {
             get

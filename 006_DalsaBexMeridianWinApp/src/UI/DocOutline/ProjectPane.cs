@@ -350,6 +350,8 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             this.m_projectdata.IsAutoNumbered = !this.m_projectdata.IsAutoNumbered;
             this.elementProperties.IsAutoNumbered = this.m_projectdata.IsAutoNumbered;
 
+            // The numbers of all elements change in one undo step.
+            Program.Project.History.BeginCompoundDo();
             try
             {
                 AutoNumbering.AutoNumber(m_projectdata);
@@ -357,6 +359,10 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
             catch (Exception e1)
             {
                 Errors.Report("Error Auto Numbering", e1);
+            }
+            finally
+            {
+                Program.Project.History.EndCompoundDo();
             }
         }
 
