@@ -50,12 +50,13 @@ namespace DalsaBex.Tests
 
         /// <summary>
         /// Runs the action and then puts the user settings back, the program's and the updater's:
-        /// the program saves them, so their files are restored, or removed where the action made
-        /// them, and read again.
+        /// the program saves them, so their files are restored, or removed with their folders where
+        /// the action made them, and read again.
         /// </summary>
         public static void KeepingSettings(Action action)
         {
             var before = UserConfigs().ToDictionary(f => f, File.ReadAllBytes);
+            var foldersBefore = SettingsFolders();
             try
             {
                 action();
@@ -67,6 +68,9 @@ namespace DalsaBex.Tests
                         File.WriteAllBytes(config, before[config]);
                     else
                         File.Delete(config);
+                foreach (string folder in SettingsFolders().Except(foldersBefore).OrderByDescending(f => f.Length))
+                    if (!Directory.EnumerateFileSystemEntries(folder).Any())
+                        Directory.Delete(folder);
                 // Reload would raise PropertyChanged for each setting before it is read again, and
                 // the panes of the tests' windows stay subscribed: the values are dropped quietly.
                 Settings.Default.PropertyValues.Clear();
@@ -83,6 +87,15 @@ namespace DalsaBex.Tests
             if (!Directory.Exists(folder))
                 return new string[0];
             return Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories);
+        }
+
+        /// <summary>The folder the user settings are saved under, and the folders in it.</summary>
+        static string[] SettingsFolders()
+        {
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            if (!Directory.Exists(folder))
+                return new string[0];
+            return Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Concat(new[] { folder }).ToArray();
         }
     }
 }

@@ -611,10 +611,10 @@ namespace DalsaBex.Tests
                     Assert.Equal("Bid 2", ProjectData.LoadFromFile(server.ContentPath(folder + "Bid.mpml")).Title);
 
                     // A project file that is gone from the site is reported as not found, and
-                    // nothing more; the progress window lists the failed download.
+                    // nothing more.
                     string gone = server.FileUrl(folder + "Gone.mpml");
                     Assert.Equal(new[] { DalsaBex.Meridian.WinApp.Properties.Resources.FileNotFoundErrString + "\r\n" + gone }, Messages(() => Program.OpenProject(gone)));
-                    Application.OpenForms.OfType<DalsaBex.Forms.ProgressDialogs.WndProgress.ProgressDialog>().Single(w => w.Visible).Close();
+                    Assert.Empty(Application.OpenForms.OfType<DalsaBex.Forms.ProgressDialogs.WndProgress.ProgressDialog>());
                     Assert.Null(Program.Project);
                 }
                 finally

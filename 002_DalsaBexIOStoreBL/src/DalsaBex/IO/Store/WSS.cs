@@ -363,9 +363,13 @@ namespace DalsaBex.IO.Store
 
             //Checkout projectfile.
             this.DownloadFile(srcUri, strDestPath, true);
-            // A file the server does not have leaves no local copy and is not checked out.
+            // A file the server does not have leaves no local copy and is not checked out; the
+            // caller reports it as not found, so its failed download is not listed as well.
             if (!File.Exists(strDestPath))
+            {
+                ProgressDlg.Close();
                 return strDestPath;
+            }
             String strSiteUrl, strWebUrl;
             WssService.SiteDataGetSiteAndWeb(srcUri.AbsoluteUri, out strWebUrl, out strSiteUrl);
             String strRelPath = srcUri.AbsoluteUri.Replace(strSiteUrl, String.Empty);
