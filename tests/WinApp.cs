@@ -83,10 +83,7 @@ namespace DalsaBex.Tests
         /// <summary>The files the user settings are saved in.</summary>
         public static string[] UserConfigs()
         {
-            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            if (!Directory.Exists(folder))
-                return new string[0];
-            return Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories);
+            return SettingsFolders().SelectMany(folder => Directory.GetFiles(folder, "user.config")).ToArray();
         }
 
         /// <summary>The folder the user settings are saved under, and the folders in it.</summary>
