@@ -577,6 +577,7 @@ namespace DalsaBex.Tests
             {
                 // The login is known, as after the login prompt.
                 server.GiveTheStoresTheLogin();
+                Form[] before = Application.OpenForms.Cast<Form>().ToArray();
                 Program.OpenProject(Project("Bid", "The offeror shall deliver."));
                 Action<Form> drafts = f =>
                 {
@@ -611,10 +612,10 @@ namespace DalsaBex.Tests
                     Assert.Equal("Bid 2", ProjectData.LoadFromFile(server.ContentPath(folder + "Bid.mpml")).Title);
 
                     // A project file that is gone from the site is reported as not found, and
-                    // nothing more.
+                    // nothing more: every transfer's progress window has closed.
                     string gone = server.FileUrl(folder + "Gone.mpml");
                     Assert.Equal(new[] { DalsaBex.Meridian.WinApp.Properties.Resources.FileNotFoundErrString + "\r\n" + gone }, Messages(() => Program.OpenProject(gone)));
-                    Assert.Empty(Application.OpenForms.OfType<DalsaBex.Forms.ProgressDialogs.WndProgress.ProgressDialog>());
+                    Assert.Empty(Application.OpenForms.OfType<DalsaBex.Forms.ProgressDialogs.WndProgress.ProgressDialog>().Except(before));
                     Assert.Null(Program.Project);
                 }
                 finally

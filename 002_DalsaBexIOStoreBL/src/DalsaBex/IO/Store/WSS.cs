@@ -649,6 +649,8 @@ namespace DalsaBex.IO.Store
                 WebClient wc = new WebClient();
                 wc.Credentials = Common.CredentialMgr.GetCredentials(sourceFile);
                 wc.DownloadFileCompleted += new AsyncCompletedEventHandler(wc_DownloadFileCompleted);
+                bool bCompleted = false;
+                wc.DownloadFileCompleted += delegate { bCompleted = true; };
                 wc.DownloadProgressChanged += new DownloadProgressChangedEventHandler(wc_DownloadProgressChanged);
                 InitWndProgress(Parent, Properties.Resources.DownloadFileTitleString, 100, null);
                 ProgressDlg.CloseWhenComplete = true;
@@ -657,8 +659,8 @@ namespace DalsaBex.IO.Store
                 wc.DownloadFileAsync(sourceFile, destFile, (String)sourceFile.AbsoluteUri);
                 // Waiting by polling while pumping messages keeps the progress dialog responsive
                 // and lets the WebClient events run. The call only returns once the transfer has
-                // ended.
-                while (wc.IsBusy)
+                // ended and its completion, which comes after IsBusy turns false, has been handled.
+                while (wc.IsBusy || !bCompleted)
                 {
                     Thread.Sleep(500);
                     Application.DoEvents();
@@ -707,6 +709,8 @@ namespace DalsaBex.IO.Store
                 WebClient wc = new WebClient();
                 String strFileName = System.IO.Path.GetFileName(sourceFile);
                 wc.UploadFileCompleted += new UploadFileCompletedEventHandler(wc_UploadFileCompleted);
+                bool bCompleted = false;
+                wc.UploadFileCompleted += delegate { bCompleted = true; };
                 wc.UploadProgressChanged += new UploadProgressChangedEventHandler(wc_UploadProgressChanged);
                 InitWndProgress(Parent, Properties.Resources.UploadFileTitleString, 100, null);
                 ProgressDlg.CurrentAction = Properties.Resources.UploadFileTitleString;
@@ -737,7 +741,7 @@ namespace DalsaBex.IO.Store
                 // The FileInfo is passed as user state so that wc_UploadFileCompleted can report
                 // the file name and record the error.
                 wc.UploadFileAsync(destFile, "PUT", sourceFile, (object)projFile);
-                while (wc.IsBusy)
+                while (wc.IsBusy || !bCompleted)
                 {
                     Thread.Sleep(500);
                     Application.DoEvents();
