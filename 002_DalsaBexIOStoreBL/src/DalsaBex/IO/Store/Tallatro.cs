@@ -746,8 +746,8 @@ namespace DalsaBex.IO.Store
 					string theFileName = System.IO.Path.GetFileName(localPath);
 
 					wc.UploadFileCompleted += new UploadFileCompletedEventHandler(wc_UploadFileCompleted);
-					bool bCompleted = false;
-					wc.UploadFileCompleted += delegate { bCompleted = true; };
+					bool theCompleted = false;
+					wc.UploadFileCompleted += delegate { theCompleted = true; };
 					wc.UploadProgressChanged += new UploadProgressChangedEventHandler(wc_UploadProgressChanged);
 
 					this.InitWndProgress(Parent, Properties.Resources.UploadFileTitleString, 100, null);
@@ -798,7 +798,7 @@ namespace DalsaBex.IO.Store
 					// Polling with DoEvents keeps the UI and the progress dialog responsive while
 					// the call stays synchronous for the caller. Progress and completion events
 					// run on this thread during DoEvents; completion comes after IsBusy turns false.
-					while (wc.IsBusy || !bCompleted)
+					while (wc.IsBusy || !theCompleted)
 					{
 						Thread.Sleep(500);
 						Application.DoEvents();
@@ -857,8 +857,8 @@ namespace DalsaBex.IO.Store
 				WebClient wc = new WebClient();
 				wc.Credentials = Common.CredentialMgr.GetCredentials(uriFile);
 				wc.DownloadFileCompleted += new AsyncCompletedEventHandler(wc_DownloadFileCompleted);
-				bool bCompleted = false;
-				wc.DownloadFileCompleted += delegate { bCompleted = true; };
+				bool theCompleted = false;
+				wc.DownloadFileCompleted += delegate { theCompleted = true; };
 				wc.DownloadProgressChanged += new DownloadProgressChangedEventHandler(wc_DownloadProgressChanged);
 
 				this.InitWndProgress(Parent, Properties.Resources.DownloadFileTitleString, 100, null);
@@ -866,7 +866,7 @@ namespace DalsaBex.IO.Store
 
 				wc.DownloadFileAsync(uriFile, strFileName, uriFile.AbsoluteUri);
 
-				while (wc.IsBusy || !bCompleted)
+				while (wc.IsBusy || !theCompleted)
 				{
 					Thread.Sleep(500);
 					Application.DoEvents();
