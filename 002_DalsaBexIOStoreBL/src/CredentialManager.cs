@@ -307,8 +307,10 @@ namespace DalsaBex.IO.Store.BL
                             // Parse the authentication failure realm
                             // from the response header
                             strRealm = GetResponseRealm(response);
+                            response.Close();
                             return false;
                         case HttpStatusCode.Forbidden:
+                            response.Close();
                             // The user has been forbidden access to the web
 					        // site, as a result of his failed logon attempt.
 					        // We don't need to prompt him again.
