@@ -119,9 +119,9 @@ namespace DalsaBex.IO
                 length1--;
 
             szResult = szFilePath2;
-            // Skips the matched segment and the one after it, so only the segments past those two
-            // are appended to szFilePath2.
-            length1 += 2;
+            // Skips the matched segment, so only the segments past it are appended to
+            // szFilePath2.
+            length1 += 1;
 
             while (length1 < szParts1.Length)
             {
