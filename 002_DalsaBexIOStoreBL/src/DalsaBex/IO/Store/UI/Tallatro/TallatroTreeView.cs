@@ -77,6 +77,7 @@ namespace DalsaBex.IO.Store.UI.Tallatro
                 Nodes.Clear();
                 return;
             }
+            Nodes.Clear();
             m_nodeDict = new Dictionary<string, TreeNode>();
             TreeNode node;
             // Organizations and workspaces are fetched once per load. The recursive steps below
@@ -312,6 +313,7 @@ namespace DalsaBex.IO.Store.UI.Tallatro
             // Cancelling the edit, or leaving the label empty, discards the new placeholder node.
             if (string.IsNullOrEmpty(e.Label))
             {
+                LabelEdit = false;
                 Nodes.Remove(e.Node);
                 return;
             }
