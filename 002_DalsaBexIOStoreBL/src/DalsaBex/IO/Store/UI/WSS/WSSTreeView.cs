@@ -188,7 +188,12 @@ namespace DalsaBex.IO.Store.UI.WSS
             }
             catch (WebException)
             {
-                AddDocLibs(m_wssService.ServerUrl, null);
+                try { AddDocLibs(m_wssService.ServerUrl, null); }
+                catch (WebException)
+                {
+                    //if error connecting to the specified site clear all
+                    Nodes.Clear();
+                }
             }
             catch (Exception)
             {
