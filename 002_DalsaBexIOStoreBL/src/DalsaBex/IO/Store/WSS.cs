@@ -372,7 +372,8 @@ namespace DalsaBex.IO.Store
             }
             String strSiteUrl, strWebUrl;
             WssService.SiteDataGetSiteAndWeb(srcUri.AbsoluteUri, out strWebUrl, out strSiteUrl);
-            String strRelPath = srcUri.AbsoluteUri.Replace(strSiteUrl, String.Empty);
+            String strRelPath = Uri.UnescapeDataString(srcUri.AbsoluteUri);
+            strRelPath = strRelPath.Replace(strSiteUrl, String.Empty);
             strRelPath = strRelPath.Trim('/');
             WssService.CheckOutFile(strRelPath);
 
