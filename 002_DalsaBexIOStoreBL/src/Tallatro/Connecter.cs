@@ -368,8 +368,8 @@ namespace DalsaBex.IO.Store.BL.Tallatro
 
                 // Get the Tallatro logon domain
                 string strDomain = cred.Domain;
-                if (null == strDomain)
-                    strDomain = GetPrvDomain(cred.Domain);
+                if (String.IsNullOrEmpty(strDomain))
+                    strDomain = GetPrvDomain(m_strServerUrl);
                 string strUser = (null == strDomain) ? cred.UserName : string.Format("{0}\\{1}", strDomain, cred.UserName);
 
                 // Return the user identification
