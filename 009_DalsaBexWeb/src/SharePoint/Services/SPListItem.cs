@@ -142,9 +142,9 @@ namespace DalsaBex.Web.SharePoint.Services
 
         private bool MatchExtention(String extensionFilter)
         {
-            if (String.IsNullOrEmpty(extensionFilter)) extensionFilter = "*";
+            if (String.IsNullOrEmpty(extensionFilter)) return true;
             extensionFilter = extensionFilter.TrimStart('*');
-            // Only "*.*" or ".*" means match everything.
+            // Besides a null or empty filter, only "*.*" or ".*" means match everything.
             if (extensionFilter == ".*") return true;
             // This is a substring test, so the filter "*.docx" (trimmed to ".docx") also matches
             // an item of type ".doc".
