@@ -85,9 +85,16 @@ namespace DalsaBex.IO.Store.BL.WSS
 					webs.Add( new Web( nd ) );
 				}
 			}
+			catch( WebException wex )
+			{
+				HttpWebResponse hwr = wex.Response as HttpWebResponse;
+				if( hwr != null && ( hwr.StatusCode == HttpStatusCode.Unauthorized || hwr.StatusCode == HttpStatusCode.Forbidden ) )
+					throw;
+				MethodBase.GetCurrentMethod();
+			}
 			catch( Exception )
 			{
-				// Any failure is swallowed and the caller gets an empty list, the same result as
+				// Any other failure is swallowed and the caller gets an empty list, the same result as
 				// an empty URL.
 				MethodBase.GetCurrentMethod();
 			}
