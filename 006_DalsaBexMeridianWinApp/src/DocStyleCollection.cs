@@ -16,6 +16,8 @@ namespace DalsaBex.Meridian.WinApp
     {
         private string m_strTemplateUrl = null;
 
+        private bool m_bInitialized = false;
+
         private ArrayList m_items = new ArrayList();
 
         /// <summary>
@@ -90,13 +92,14 @@ namespace DalsaBex.Meridian.WinApp
 
             try
             {
-                // The same template is not reloaded while the collection holds items; the special
-                // style alone already makes Count nonzero.
-                if (m_strTemplateUrl == strTemplateUrl && Count > 0)
+                // The same template is not reloaded once the collection has been initialized with
+                // it; the special style alone does not count as initialized.
+                if (m_bInitialized && m_strTemplateUrl == strTemplateUrl && Count > 0)
                     return this.Count;
 
                 Remove(DocStyle.StyleSource.Template);
                 m_strTemplateUrl = strTemplateUrl;
+                m_bInitialized = true;
                 // Template styles arrive later through the worker, so the count returned here
                 // excludes them.
                 if (strTemplateUrl != null && strTemplateUrl.Length > 0 && System.IO.File.Exists(strTemplateUrl))
@@ -159,8 +162,9 @@ namespace DalsaBex.Meridian.WinApp
 
         public void CopyTo(DocStyleCollection array, int index)
         {
-            // This copies into a temporary array, so the target collection is not changed.
-            m_items.CopyTo(array.m_items.ToArray(), index);
+            // Items are inserted into the target collection starting at index.
+            for (int i = 0; i < m_items.Count; i++)
+                array.Insert(index + i, m_items[i]);
         }
 
         public int Count
