@@ -41,7 +41,7 @@ namespace DalsaBex.Meridian
             @"^\([i]+\)",
             @"^\([a-z]+\)",
             @"^\([A-Z]+\)",
-            @"^\([1-9]+\)",
+            @"^\([0-9]+\)",
         };
         public char Seperator = ' ';
 
