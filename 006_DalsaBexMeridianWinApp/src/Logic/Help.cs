@@ -163,6 +163,9 @@ namespace DalsaBex.Meridian.WinApp.Logic
 					OnColumnAdded(new ColumnAddedEventArgs(col));
 				}
 
+				if (rows.Length == 0)
+					return;
+
 				if (attribute.DataType == ElementAttributeCollection.DataTypes.Reference)
 				{
 					// Reference columns are read-only, so the flag is lifted just for this write
