@@ -259,17 +259,20 @@ namespace DalsaBex.Meridian.WinApp.Logic
             // One entry is allowed because Find always includes the first node of the document.
             if (locs != null && locs.Count > 1) //More than one mark in the range means the operation 
                 return null;										  //is not allowed.
+            Word.XMLNode oWdNewNode = null;
             try
             {
-                // If the first attempt throws, a second attempt is made with trailing paragraph
-                // marks removed. The name is returned once this point is reached.
-                AddNewSectionNode(strLocationName, owdRange);
+                // If the first attempt fails, a second attempt is made with trailing paragraph
+                // marks removed. The name is returned only when a node was created.
+                oWdNewNode = AddNewSectionNode(strLocationName, owdRange);
             }
             catch (Exception)
             {
-                ErrorAdd(strLocationName, owdRange);
+                oWdNewNode = null;
             }
-            return strLocationName;
+            if (oWdNewNode == null)
+                oWdNewNode = ErrorAdd(strLocationName, owdRange);
+            return oWdNewNode == null ? null : strLocationName;
         }
 
         /// <summary>
@@ -450,7 +453,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                 wdRange.Select();
             else
             {
-                Word.Document wdDoc = (Word.Document)m_oDoc;
+                Word.Document wdDoc = m_oDoc as Word.Document ?? ((Word.Range)m_oDoc).Document;
                 // When the mark is missing, a selection of more than two characters is collapsed
                 // by moving down one line without extending.
                 if (wdDoc.Application.Selection.Characters.Count > 2)
