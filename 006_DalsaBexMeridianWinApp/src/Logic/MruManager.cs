@@ -57,8 +57,8 @@ namespace DalsaBex.Meridian.WinApp.Logic
                     Settings.Default.MruList = new StringCollection();
 
                 ToolStripMenuItem mruMenu;
-                // A path already in the list is only moved to the top of the menu; the settings
-                // list keeps its old order.
+                // A path already in the list is moved to the top of both the menu and the settings
+                // list.
                 if (Settings.Default.MruList.IndexOf(strFileName) > -1)
                 {
                     mruMenu = FindMenu(strFileName);
@@ -67,6 +67,8 @@ namespace DalsaBex.Meridian.WinApp.Logic
                         m_mruMenu.DropDownItems.Remove(mruMenu);
                         m_mruMenu.DropDownItems.Insert(0, mruMenu);
                     }
+                    Settings.Default.MruList.Remove(strFileName);
+                    Settings.Default.MruList.Insert(0, strFileName);
                     return;
                 }
 
