@@ -65,18 +65,27 @@ namespace DalsaBex.Meridian.WinApp.Logic
             // Stores the file relative to the project folder. The extra 1 in the removal also
             // strips the separator that follows the folder, so "C:\P\a.docx" under "C:\P" becomes
             // "a.docx".
-            if (szFilePath.Contains(m_projPath.FullName))
+            if (IsInProjectPath(strDataFile))
                 strUrl = strDataFile.Remove(0, m_projPath.FullName.Length + 1);
             return m_dataFiles.Add(strUrl, projectDataFileType, strId);
         }
 
         internal void SetFileUrl(ProjectDataFile pdf, String strFilePath)
         {
-            if (strFilePath.Contains(m_projPath.FullName))
+            if (IsInProjectPath(strFilePath))
                 strFilePath = strFilePath.Remove(0, m_projPath.FullName.Length + 1);
             pdf.Url = strFilePath;
         }
         
+        private bool IsInProjectPath(String strPath)
+        {
+            String strRoot = m_projPath.FullName;
+            return strPath.Length > strRoot.Length
+                && strPath.StartsWith(strRoot, StringComparison.Ordinal)
+                && (strPath[strRoot.Length] == Path.DirectorySeparatorChar
+                    || strPath[strRoot.Length] == Path.AltDirectorySeparatorChar);
+        }
+
         internal String[] GetProjectFileUrl(ProjectDataFileType type)
         {
             ProjectDataFile[] tmpFiles = m_dataFiles.SubSet(type).ToArray();
@@ -178,12 +187,12 @@ namespace DalsaBex.Meridian.WinApp.Logic
             szFile = szProjPath;
 
             // Build the return path from the common path and then point
-            // back to the directory above the calling file - we have to add 2
-            // here since we jump over the file path we're using to seed the 
-            // comparison (it represents) the containing file name and not
+            // back to the directory above the calling file - we add 1
+            // here to jump over the matched folder, and stop before the last
+            // segment since it represents the containing file name and not
             // the path.
-            iFile += 2;
-            while (iFile < szFileDirs.Length)
+            iFile = Math.Max(iFile, 0) + 1;
+            while (iFile < szFileDirs.Length - 1)
                 szFile = Path.Combine(szFile, szFileDirs[iFile++]);
             return szFile;
         }
