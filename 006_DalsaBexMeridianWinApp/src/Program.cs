@@ -287,7 +287,7 @@ namespace DalsaBex.Meridian.WinApp
             if (dfs != null)
             {
                 foreach (ProjectDataFile adf in dfs)
-                    if (adf != null && adf.Url.Contains(name))
+                    if (adf != null && string.Equals(Path.GetFileName(adf.Url), name, StringComparison.OrdinalIgnoreCase))
                     {
                         UI.SelectDocumentTab(adf.FileId.ToString());
                         return UI.GetDocument(adf);
