@@ -88,7 +88,7 @@ namespace DalsaBex.Meridian.WinApp.Reports
 			reportViewer.Reset();
 			reportViewer.LocalReport.LoadReportDefinition(m_rdl);
 			// This name must match the data set name in the generated definition.
-			reportViewer.LocalReport.DataSources.Add(new ReportDataSource("ReportData", m_dv.Table));
+			reportViewer.LocalReport.DataSources.Add(new ReportDataSource("ReportData", m_dv.ToTable()));
 			SetReportParam();
 			reportViewer.RefreshReport();
 		}
