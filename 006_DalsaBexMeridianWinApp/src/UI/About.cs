@@ -501,13 +501,19 @@ namespace DalsaBex.Meridian.WinApp.UI
 
             foreach (AssemblyName assemb in assemblyName)
             {
-                // A reference that cannot be loaded throws here and aborts the constructor, since
-                // nothing catches it.
-                Assembly asm = Assembly.Load(assemb);
+                // A reference that cannot be loaded or has no file location is left out of the list.
                 string[] mvals = new string[3]; // list entries
-                mvals[0] = assemb.Name;
-                mvals[1] = GetFileVersion(asm.Location);
-                mvals[2] = System.IO.Path.GetDirectoryName(asm.Location);
+                try
+                {
+                    Assembly asm = Assembly.Load(assemb);
+                    mvals[0] = assemb.Name;
+                    mvals[1] = GetFileVersion(asm.Location);
+                    mvals[2] = System.IO.Path.GetDirectoryName(asm.Location);
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
                 ListViewItem lvListItem = new ListViewItem(mvals);
 
                 lvProdInfo.Items.Add(lvListItem);
