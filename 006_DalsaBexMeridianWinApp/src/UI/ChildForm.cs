@@ -96,10 +96,10 @@ namespace DalsaBex.Meridian.WinApp.UI
 
                     CWindow parent = new CWindow(m_hwndParent);
                     Rectangle rect = parent.GetWindowRect();
-                    // Offsets are computed from the parent's width and height only, not its
-                    // left/top position.
-                    w = rect.Width / 2 - this.Bounds.Width / 2;
-                    h = rect.Height / 2 - this.Bounds.Height / 2;
+                    // Offsets are computed from the parent's left/top position plus half its
+                    // width and height.
+                    w = rect.Left + rect.Width / 2 - this.Bounds.Width / 2;
+                    h = rect.Top + rect.Height / 2 - this.Bounds.Height / 2;
                     break;
                 default:
                     return;
