@@ -582,7 +582,9 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         {
           lv = this.FindChildControl(ea.Name);
           // Set elements
-          ElementCollection eles = dic[ea.Name];
+          ElementCollection eles;
+          if (!dic.TryGetValue(ea.Name, out eles))
+            continue;
           strValue = eles == null ? null : eles.ToIdString();
           strText = eles == null ? null : eles.ToString();
           // Unchanged references are skipped, so only the attributes the dialog altered are
@@ -636,7 +638,10 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
               }
             }
             else
+            {
               strValue = mle.ElementID;
+              strText = mle.ToString();
+            }
           }
           else if (e.Data.GetDataPresent(typeof(List<String>)))
           {
