@@ -1252,6 +1252,8 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         /// </summary>
         private void cmuOutlineMoveUp_Click(object sender, System.EventArgs e)
         {
+            if (SelectedElements == null)
+                return;
             try
             {
                 Program.UI.SkipSelectChangeEvent = true;
@@ -1279,6 +1281,8 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
         /// </summary>
         private void cmuOutlineMoveDown_Click(object sender, System.EventArgs e)
         {
+            if (SelectedElements == null)
+                return;
             try
             {
                 Program.UI.SkipSelectChangeEvent = true;
