@@ -862,9 +862,9 @@ this.ResumeLayout(false);
                 for (int i = this.SelectedIndices.Count - 1; i >= 0; i--)
                 {
                     int index = this.SelectedIndices[i];
-                    // This check does not stop the last row, so index + 1 can equal Items.Count
-                    // when it reaches MoveItem.
-                    if (index >= Items.Count || index == -1)
+                    // If the last row is selected, nothing moves, because it is checked first and
+                    // the method returns.
+                    if (index >= Items.Count - 1 || index == -1)
                         return;
                     m_ProjectElements.MoveItem(index, index + 1);
                 }
