@@ -197,10 +197,9 @@ namespace DalsaBex.Meridian.WinApp.UI
                     // choice closes without saving.
                     if (ret == CommandBox.CommandBoxButtton.Retry)
                     {
-                        SaveDoc();
-                        // Set even when SaveDoc reports an error and returns null, so the project
-                        // hears the file as stored.
-                        bStored = true;
+                        // SaveDoc returns null when the save did not happen, so the project hears
+                        // the file as stored only when a path came back.
+                        bStored = SaveDoc() != null;
                     }
                 }
                 // The project is told about the close only when it and its store exist.
