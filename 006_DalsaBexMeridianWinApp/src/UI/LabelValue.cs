@@ -194,6 +194,7 @@ namespace DalsaBex.Meridian.WinApp.UI
                 this.Height = m_Value.Bottom + MARGIN_Y;
                 // The tooltip is attached to the new control, since the old one was disposed.
                 m_toolTip.SetToolTip(m_Value, Description);
+                UpdateData(false);
             }
         }
 
