@@ -145,7 +145,7 @@ namespace DalsaBex.Meridian.WinApp.UI
                     m_arySelected.Add(e.Node);
             }
             // If the SHIFT key is pressed, this indicates we want to make a range select.
-            else if (shiftKeyPressed)
+            else if (shiftKeyPressed && m_firstNode != null)
             {
                 Queue traverseQueue = new Queue();
 
@@ -192,6 +192,9 @@ namespace DalsaBex.Meridian.WinApp.UI
                 if (m_arySelected != null && m_arySelected.Count > 0)
                     m_arySelected.Clear();
                 
+                if (m_firstNode == null)
+                    m_firstNode = e.Node;
+
                 m_arySelected.Add(e.Node);
             }
             
