@@ -386,8 +386,9 @@ namespace DalsaBex.Meridian.WinApp.UI
                     cbProjLocation.Text = dlg.SelectedPath;
             }
 
-            // Passing null makes the current title get appended to the newly chosen folder.
-            SetProjectFileName(null);
+            // A folder that is already named as the title keeps it; otherwise the current title
+            // gets appended to the newly chosen folder.
+            SetProjectFileName(!String.IsNullOrEmpty(m_strTitle) && System.IO.Path.GetFileName(cbProjLocation.Text) == m_strTitle ? m_strTitle : null);
 		}
 
         /// <summary>
@@ -493,6 +494,12 @@ namespace DalsaBex.Meridian.WinApp.UI
 		{
             Exception outEx = null;
 
+            if (!String.IsNullOrEmpty(m_strTitle))
+            {
+                m_strProjectFileName = IO.Path.Combine(this.Path, System.IO.Path.ChangeExtension(m_strTitle, "mpml"));
+                this.UpdateStatusBar();
+            }
+
             if (ValidateData())
             {
                 // make the directory if doesn't exist
@@ -565,6 +572,10 @@ namespace DalsaBex.Meridian.WinApp.UI
 			if (c.Text.Length == 0)
 			{
 				errorProvider.SetError(c, c.Name + Properties.Resources.EmptyErrString);
+			}
+			else if (c == edTitle)
+			{
+				UpdateProjectTitle(c.Text);
 			}
 			else
 			{
