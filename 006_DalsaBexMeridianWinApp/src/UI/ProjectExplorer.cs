@@ -57,6 +57,8 @@ namespace DalsaBex.Meridian.WinApp.UI
             get { return m_project; }
             set
             {
+                if (m_project != null)
+                    m_project.Files.CollectionChanged -= new NotifyCollectionChangedEventHandler(Files_ListChanged);
                 m_project = value;
                 // Assigning a project rebuilds the whole tree and reloads the browser.
                 UpdateData();
