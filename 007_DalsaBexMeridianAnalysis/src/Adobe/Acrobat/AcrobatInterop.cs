@@ -5,8 +5,8 @@ using System.Runtime.InteropServices;
 namespace Adobe.Acrobat
 {
     /// <summary>
-    /// Embedded COM interface. The GUID and DispIds must match the Acrobat type library, because
-    /// calls are routed by them.
+    /// Embedded COM interface. The GUID, DispIds and member order (with the _VtblGap slots for
+    /// members left out) must match the Acrobat type library, because calls are routed by them.
     /// </summary>
     [ComImport]
     [Guid("9B4CD3E8-4981-101B-9CA8-9240CE2738AE")]
@@ -20,6 +20,7 @@ namespace Adobe.Acrobat
         [DispId(2)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         object GetPDDoc();
+        void _VtblGap1_3();
         /// <summary>
         /// A nonzero bNoSave closes the view without saving changes.
         /// </summary>
@@ -47,9 +48,11 @@ namespace Adobe.Acrobat
     [TypeIdentifier]
     public interface CAcroPDDoc
     {
+        void _VtblGap1_1();
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         bool Close();
+        void _VtblGap2_24();
         /// <summary>
         /// Returns the document's JavaScript bridge as IDispatch, so its members are reached
         /// late-bound.
