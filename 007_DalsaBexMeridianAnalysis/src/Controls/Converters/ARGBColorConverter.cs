@@ -22,7 +22,7 @@ namespace DalsaBex.Meridian.Analysis.Controls.Converters {
 			if (value is Int32) drawingcolor = Color.FromArgb((int)value);
 			else if (value is Color) drawingcolor = (Color)value;
 			else {
-				string s = value.ToString();
+				string s = value == null ? null : value.ToString();
 			    // An empty string is passed back unchanged rather than turned into a brush.
 			    if (string.IsNullOrEmpty(s)) return value;
 			    else {
