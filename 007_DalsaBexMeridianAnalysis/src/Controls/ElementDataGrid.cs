@@ -147,7 +147,14 @@ namespace DalsaBex.Meridian.Analysis.Controls
 
       if (!CanSelectMultipleItems)
       {
-        SelectedItem = item;
+        if (item == null || item.IsSelected)
+        {
+          SelectedItem = item;
+        }
+        else if (SelectedItem == item)
+        {
+          SelectedItem = null;
+        }
       }
       else
       {
