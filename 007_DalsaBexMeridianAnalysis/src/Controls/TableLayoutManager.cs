@@ -257,7 +257,7 @@ namespace DalsaBex.Meridian.Analysis.Controls
             var layout = new TableLayout();
             foreach (var column in DataGrid.Columns)
             {
-                layout.ColumnDispaly.Add(new TableLayout.ColumnDisplyDef(column.SortMemberPath, column.Header.ToString(), column.DisplayIndex, column.Visibility == Visibility.Visible, Convert.ToInt32( column.Width.DisplayValue)));
+                layout.ColumnDispaly.Add(new TableLayout.ColumnDisplyDef(column.SortMemberPath, column.Header.ToString(), column.DisplayIndex, column.Visibility == Visibility.Visible, double.IsNaN(column.Width.DisplayValue) ? 75 : Convert.ToInt32( column.Width.DisplayValue)));
             }
 
             if (filterController!= null)
