@@ -77,10 +77,14 @@ namespace DalsaBex.Meridian.Analysis.Logic
             set
             {
                 this.elementsModel = value;
-                // A null or empty list keeps the previous dataset, so ElementsTable may still show
-                // old rows or be null.
+                // A null or empty list keeps the previous schema but drops its rows, so ElementsTable
+                // may be empty or null.
                 if (this.elementsModel.IsNullOrEmpty())
                 {
+                    if (this.ElementsTable != null)
+                    {
+                        this.ElementsTable.Clear();
+                    }
                     return;
                 }
                 // The table schema is rebuilt from the new list before any row is added, since the
@@ -343,7 +347,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             // Drops any "x SORT y" fragment before the text is used as a RowFilter expression.
             string rowFilter = Regex.Replace(tableLayout.Filter, @"(?<key>[\w\s]+) SORT (?<value>[\w\s]+)", string.Empty);
             // "Attributes[n]" in a filter refers to the n-th entry of AttributeDataColumns. It is
-            // rewritten to that column's name, and out-of-range indexes are left untouched.
+            // rewritten to that column's bracketed name, and out-of-range indexes are left untouched.
             foreach (Match m in Regex.Matches(rowFilter, @"Attributes\[(?<index>\d+)\]"))
             {
                 if (m.Success)
@@ -351,7 +355,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
                     int index = Convert.ToInt32(m.Groups["index"].Value);
                     if (this.AttributeDataColumns.IsValidIndex(index))
                     {
-                        rowFilter = rowFilter.Replace(m.Value, this.AttributeDataColumns[index].ColumnName);
+                        rowFilter = rowFilter.Replace(m.Value, "[" + this.AttributeDataColumns[index].ColumnName + "]");
                     }
                 }
             }
@@ -471,9 +475,9 @@ namespace DalsaBex.Meridian.Analysis.Logic
                         {
                             continue;
                         }
-                        // The caption defaults to the column name, so stripping the suffix gives
-                        // the element type name used as the reference key.
-                        string reference = col.Caption.Replace(" References", null);
+                        // Stripping the suffix from the column name gives the element type name
+                        // used as the reference key.
+                        string reference = col.ColumnName.Replace(" References", null);
                         var refcollection = references.GetValue(element, null) as ProjectElement.ReferencesCollection<IElementBase>;
                         if (refcollection == null)
                         {
