@@ -242,7 +242,10 @@ namespace DalsaBex.Meridian.Analysis.Logic
 
         public void CopyTo(DocStyleCollection array, int index)
         {
-            items.CopyTo(array.items.ToArray(), index);
+            for (int i = 0; i < items.Count; i++)
+            {
+                ((IList) array)[index + i] = items[i];
+            }
         }
 
         public IEnumerator GetEnumerator()
