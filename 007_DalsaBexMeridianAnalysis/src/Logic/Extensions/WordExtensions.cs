@@ -41,7 +41,10 @@ namespace DalsaBex.Meridian.Analysis.Logic.Extensions
                     // extended one sentence at a time until its text no longer ends that way.
                     while (extractedSentenceText.EndsWith(",") | extractedSentenceText.EndsWith("i.e.", StringComparison.CurrentCultureIgnoreCase) | extractedSentenceText.EndsWith("e.g.", StringComparison.CurrentCultureIgnoreCase))
                     {
+                        var previousEnd = sentenceRange.End;
                         sentenceRange.MoveEnd(ref sentenceunit, ref unit);
+                        if (sentenceRange.End == previousEnd)
+                            break;
                         extractedSentenceText = sentenceRange.Text.Trim();
                     }
                 }
