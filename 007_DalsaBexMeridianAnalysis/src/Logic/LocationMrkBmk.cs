@@ -224,6 +224,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             {
             //the security is in the methode GetMarkType
             //it takes only the right bookmarks
+            List<word.Bookmark> lstDelete = new List<word.Bookmark>();
             System.Collections.IEnumerator Enu = wdDoc.Bookmarks.GetEnumerator();
             while (Enu.MoveNext())
                 {
@@ -237,9 +238,9 @@ namespace DalsaBex.Meridian.Analysis.Logic
                     LocationMarkStyle curmarkType = GetMarkType(bmk.Name);
                     if (curmarkType != LocationMarkStyle.Unknown)
                         {
-                        // The bookmark is deleted while the Bookmarks collection is still being
-                        // enumerated.
-                        bmk.Delete();
+                        // The bookmark is collected here and deleted after the Bookmarks
+                        // collection has been enumerated.
+                        lstDelete.Add(bmk);
                         }
                     }
                 catch (System.ArgumentException)
@@ -247,6 +248,8 @@ namespace DalsaBex.Meridian.Analysis.Logic
                     continue;
                     }
                 }
+            foreach (word.Bookmark delBmk in lstDelete)
+                delBmk.Delete();
             }
 
 
