@@ -338,15 +338,20 @@ namespace DalsaBex.Meridian.Analysis.Logic
             {
                 return null;
             } 
+            msword::XMLNode wdNewNode = null;
             try
             {
-                AddNewSectionNode(strLocationName, owdRange);
+                wdNewNode = AddNewSectionNode(strLocationName, owdRange);
             }
             catch (Exception)
             {
                 // A failed add is retried once over the range with its trailing paragraph marks
-                // trimmed. The name is returned even if that retry also fails.
-                ErrorAdd(strLocationName, owdRange);
+                // trimmed. Null is returned when no node was added.
+                wdNewNode = ErrorAdd(strLocationName, owdRange);
+            }
+            if (wdNewNode == null)
+            {
+                return null;
             }
             return strLocationName;
 		}
@@ -561,15 +566,19 @@ namespace DalsaBex.Meridian.Analysis.Logic
             else
             {// placed the selection back to where they were.
                 // With no range to select and a selection of more than two characters, the
-                // selection moves down one line without extending. This needs m_oDoc to be a
-                // Document.
-                msword::Application oword = ((msword::Document)m_oDoc).Application;
+                // selection moves down one line without extending.
+                msword::_Document wdDoc = m_oDoc as msword::Document;
+                if (wdDoc == null)
+                {
+                    wdDoc = ((msword::Range)m_oDoc).Document;
+                }
+                msword::Application oword = wdDoc.Application;
                 if (oword.Selection.Characters.Count > 2)
                 {
                     object oUnit = msword.WdUnits.wdLine;
                     object oCnt = 1;
                     object oSelect = false;
-                    ((msword::Document)m_oDoc).Application.Selection.MoveDown(ref oUnit, ref oCnt, ref oSelect);
+                    oword.Selection.MoveDown(ref oUnit, ref oCnt, ref oSelect);
                 }
             }
         }
@@ -618,7 +627,10 @@ namespace DalsaBex.Meridian.Analysis.Logic
                 else
                 {
                     // XMl nodes are based 1. ie, [1] ... [Count]
-
+                    if (nMarkIndex <= 0 || wdNodes.Count < nMarkIndex)
+                    {
+                        return null;
+                    }
                     return GetNodeID(wdNodes[nMarkIndex]);
                 }
             }
