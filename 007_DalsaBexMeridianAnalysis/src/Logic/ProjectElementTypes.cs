@@ -50,8 +50,8 @@ namespace DalsaBex.Meridian.Analysis.Logic
 
         /// <summary>
         /// Seeds an empty project with the default types, then looks the name up in the project and
-        /// falls back to the defaults. A default that is found is cloned into the project, but the
-        /// default instance itself is returned. Null means neither list has the name.
+        /// falls back to the defaults. A default that is found is cloned into the project, and the
+        /// clone is returned. Null means neither list has the name.
         /// </summary>
         internal static ElementType GetElementType(ProjectData project, string strType)
         {
@@ -69,7 +69,8 @@ namespace DalsaBex.Meridian.Analysis.Logic
 
                 if (elementType != null)
                 {
-                    project.ElementTypes.Add((ElementType)elementType.Clone());
+                    elementType = (ElementType)elementType.Clone();
+                    project.ElementTypes.Add(elementType);
                 }
             }
 
