@@ -186,7 +186,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
                     Drawing.Blip blip = graphicData.Descendants<Drawing.Blip>().FirstOrDefault();
                     if(blip == null) continue;
                     // Get the blip id
-                    string embedId = blip.Embed.Value;
+                    string embedId = blip.Embed?.Value;
                     if (embedId.IsNullOrEmpty()) continue;
                     // Get the image part
                     ImagePart imagePart = doc.MainDocumentPart.Parts.FirstOrDefault(
