@@ -135,9 +135,16 @@ namespace DalsaBex.Meridian.Analysis.View
 
         private void UserControlDataContextChangedEventHandler(object sender, DependencyPropertyChangedEventArgs e)
         {
-            // Each data context change adds another subscription and none is removed.
+            // Each data context change moves the subscription from the old view model to the new one.
+            var oldViewModel = e.OldValue as GridLayoutSelectorViewModel;
+            if (oldViewModel != null)
+            {
+                oldViewModel.PropertyChanged -= ViewModelPropertyChanged;
+            }
+
             if (ViewModel != null)
             {
+                ViewModel.PropertyChanged -= ViewModelPropertyChanged;
                 ViewModel.PropertyChanged += ViewModelPropertyChanged;
             }
         }
