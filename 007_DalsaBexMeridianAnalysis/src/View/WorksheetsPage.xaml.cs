@@ -53,9 +53,11 @@ namespace DalsaBex.Meridian.Analysis.View
         /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
         private void pageStoryboards_Loaded(object sender, RoutedEventArgs e)
         {
-            // Subscribes on every Loaded event and never unsubscribes, so if the page loads again
-            // each notice is handled once per subscription.
+            // Removes any earlier subscription before subscribing, so if the page loads again
+            // each notice is still handled only once.
+            this.ViewModel.ShowDialogNotice -= this.OnShowDialogNotice;
             this.ViewModel.ShowDialogNotice += this.OnShowDialogNotice;
+            this.ViewModel.ShowModalDialogNotice -= this.OnShowModalDialogNotice;
             this.ViewModel.ShowModalDialogNotice += this.OnShowModalDialogNotice;
         }
 
