@@ -378,6 +378,11 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
 
             try
             {
+                foreach (var existing in this.TaskArgs.PropertyMappings)
+                {
+                    existing.Column = null;
+                }
+
                 using (var package = Package.Open(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     using (var spreadsheet = SpreadsheetDocument.Open(package, new OpenSettings { AutoSave = true }))
