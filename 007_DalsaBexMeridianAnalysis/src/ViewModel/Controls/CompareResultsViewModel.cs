@@ -243,12 +243,13 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                 Results.Clear();
                 try
                 {
-                    // A failed save is ignored; the panel is already closed and the results
+                    // A failed save is reported; the panel is already closed and the results
                     // cleared.
                     App.Current.Project.Save();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    App.MainViewModel.ReportException("Save Project", ex);
                 }
             }
             else
