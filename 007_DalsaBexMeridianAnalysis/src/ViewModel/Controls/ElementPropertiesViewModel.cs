@@ -83,7 +83,11 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
             {
                 if (_elements[0].PageNum != value)
                 {
-                    SetValue(value, ()=>PageNumber);
+                    foreach (var element in _elements)
+                    {
+                        element.PageNum = value;
+                    }
+                    OnPropertyChanged(() => PageNumber);
                 }
             }
         }
@@ -96,7 +100,11 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
             { 
                 if(_elements[0].Outline.Numbering != value)
                 {
-                    SetValue(value, ()=>Numbering);
+                    foreach (var element in _elements)
+                    {
+                        element.Outline.Numbering = value;
+                    }
+                    OnPropertyChanged(() => Numbering);
                 }
             }
         }
@@ -108,7 +116,11 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
             {
                 if (_elements[0].Outline.Style != value)
                 {
-                    SetValue(value, () => Style);
+                    foreach (var element in _elements)
+                    {
+                        element.Outline.Style = value;
+                    }
+                    OnPropertyChanged(() => Style);
                 }
             }
         }
