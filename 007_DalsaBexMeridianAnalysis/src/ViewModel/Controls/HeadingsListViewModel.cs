@@ -77,6 +77,11 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
             get { return this.elements; }
             set
             {
+                if (this.elements != null)
+                {
+                    this.elements.CollectionChanged -= this.ElementsCollectionChangedHandler;
+                }
+
                 this.elements = value;
                 this.OnPropertyChanged(() => this.Elements);
                 this.InitElementViewModels();
@@ -171,9 +176,14 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
             var project = this.MainViewModel.TheApp.Project;
             foreach (var title in titles)
             {
-                // Every title is added at the same index, which is not advanced, so where several
-                // headings end up depends on how AddNew treats that index.
+                // AddNew puts the heading after the element at index, and the index is advanced
+                // past it, so each title goes in after the one added before it.
                 var newElement = project.AddNew(project.Data.ElementTypes.DefaultOutlineType.Name, index, null);
+                if (index > -1)
+                {
+                    index++;
+                }
+
                 // The view model list is not touched here; the new element shows up through the
                 // collection change handler if Elements is the list AddNew adds to.
                 newElement.Text = title;
@@ -199,8 +209,8 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
 
             if (this.Elements != null)
             {
-                // The handler is attached to each new collection, but the previous collection, if
-                // any, is never detached from it here.
+                // The handler is attached to each new collection; the previous collection, if
+                // any, is detached from it in the Elements setter.
                 this.Elements.CollectionChanged += this.ElementsCollectionChangedHandler;
             }
 
@@ -218,8 +228,8 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
         /// </param>
         protected void ElementsCollectionChangedHandler(object sender, NotifyCollectionChangedEventArgs e)
         {
-            // Only Add, Remove and Move are handled; a Reset or Replace leaves the view models out
-            // of step until Elements is assigned again.
+            // Add, Remove, Move, Replace and Reset are handled; a Reset rebuilds the view models
+            // from the element list.
             switch (e.Action)
             {
                 case NotifyCollectionChangedAction.Add:
@@ -254,6 +264,27 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                     // Move uses the element list's indexes directly, so the two lists must be in
                     // the same order.
                     this.ElementViewModels.Move(e.OldStartingIndex, e.NewStartingIndex);
+                    break;
+
+                case NotifyCollectionChangedAction.Replace:
+                    for (int i = 0; i < e.NewItems.Count; i++)
+                    {
+                        var replacement = e.NewItems[i] as ProjectElement;
+                        this.ElementViewModels[e.NewStartingIndex + i] = new ElementViewModel(replacement, this.MainViewModel);
+                    }
+
+                    break;
+
+                case NotifyCollectionChangedAction.Reset:
+                    this.ElementViewModels.Clear();
+                    if (this.elements != null)
+                    {
+                        foreach (var element in this.elements)
+                        {
+                            this.ElementViewModels.Add(new ElementViewModel(element, this.MainViewModel));
+                        }
+                    }
+
                     break;
             }
         }
