@@ -100,7 +100,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
             get
             {
                 // Falls back to true when there is no shared value across the selection.
-                return SharedValueHelper.GetSharedValue(elements, item => item.Outline.IsNumberingReadOnly, true);
+                return SharedValueHelper.GetSharedValue(elements, item => !item.Outline.IsNumberingReadOnly, true);
             }
         }
 
