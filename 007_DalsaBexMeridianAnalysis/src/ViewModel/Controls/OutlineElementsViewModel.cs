@@ -668,10 +668,10 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                         x => x.ID == refnode.ID)?.InitReferences();
 
 
-                    // Each item goes in at the same index + 1. Every later item therefore lands
-                    // before the one pasted just before it, so the requirement order is reversed.
+                    // Each item goes in just after the one pasted before it, so the requirement
+                    // order is kept.
                     if (index > -1)
-                        model.Insert(index + 1, el);
+                        model.Insert(++index, el);
                     else
                         model.Add(el);
                 }
