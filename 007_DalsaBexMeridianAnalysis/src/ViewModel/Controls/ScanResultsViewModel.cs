@@ -347,7 +347,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
 
         /// <summary>
         /// On success the panel closes and results are dropped before saving; a failed save is
-        /// ignored, leaving results already cleared.
+        /// reported to the user, with results already cleared.
         /// </summary>
         private void AnalyzeResultsProcessorTaskCompleted(IQueuedTask queuedTask)
         {
@@ -359,7 +359,10 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
                 { 
                     App.Current.Project.Save();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    App.MainViewModel.ReportException("Save Project", ex);
+                }
             }
             else
             {
