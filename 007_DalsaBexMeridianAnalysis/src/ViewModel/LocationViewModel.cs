@@ -81,10 +81,12 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         /// <returns>Shallow copy of the current object instance</returns> 
         public virtual LocationViewModel Copy()
         {
-            // MemberwiseClone shares the lazily built command instances with the copy. Those
-            // commands were built over the original instance, so running them on the copy browses
-            // or removes the original.
-            return (LocationViewModel)MemberwiseClone();
+            // MemberwiseClone shares the lazily built command instances with the copy. They are
+            // cleared on the copy so that its commands are built over the copy itself.
+            var copy = (LocationViewModel)MemberwiseClone();
+            copy.browseCommand = null;
+            copy.removeCommand = null;
+            return copy;
         }
 
         /// <summary>
