@@ -181,9 +181,9 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
 
         public RfpElementViewModel ActiveElement
         {
-            // Reads the shared requirements field directly, so ProjectElements must have been
-            // accessed first; otherwise the field is null.
-            get { return projectElementsViewModel.SelectedItem as RfpElementViewModel; }
+            // Reads the shared requirements through ProjectElements, which looks them up on the
+            // analyze page when they were not read before.
+            get { return ProjectElements.SelectedItem as RfpElementViewModel; }
             set
             {
                 // Returning on an equal value avoids a redundant change notification.
