@@ -21,20 +21,12 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         private bool isInitializing;
         private RelayCommand browseOutlineTemplateCommand;
         /// <summary>
-        /// The settings objects are read once at construction; CancelChanges reloads the page
-        /// values from these same instances.
+        /// The general settings object is read once at construction; CancelChanges reloads the
+        /// page values from this same instance, and the element types and attributes from the
+        /// settings as they are then.
         /// </summary>
         private readonly SettingsGeneral generaloptions = Settings.Default.General;
         private string outlineTemplate;
-        /// <summary>
-        /// Only outline element types are kept here; other categories are merged back in by
-        /// SaveChanges.
-        /// </summary>
-        private readonly ElementTypeCollection elementtypes = new ElementTypeCollection(
-                Settings.Default.ElementTypes
-                        .Where(x => x.Category == DataTypeCategory.OutlineHeading));
-
-        private readonly ElementAttributeCollection attributes = Settings.Default.Attributes;
         private ElementTypesEditorViewModel elementTypesViewModel;
         private AttributesEditorViewModel attributesViewModel;
         private bool includeAnnotations;
@@ -237,13 +229,15 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
             // alone.
             includeAnnotations = generaloptions.IncludeAnnotations;
             includeWorksheetContent = generaloptions.IncludeWorksheetContent;
+            OnPropertyChanged(() => IncludeAnnotations);
+            OnPropertyChanged(() => IncludeWorksheetContent);
         }
 
         private void InitializeElementTypes()
         {
             ElementTypesViewModel.ElementTypes = new ElementTypeCollection();
 
-            Array.ForEach(elementtypes.ToArray(), item =>
+            Array.ForEach(Settings.Default.ElementTypes.ToArray(), item =>
             {
                 if (item.Category != DataTypeCategory.OutlineHeading) return;
                 // Edits go to a clone, so Settings stay untouched until SaveChanges; cancelling
@@ -264,7 +258,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         private void InitializeAttributes()
         {
             var attcollection = new ElementAttributeCollection();
-            Array.ForEach(attributes.ToArray(), item =>
+            Array.ForEach(Settings.Default.Attributes.ToArray(), item =>
                 {
                     if (item.Category != DataTypeCategory.OutlineHeading) return;
                     var attribute = (ElementAttribute) item.Clone();
