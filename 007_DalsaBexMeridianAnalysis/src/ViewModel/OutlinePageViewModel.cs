@@ -489,7 +489,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         {
             get
             {
-                return true;
+                return App.Current.IsProjectOpen && outlineElementsViewModel != null;
             }
         }
 
@@ -497,7 +497,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         {
             get
             {
-                return true;
+                return App.Current.IsProjectOpen && outlineElementsViewModel != null;
             }
         }
 
