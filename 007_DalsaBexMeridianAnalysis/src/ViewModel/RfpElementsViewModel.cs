@@ -437,9 +437,11 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
                     break;
                 case System.Collections.Specialized.NotifyCollectionChangedAction.Move:
                     break;
-                // Reset rebuilds all view models but does not reattach the per-element change
-                // handlers.
+                // Reset rebuilds all view models and reattaches the per-element change
+                // handlers to the current elements.
                 case System.Collections.Specialized.NotifyCollectionChangedAction.Reset:
+                    RemovePropertyChangingHandler(Elements.ToList());
+                    AddPropertyChangingHandler(Elements.ToList());
                     InitElementViewModels();
                     break;
                 default:
