@@ -336,7 +336,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
             // item, only the bound Storyboard opens.
             if (sender == null || !(sender is Storyboard))
             {
-                foreach (var storyboard in SelectedItems)
+                foreach (var storyboard in SelectedItems ?? Enumerable.Empty<Storyboard>())
                 {
                     storyboard.Open();
                 }
