@@ -84,7 +84,7 @@ namespace DalsaBex.Meridian
         /// Cache keyed by property name: Item1 is the last known value, Item2 the last validation
         /// message (null when the value was set but not yet validated).
         /// </summary>
-        readonly Dictionary<string, Tuple<object, string>> propValuesErrors = new Dictionary<string, Tuple<object, string>>();
+        Dictionary<string, Tuple<object, string>> propValuesErrors = new Dictionary<string, Tuple<object, string>>();
         private bool isValid = true;
 
         /// <summary>
@@ -151,9 +151,8 @@ namespace DalsaBex.Meridian
                 error = errors.First().ErrorMessage;
             }
 
-            // IsValid reflects only the property validated last, so validating a valid property
-            // after an invalid one sets it back to true.
-            IsValid = errors.IsNullOrEmpty();
+            // IsValid is true only when this property and every other cached property are valid.
+            IsValid = errors.IsNullOrEmpty() && propValuesErrors.Where(p => p.Key != propertyName).All(p => string.IsNullOrEmpty(p.Value.Item2));
 
             // Stores the message next to the value so Error can report all properties validated so
             // far.
@@ -355,9 +354,11 @@ namespace DalsaBex.Meridian
         /// <filterpriority>2</filterpriority>
         public virtual object Clone()
         {
-            // Shallow copy: the clone shares the error cache, parent collection and memento, and
-            // its ID equals the source's.
-            return MemberwiseClone();
+            // Shallow copy: the clone gets its own copy of the error cache, shares the parent
+            // collection and memento, and its ID equals the source's.
+            var clone = (BaseEntity<T>)MemberwiseClone();
+            clone.propValuesErrors = new Dictionary<string, Tuple<object, string>>(propValuesErrors);
+            return clone;
         }
 
         /// <summary>
