@@ -210,14 +210,14 @@ namespace DalsaBex.Meridian
             const RegexOptions opt = RegexOptions.IgnoreCase;
             var strPattern = new StringBuilder();
             StringBuilder strNegWords = null;
-            var specialChar = new[]{'[', ']', '\\', '^', '$', '.', '|',
+            var specialChar = new[]{'\\', '[', ']', '^', '$', '.', '|',
                                     '?', '*', '+', '(', ')'};
 
             try
             {
                 // Regex metacharacters are escaped first so user text is matched literally;
-                // backslash is in the list after '[' and ']', so their added backslashes get
-                // doubled by the later pass.
+                // backslash is first in the list, so the backslashes added for other characters
+                // are not doubled.
                 search = specialChar.Aggregate(search, (current, c) => current.Replace(c.ToString(CultureInfo.InvariantCulture), "\\" + c.ToString()));
                 // Keywords are rewritten to operators: "not " to '!', " and " to '&', " or " to
                 // '|'. Lowercasing means only lowercase keywords count after this line, and '|'
@@ -225,8 +225,8 @@ namespace DalsaBex.Meridian
                 search = search.ToLower().Replace("not ", "!").Replace(" and ", "&").Replace(" or ", "|");
 
                 // Captures a negated word with its leading whitespace; a '!' at the very start of
-                // the query has no preceding whitespace and is not matched.
-                const string strNotWord = @"(?<notwords>\s+!+s*[\S]+)";
+                // the query is matched as well.
+                const string strNotWord = @"(?<notwords>(?:^|\s+)!+s*[\S]+)";
 
                 if (Regex.IsMatch(search, strNotWord, opt))
                 {
