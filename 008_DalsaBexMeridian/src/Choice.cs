@@ -71,14 +71,12 @@ namespace DalsaBex.Meridian
         #endregion
 
         /// <summary>
-        /// The hash mixes Text with Value, so two choices that Equals calls equal can hash
-        /// differently when their texts differ.
+        /// The hash uses Value only, so two choices that Equals calls equal hash
+        /// the same even when their texts differ.
         /// </summary>
         public override int GetHashCode()
         {
-            int textHash = Text == null ? 0 : Text.GetHashCode();
-            int valueHash = Value.GetHashCode();
-            return textHash ^ valueHash;
+            return Value.GetHashCode();
         }
     }
 }
