@@ -8,13 +8,15 @@ namespace DalsaBex.Meridian
     public class DynamicEntityTypeDescriptionProvider : TypeDescriptionProvider
     {
         public DynamicEntityTypeDescriptionProvider(Type t)
+            : base(TypeDescriptor.GetProvider(t))
         {
         }
 
         public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
         {
-            // Returns a new, empty DynamicEntity for the type on every request, regardless of the
-            // instance passed in.
+            // For an instance, the parent provider's descriptor for that instance is returned;
+            // otherwise a new, empty DynamicEntity for the type.
+            if (instance != null) return base.GetTypeDescriptor(objectType, instance);
             return (ICustomTypeDescriptor)Activator.CreateInstance(typeof(DynamicEntity<>).MakeGenericType(objectType));
         }
     }
@@ -67,7 +69,7 @@ namespace DalsaBex.Meridian
 
         public EventDescriptorCollection GetEvents(Attribute[] attributes)
         {
-            return TypeDescriptor.GetEvents(this, attributes);
+            return TypeDescriptor.GetEvents(this, attributes, true);
         }
 
         public EventDescriptorCollection GetEvents()
