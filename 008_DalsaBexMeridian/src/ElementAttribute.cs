@@ -402,7 +402,7 @@ namespace DalsaBex.Meridian
             System.Text.RegularExpressions.Regex regEx = new System.Text.RegularExpressions.Regex("^[0-9]{0,5}%$");
             if (regEx.IsMatch(currentValue))
                 return currentValue;
-            return FormatNumberValue(currentValue) + "%";
+            return FormatNumberValue(currentValue.TrimEnd('%')) + "%";
         }
 
         protected string FormatDateTimeValue(string currentValue)
