@@ -106,7 +106,7 @@ namespace DalsaBex.Meridian
         [XmlIgnore]
         public bool IsNumberingReadOnly
         {
-            get { return CanUpdateNumbering(); }
+            get { return !CanUpdateNumbering(); }
         }
 
         #endregion
