@@ -323,6 +323,7 @@ namespace DalsaBex.Meridian
             catch (Exception ex)
             {
                 System.Diagnostics.Trace.TraceWarning("Error saving project to XML: {0}", ex.ToString());
+                throw;
             }
         }
         /// <summary>
@@ -395,7 +396,8 @@ namespace DalsaBex.Meridian
                     foreach (ElementAttribute refattr in pelem.Attributes.Where(attr => attr.DataType == ElementAttributeCollection.DataTypes.Reference && !attr.Value.IsNullOrEmpty()))
                     {
                         // sample: "GUID1;GUID2"
-                        pelem.ReferenceIds.AddRange(refattr.Value.Split(';').Select(s => new Guid(s)));
+                        Guid refId;
+                        pelem.ReferenceIds.AddRange(refattr.Value.Split(';').Where(s => Guid.TryParse(s, out refId)).Select(s => new Guid(s)));
                     }
                     // remove reference attributes
                     for (int i = pelem.Attributes.Count - 1; i > -1; i--)
