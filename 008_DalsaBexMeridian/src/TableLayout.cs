@@ -39,6 +39,8 @@ public class TableLayout : BaseEntity<TableLayout> {
         filter = layout.filter;
         sortDir = layout.SortDirection;
         strSort = layout.SortColumn;
+        strGroupCol = layout.GroupColumn;
+        groupSortDir = layout.GroupSortDirection;
         strControl = layout.ControlName;
         foreach( var c in layout.ColumnDispaly )
             ColumnDispaly.Add( c );
