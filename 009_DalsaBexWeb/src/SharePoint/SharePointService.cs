@@ -85,9 +85,10 @@ namespace DalsaBex.Web.SharePoint
                 return results;
             try
             {
-                // LoadQuery alone sends no request and no ExecuteQuery follows here, so the
-                // returned webs are not filled from the server.
+                // LoadQuery alone sends no request, so ExecuteQuery fills the returned webs
+                // from the server.
                 IEnumerable<Web> webs = this.Context.LoadQuery(this.Context.Web.Webs);
+                this.Context.ExecuteQuery();
                 return webs.ToList();
             }
             catch (Exception)
@@ -535,6 +536,7 @@ namespace DalsaBex.Web.SharePoint
         {
             // cast to fieldchoice to get the possible options
             FieldChoice fldchoice = this.Context.CastTo<FieldChoice>(field);
+            this.Context.Load(fldchoice, f => f.Choices);
             this.Context.ExecuteQuery();
             return fldchoice.Choices;
         }
@@ -788,14 +790,14 @@ namespace DalsaBex.Web.SharePoint
             try
             {
                 // Resolving the existing file fails when the destination does not exist yet, so
-                // the catch uploads to the URL as given for new files; the stream may be partly
+                // the catch uploads to the path of the URL for new files; the stream may be partly
                 // consumed by the first attempt.
                 var fileToUpload = this.GetFile(destination);
                 Microsoft.SharePoint.Client.File.SaveBinaryDirect(this.Context, fileToUpload.ServerRelativeUrl, file, overwrite);
             }
             catch
             {
-                Microsoft.SharePoint.Client.File.SaveBinaryDirect(this.Context, destination.OriginalString, file, overwrite);
+                Microsoft.SharePoint.Client.File.SaveBinaryDirect(this.Context, destination.IsAbsoluteUri ? destination.LocalPath : destination.OriginalString, file, overwrite);
             }
         }
 
@@ -877,10 +879,9 @@ namespace DalsaBex.Web.SharePoint
                 foreach (IDictionary<string, object> resultrow in (IEnumerable<IDictionary<string, object>>)resultTable.ResultRows)
                 {
                     object filesizeobject;
-                    // Rows without a Size value or with size 0 are dropped; the cast assumes Size
-                    // arrives boxed as an int, otherwise it throws and aborts the whole
-                    // conversion.
-                    if (!resultrow.TryGetValue("Size", out filesizeobject) || (int)(filesizeobject) == 0)
+                    // Rows without a Size value or with size 0 are dropped; Size is converted
+                    // whatever integer type it arrives boxed as.
+                    if (!resultrow.TryGetValue("Size", out filesizeobject) || Convert.ToInt64(filesizeobject) == 0)
                         continue;
 
                     if (resultrow.TryGetValue("Path", out path))
