@@ -68,8 +68,8 @@ namespace DalsaBex.Web.SharePoint
     #region protected methods
 
     /// <summary>
-    /// Returns the first node whose address is a case-insensitive prefix of the target, so a
-    /// shorter sibling address can match ahead of the intended one.
+    /// Returns the first node whose address is a case-insensitive prefix of the target, ending on
+    /// a path segment boundary.
     /// </summary>
     protected TreeNode FindNodeInPath(TreeNodeCollection nodes, Uri uriFull)
     {
@@ -78,8 +78,11 @@ namespace DalsaBex.Web.SharePoint
       string uriTest = uriFull.AbsoluteUri;
       for (int i = 0; i < nodes.Count; i++)
       {
-        uri = GetNodePath(nodes[i]).AbsoluteUri;
-        if (uriTest.StartsWith(uri, true, CultureInfo.CurrentCulture)) return nodes[i];
+        Uri nodeUri = GetNodePath(nodes[i]);
+        if (nodeUri == null) continue;
+        uri = nodeUri.AbsoluteUri;
+        if (uriTest.StartsWith(uri, true, CultureInfo.CurrentCulture) && (uriTest.Length == uri.Length ||
+          uri.EndsWith("/") || uriTest[uri.Length] == '/')) return nodes[i];
       }
       return null;
     }
@@ -206,7 +209,7 @@ namespace DalsaBex.Web.SharePoint
           {
             wssService.Context.Load(wssService.Context.Site, item => item.ServerRelativeUrl, item => item.Url);
             wssService.Context.ExecuteQuery();
-            return new Uri(Path.Combine(wssService.Context.Site.Url, web.ServerRelativeUrl));
+            return new Uri(new Uri(wssService.Context.Site.Url), web.ServerRelativeUrl);
           }
           catch (Exception)
           {
