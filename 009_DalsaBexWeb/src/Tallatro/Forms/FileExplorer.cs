@@ -58,11 +58,11 @@ namespace DalsaBex.Web.Tallatro.Forms
             {
                 if (this.SelectedItems.Count > 0)
                 {
+                    this.m_selectedFiles = new List<FileBO>();
                     foreach (ListViewItem fi in this.SelectedItems)
                     {
-                        // Items are appended to the stored list on every read and nothing clears
-                        // it, so each read returns the earlier entries plus the current selection
-                        // again.
+                        // The stored list is rebuilt on every read, so each read returns only
+                        // the current selection.
                         this.m_selectedFiles.Add(fi.Tag as FileBO);
                     }
                 }
