@@ -68,6 +68,7 @@ namespace DalsaBex.Web.Tallatro.Forms {
 				return;
 			}
 
+			Nodes.Clear();
 			m_nodeDict = new Dictionary<string, TreeNode>();
 
 			TreeNode rootNode;
@@ -271,6 +272,7 @@ namespace DalsaBex.Web.Tallatro.Forms {
 
 			// An empty or cancelled label discards the placeholder node and creates nothing.
 			if( String.IsNullOrEmpty(e.Label) ) {
+				LabelEdit = false;
 				Nodes.Remove(e.Node);
 				return;
 			}
