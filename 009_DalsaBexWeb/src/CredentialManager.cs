@@ -317,8 +317,10 @@ namespace DalsaBex.Web
                         case HttpStatusCode.Unauthorized:
                             //Browser .. You're not logged in so log in and try again.
                             strRealm = GetResponseRealm(response);
+                            response.Close();
                             return false;
                         case HttpStatusCode.Forbidden:
+                            response.Close();
                             //Wenn das Verzeichnis von der HTML-Seite verboten ist (kein Zugriff) so ist automatisch ein Zugriff durch die Klasse möglich.
                             return true;
                         case HttpStatusCode.NotFound: //Fehlerbehandlung wird nach oben weitergegeben
