@@ -109,9 +109,9 @@ namespace DalsaBex.Web
             }
             // find the common path
             szCommonFilePath = szFilePath2;
-            // Starts two components past the matching one and appends the rest of path 1 to the
+            // Starts one component past the matching one and appends the rest of path 1 to the
             // whole of path 2.
-            for (i1 += 2; i1 < comps1.Length; ) szCommonFilePath = System.IO.Path.Combine(szCommonFilePath, comps1[i1++]);
+            for (i1 += 1; i1 < comps1.Length; ) szCommonFilePath = System.IO.Path.Combine(szCommonFilePath, comps1[i1++]);
 
             return szCommonFilePath;
         }
