@@ -103,6 +103,14 @@ namespace  DalsaBex.Web.SharePoint
                 lstWebCollection.AddRange(from XmlNode matchingNode in RunXPathQuery(xmlNodeWebCollection, "//sp:Web")
                                           select new Services.Web(matchingNode));
             }
+            catch (WebException wex)
+            {
+                // Authorization failures are rethrown, as in WebsGetAllSubWebCollection.
+                var response = wex.Response as HttpWebResponse;
+                if (response != null && (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.Forbidden))
+                    throw;
+                MethodBase.GetCurrentMethod();
+            }
             catch (Exception )
             {
                 MethodBase.GetCurrentMethod();
