@@ -215,6 +215,20 @@ namespace DalsaBex.Tests
         }
 
         [Fact]
+        public void RecentProjectOpenedAgainMovesToTheTopOfTheSavedList()
+        {
+            string bid = Project("Bid"), offer = Project("Offer");
+            Program.OpenProject(bid);
+            Click("closeProjToolStripMenuItem");
+            Program.OpenProject(offer);
+            Click("closeProjToolStripMenuItem");
+
+            WinApp.Field<ToolStripMenuItem>(m_ui, "recentProjectsToolStripMenuItem").DropDownItems[1].PerformClick();
+
+            Assert.Equal(new[] { bid, offer }, Settings.Default.MruList.Cast<string>().Take(2));
+        }
+
+        [Fact]
         public void SaveWritesTheProjectFileAndTheChangedDocuments()
         {
             string file = Project("Bid", "Scope", "Schedule");
