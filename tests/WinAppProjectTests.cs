@@ -315,6 +315,16 @@ namespace DalsaBex.Tests
         }
 
         [Fact]
+        public void DocumentInAFolderBesideTheProjectFolderIsListedByItsFullPath()
+        {
+            Program.OpenProject(Project("Bid"));
+            // The folder's name begins with the project folder's name.
+            string annex = Path.Combine(m_folder + " old", "Annex.docx");
+
+            Assert.Equal(annex, Program.Project.Files.Add(annex, ProjectDataFileType.Document, null).Url);
+        }
+
+        [Fact]
         public void ImportCopiesWordDocumentsConvertsTextThroughWordAndReportsTheMissingAcrobat()
         {
             string file = Project("Bid");
