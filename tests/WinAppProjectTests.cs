@@ -315,6 +315,18 @@ namespace DalsaBex.Tests
         }
 
         [Fact]
+        public void DocumentWhoseNameEndsAnOpenDocumentsNameOpensInItsOwnTab()
+        {
+            Program.OpenProject(Project("Bid"));
+            ProjectDataFile old = Program.Project.Files.Add(Docx("Old Tender.docx", "Old scope"), ProjectDataFileType.Document, null);
+            ProjectDataFile tender = Program.Project.Files.Add(Docx("Tender.docx", "Scope"), ProjectDataFileType.Document, null);
+            Program.Project.OpenFile(old);
+
+            Assert.Equal("Scope\r", Text(Program.Project.OpenFile(tender)));
+            Assert.Equal(new[] { "Old Tender.docx", "Tender.docx" }, Tabs().Select(t => t.Text));
+        }
+
+        [Fact]
         public void DocumentInAFolderBesideTheProjectFolderIsListedByItsFullPath()
         {
             Program.OpenProject(Project("Bid"));
