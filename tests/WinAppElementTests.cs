@@ -256,6 +256,11 @@ namespace DalsaBex.Tests
             OutlineMenu("cmuOutlineMoveDown");
             Assert.Equal(new[] { "Schedule", "Scope", "The offeror shall submit a plan.", "Price" }, Elements.Select(e => e.Text));
             Assert.Equal(Elements.Select(e => e.Text), OutlineTexts());
+            // The move shortcuts with no row selected move nothing.
+            SelectInOutline();
+            Click(Outline, "cmuOutlineMoveDown");
+            Click(Outline, "cmuOutlineMoveUp");
+            Assert.Equal(new[] { "Schedule", "Scope", "The offeror shall submit a plan.", "Price" }, OutlineTexts());
 
             SelectInOutline(1, 2);
             Click(m_ui.OutlinePane, "tpbIndent");
