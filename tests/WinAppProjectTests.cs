@@ -126,6 +126,21 @@ namespace DalsaBex.Tests
             Assert.Equal("Offer", ProjectData.LoadFromFile(Path.Combine(m_folder, "Offers", "Offer", "Offer.mpml")).Title);
             Assert.Equal("Offer - Meridian", m_ui.Text);
             Assert.Equal("Offer.docx", Tabs().Single().Text);
+
+            // A location typed by hand is where the project is made.
+            Dialogs.Click<CommandBox>("pbYes");
+            Dialogs.Answer<NewProjectDialog>(f =>
+            {
+                f.Find<TextBox>("edFile").Focus();
+                f.Find<TextBox>("edFile").Text = Docx("Bid.docx", "Scope");
+                ComboBox location = f.Find<ComboBox>("cbProjLocation");
+                location.Focus();
+                location.SelectedItem = m_folder;
+                location.Text = Path.Combine(m_folder, "Bids");
+                f.Find<Button>("pbOK").PerformClick();
+            });
+            Click("newToolStripMenuItem");
+            Assert.Equal("Bid", ProjectData.LoadFromFile(Path.Combine(m_folder, "Bids", "Bid.mpml")).Title);
         }
 
         [Fact]
