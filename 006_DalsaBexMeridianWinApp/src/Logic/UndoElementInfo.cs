@@ -85,7 +85,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                     // backward while it sits on "\r", before the span is marked again.
                     tmpRange.MoveEndWhile(ref cr, ref count);
                     LocationMark.Add(BaseElement.ElementID, tmpRange, new Guid(BaseElement.FileId));
-                    Program.Project.SetHilight(BaseElement, !Program.Project.Data.HilightElements);
+                    Program.Project.SetHilight(BaseElement, Program.Project.Data.HilightElements);
                 }
             }
 
