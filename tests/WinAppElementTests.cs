@@ -308,10 +308,13 @@ namespace DalsaBex.Tests
             OutlineMenu("cmuOutlineDelete");
             Assert.Equal(new[] { added[2] }, Elements);
 
-            // One undo brings back both elements of the delete, with their marks.
+            // One undo brings back both elements of the delete, with their marks, highlighted as
+            // the project's setting says.
             Click(m_ui, "undoToolStripMenuItem");
             Assert.Equal(added, Elements);
             Assert.Equal(Paragraphs.Take(3), Elements.Select(MarkText));
+            Assert.All(Elements, e => Assert.Equal(Word.WdLineStyle.wdLineStyleSingle,
+                ((Word.Range)new LocationMark(m_doc, e.ElementID).GetRange()).Borders[Word.WdBorderType.wdBorderTop].LineStyle));
             Click(m_ui, "redoToolStripMenuItem");
             Assert.Equal(new[] { added[2] }, Elements);
             Click(m_ui, "undoToolStripMenuItem");
