@@ -760,17 +760,20 @@ namespace DalsaBex.Meridian.WinApp.Logic
             //delete all hidden marks
             Word.Bookmarks wdBookmarks = wdDoc.Bookmarks;
             LocationMarkStyle markType;
+            List<Word.Bookmark> marks = new List<Word.Bookmark>();
             foreach (Word.Bookmark bookmark in wdBookmarks)
             {
                 try
                 {
                     markType = GetMarkType(bookmark.Name);
                     if (markType != LocationMarkStyle.Unknown)
-                        bookmark.Delete();
+                        marks.Add(bookmark);
                 }
                 catch (ArgumentException)
                 { }
             }
+            foreach (Word.Bookmark bookmark in marks)
+                bookmark.Delete();
         }
 
         /// <summary>
