@@ -84,6 +84,12 @@ namespace DalsaBex.Meridian.Analysis.View
 
         private void thisControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            var oldViewModel = e.OldValue as RfpElementsViewModel;
+            if (oldViewModel != null)
+            {
+                oldViewModel.ShowDialogNotice -= OnShowDialogNotice;
+                oldViewModel.PropertyChanged -= RfpElements_PropertyChanged;
+            }
             if (e.NewValue != null)
             {
                 // The cast throws if the data context is anything other than an
@@ -92,8 +98,9 @@ namespace DalsaBex.Meridian.Analysis.View
                 viewModel.ShowDialogNotice += OnShowDialogNotice;
                 viewModel.PropertyChanged += RfpElements_PropertyChanged;
 
-                // The handler is added again for every non-null data context, so the columns can
-                // be rebuilt more than once for one attribute change.
+                // Any earlier subscription is removed first, so the columns are rebuilt once for
+                // one attribute change.
+                App.Current.Project.Attributes.CollectionChanged -= ProjectAttributesCollectionChangedEventHandler;
                 App.Current.Project.Attributes.CollectionChanged += ProjectAttributesCollectionChangedEventHandler;
             }
         }
