@@ -41,6 +41,9 @@ namespace DalsaBex.Meridian.Analysis.View
         /// <param name="e">The <see cref="System.Windows.DependencyPropertyChangedEventArgs"/> instance containing the event data.</param>
         private void OutlinePage_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            var oldViewModel = e.OldValue as OutlinePageViewModel;
+            if (oldViewModel != null)
+                oldViewModel.OutlineElementsVM.ShowDialogNotice -= OnShowDialogNotice;
             var viewModel = e.NewValue as OutlinePageViewModel;
             if (viewModel != null)
                 viewModel.OutlineElementsVM.ShowDialogNotice += OnShowDialogNotice;
