@@ -22,6 +22,12 @@ namespace DalsaBex.Meridian.Analysis.View.Controls
 
     private void DataContextChangedEventHandler(object sender, DependencyPropertyChangedEventArgs e)
     {
+      CompareResultsViewModel oldVm = e.OldValue as CompareResultsViewModel;
+      if (oldVm != null)
+      {
+        oldVm.ShowDialogNotice -= OnShowDialogNotice;
+        oldVm.ShowModalDialogNotice -= OnShowModalDialogNotice;
+      }
       if (e.NewValue == null)
       {
         return;
@@ -30,7 +36,7 @@ namespace DalsaBex.Meridian.Analysis.View.Controls
       // Throws if the new DataContext is not a CompareResultsViewModel.
       CompareResultsViewModel vm = (CompareResultsViewModel)e.NewValue;
 
-      // Handlers are added on every DataContext change and never removed from an earlier view
+      // Handlers are added on every DataContext change and removed above from the earlier view
       // model.
       vm.ShowDialogNotice +=
         new EventHandler<NotificationEventArgs<object>>(OnShowDialogNotice);
