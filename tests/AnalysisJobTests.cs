@@ -313,6 +313,16 @@ namespace DalsaBex.Tests
                                  document.MainDocumentPart.Document.Descendants<W.DataBinding>().Select(b => b.XPath.Value));
                     Assert.Equal("Our summary.", new WorksheetDataContext().GetOutlineContent(document).ContentElements.Single().InnerText);
                 }
+                // A picture linked rather than embedded is read with the outline, with no image of its own.
+                using (var stream = new MemoryStream())
+                using (WordprocessingDocument document = WordprocessingDocument.Create(stream, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+                {
+                    document.AddMainDocumentPart().Document = new W.Document(new W.Body(Control("XRS_*Summary", new W.Paragraph(new W.Run(new W.Drawing(
+                        new DocumentFormat.OpenXml.Drawing.Wordprocessing.Inline(new DocumentFormat.OpenXml.Drawing.Graphic(new DocumentFormat.OpenXml.Drawing.GraphicData(
+                            new DocumentFormat.OpenXml.Drawing.Pictures.Picture(new DocumentFormat.OpenXml.Drawing.Pictures.BlipFill(
+                                new DocumentFormat.OpenXml.Drawing.Blip { Link = "rId9" })))))))))));
+                    Assert.Empty(new WorksheetDataContext().GetOutlineContent(document).MediaParts);
+                }
             }
             finally
             {
