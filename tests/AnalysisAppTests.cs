@@ -273,10 +273,12 @@ namespace DalsaBex.Tests
                 Assert.Equal(elementTypes.Where(t => t.Category == DataTypeCategory.OutlineHeading).Select(t => t.Name),
                              savedTypes.Where(t => t.Category == DataTypeCategory.OutlineHeading).Select(t => t.Name));
 
-                // Cancel shows the saved template again.
+                // Cancel shows the saved template and attributes again.
                 worksheets.StoryboardTemplate = @"C:\Other.dotx";
                 worksheets.CancelChanges();
                 Assert.Equal(@"C:\Templates\Worksheet.dotx", worksheets.StoryboardTemplate);
+                outline.CancelChanges();
+                Assert.NotNull(outline.AttributesViewModel.AttributeCollection.GetByName("Reviewer", DataTypeCategory.OutlineHeading));
             }
             finally
             {
