@@ -3,6 +3,7 @@ using System.Linq;
 using DalsaBex.Meridian;
 using DalsaBex.Meridian.Analysis;
 using DalsaBex.Meridian.Analysis.ViewModel;
+using DalsaBex.Meridian.Analysis.ViewModel.Controls;
 using Xunit;
 
 namespace DalsaBex.Tests
@@ -72,6 +73,22 @@ namespace DalsaBex.Tests
 
             details.ActiveElements = new List<RfpElement>();
             Assert.Null(details.Attributes);
+        }
+
+        [Fact]
+        public void ElementPropertiesSetThePageNumberNumberingAndStyleOfAllSelectedElements()
+        {
+            var first = new ProjectElement { Text = "Introduction" };
+            var second = new ProjectElement { Text = "Approach" };
+            var properties = new ElementPropertiesViewModel(new List<ProjectElement> { first, second });
+
+            properties.PageNumber = 3;
+            properties.Numbering = "1.1";
+            properties.Style = "Heading 2";
+
+            Assert.Equal(new[] { 3, 3 }, new[] { first, second }.Select(e => e.PageNum));
+            Assert.Equal(new[] { "1.1", "1.1" }, new[] { first, second }.Select(e => e.Outline.Numbering));
+            Assert.Equal(new[] { "Heading 2", "Heading 2" }, new[] { first, second }.Select(e => e.Outline.Style));
         }
     }
 }
