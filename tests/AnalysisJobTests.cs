@@ -188,6 +188,17 @@ namespace DalsaBex.Tests
             Assert.Equal(new[] { "3.1", "3.3" }, imported.Select(e => e.Location));
             Assert.Equal("Ann", imported[0].Attributes.GetByName("Owner", DataTypeCategory.RfpElement).Value);
             Assert.All(imported, e => Assert.Equal(file.FileId.ToString(), e.FileId));
+
+            // Another sheet maps only the headers found on it.
+            using (SpreadsheetDocument document = SpreadsheetDocument.Open(file.FullPath, true))
+            {
+                WorksheetPart notes = document.WorkbookPart.AddNewPart<WorksheetPart>();
+                notes.Worksheet = new S.Worksheet(new S.SheetData(new S.Row(new S.Cell { CellReference = "B1", DataType = S.CellValues.InlineString,
+                                                                                        InlineString = new S.InlineString(new S.Text("Text")) }) { RowIndex = 1 }));
+                document.WorkbookPart.Workbook.Sheets.Append(new S.Sheet { Id = document.WorkbookPart.GetIdOfPart(notes), SheetId = 2, Name = "Notes" });
+            }
+            spreadsheet.SelectedSheet = "Notes";
+            Assert.Equal(new[] { "Text:B", "Location:", "Owner:" }, spreadsheet.PropertyMappings.Select(m => m.PropertyName + ":" + m.Column));
         }
 
         [Fact]
