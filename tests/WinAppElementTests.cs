@@ -368,6 +368,10 @@ namespace DalsaBex.Tests
             Pump();
             Assert.Equal(new[] { "A", "A 1" }, Elements.Take(2).Select(e => e.Location));
             Assert.Equal("[A 1]\tThe offeror shall submit a plan.", Outline.Items[1].Text);
+            Elements[1].Location = "(10)";
+            WinApp.Field<Button>(properties, "pbAutoFill").PerformClick();
+            Pump();
+            Assert.Equal("A (10)", Elements[1].Location);
 
             // The properties dialog of one element edits it the same way.
             SelectInOutline(2);
