@@ -37,8 +37,12 @@ namespace DalsaBex.Tests
             Assert.Equal("New Type", new ElementType(DataTypeCategory.RfpElement).Name);
             type.Name = "1st";
             Assert.NotEmpty(type["Name"]);
+            Assert.Empty(type["Abv"]);
+            Assert.False(type.IsValid);
             type.Name = " Risk ";
             Assert.Equal("Risk", type.Name);
+            Assert.Empty(type["Name"]);
+            ((ElementType)type.Clone()).Name = "1st";
             Assert.Empty(type["Name"]);
         }
 
@@ -157,6 +161,35 @@ namespace DalsaBex.Tests
         }
 
         [Fact]
+        public void MalformedReferenceIdsDoNotStopTheUpdateOfTheOtherElements()
+        {
+            Guid ref1 = Guid.NewGuid(), ref2 = Guid.NewGuid();
+            string path = WriteTemp($@"<ProjectData Revision=""2"">
+  <Elements><Element Type=""Section""><Text>Scope</Text>
+    <Attributes><Attribute Name=""Covers"" DataType=""Reference"" Value=""{ref1};"" Category=""OutlineHeading"" /></Attributes>
+  </Element><Element Type=""Section""><Text>Plan</Text>
+    <Attributes><Attribute Name=""Covers"" DataType=""Reference"" Value=""{ref2}"" Category=""OutlineHeading"" /></Attributes>
+  </Element></Elements>
+</ProjectData>");
+
+            try
+            {
+                var data = ProjectData.LoadFromFile(path);
+
+                Assert.True(data.UpdateVersion(path));
+
+                Assert.Equal(new[] { ref1 }, data.Elements[0].ReferenceIds);
+                Assert.Equal(new[] { ref2 }, data.Elements[1].ReferenceIds);
+                Assert.All(data.Elements, e => Assert.Empty(e.Attributes));
+            }
+            finally
+            {
+                File.Delete(path);
+                File.Delete(path + ".backup");
+            }
+        }
+
+        [Fact]
         public void RevisionTwoFileKeepsItsFilesAndTakesTheProjectIdFromTheFile()
         {
             Guid projectId = Guid.NewGuid(), fileId = Guid.NewGuid(), ref1 = Guid.NewGuid();
@@ -199,6 +232,8 @@ namespace DalsaBex.Tests
             Assert.Equal(new[] { "3" }, selected());
             data.Elements.Search("work or schedule");
             Assert.Equal(new[] { "1", "2" }, selected());
+            data.Elements.Search("not work");
+            Assert.Equal(new[] { "2", "3" }, selected());
 
             data.Elements.UnselectAll();
             data.Elements.SearchNext("scope");
