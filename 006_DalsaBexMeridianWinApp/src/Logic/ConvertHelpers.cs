@@ -992,23 +992,23 @@ namespace DalsaBex.Meridian.WinApp.Logic
         /// </summary>
         public bool Contains(object wordRange)
         {
-            Word.Range swordRange = wordRange as Word.Range;
+            Word.Range wdRange = wordRange as Word.Range;
             Word._Document wdDoc = null;
 
-            if (swordRange == null)
+            if (wdRange == null)
             {
                 if (m_oDoc is Word.Document)
                     wdDoc = (Word.Document)m_oDoc;
                 else
                     wdDoc = ((Word.Range)m_oDoc).Document;
-                   swordRange = wdDoc.Application.Selection.Range;
+                   wdRange = wdDoc.Application.Selection.Range;
             }
 
             Word.Range range = (Word.Range)GetRange();
             if (range == null)
                 return false;
 
-            return (int)range.Start <= (int)swordRange.Start && ((int)range.End >= (int)swordRange.End);
+            return (int)range.Start <= (int)wdRange.Start && ((int)range.End >= (int)wdRange.End);
         }
         #endregion
 

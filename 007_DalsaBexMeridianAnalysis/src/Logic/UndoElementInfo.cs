@@ -25,9 +25,9 @@ namespace DalsaBex.Meridian.Analysis.Logic
             Index = _project.Data.RfpElements.IndexOf(baseElement);
             // Reads the current mark range at construction; FileId must be a valid GUID here or
             // the constructor throws.
-            LocationMark lopckup = new LocationMark(_project.OpenDocumnet(new Guid(BaseElement.FileId)), baseElement.ID.ToString());
-            Start = lopckup.Start;
-            End = lopckup.End;
+            LocationMark locationMark = new LocationMark(_project.OpenDocumnet(new Guid(BaseElement.FileId)), baseElement.ID.ToString());
+            Start = locationMark.Start;
+            End = locationMark.End;
         }
 
 

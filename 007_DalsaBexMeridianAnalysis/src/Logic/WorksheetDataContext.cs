@@ -117,7 +117,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
                                       Dictionary<string, Tuple<StringBuilder, object>> valuesDictionary, ProjectData projectData)
         {
             // Generate XML
-            var customXmponents = GetWorksheetData( attributeValuesDictionary, valuesDictionary, projectData );
+            var worksheetData = GetWorksheetData( attributeValuesDictionary, valuesDictionary, projectData );
             // Get or generate CustomXmlPart
             var customXmlPart = doc.MainDocumentPart.CustomXmlParts.Where(part => {
                 // Reusing the part found by its schema reference means repeated runs overwrite the
@@ -130,7 +130,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             // Save generated components
             using ( TextWriter writer = new Utf8StringWriter() )
             {
-                customXmponents.Save( writer );
+                worksheetData.Save( writer );
                 using ( StreamWriter sw = new StreamWriter( customXmlPart.GetStream() ) )
                 {
                     // Truncate first, because the new XML may be shorter than the old content and

@@ -6,7 +6,7 @@ using DalsaBex.Meridian.Analysis.Logic;
 using DalsaBex.Meridian.Analysis.Properties;
 using DalsaBex.Meridian.Analysis.ViewModel.Options;
 using DalsaBex.WPFControls.CommandBox;
-using Y = DalsaBex.Meridian.Analysis.Logic.Project;
+using Project = DalsaBex.Meridian.Analysis.Logic.Project;
 using System.Collections.Generic;
 
 namespace DalsaBex.Meridian.Analysis.ViewModel
@@ -51,7 +51,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         /// The project is captured when the view model is built and is replaced only when another
         /// project is opened.
         /// </summary>
-        private Y theProject = App.Current.Project;
+        private Project theProject = App.Current.Project;
 
         private ElementTypesEditorViewModel typesEditorViewModel;
         private AttributesEditorViewModel attributesEditorViewModel;

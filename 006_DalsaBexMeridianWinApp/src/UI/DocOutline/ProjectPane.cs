@@ -143,26 +143,26 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
 
             // The toolbar is updated before this point, so it reflects the selection even when
             // SelectedElements is null and the method returns early.
-            List<ProjectElement> experienceCollection;
+            List<ProjectElement> selectedElements;
             try
             {
                 if (this.outlineListBox.SelectedElements == null)
                     return;
 
-                experienceCollection = new List<ProjectElement>();
+                selectedElements = new List<ProjectElement>();
                 foreach (string id in this.outlineListBox.SelectedElements)
                 {
-                    ProjectElement experience = ElementsListView.FindElement(this.m_projectdata.Elements, id);
+                    ProjectElement element = ElementsListView.FindElement(this.m_projectdata.Elements, id);
                     // Ids with no matching project element are skipped, so the properties panel
                     // may get fewer elements than are selected.
-                    if (experience == null)
+                    if (element == null)
                     {// found in selection list but not project elements!!!
                         continue;
                     }
 
                     try
                     {
-                        experienceCollection.Add(experience);
+                        selectedElements.Add(element);
                     }
                     finally
                     {
@@ -170,7 +170,7 @@ namespace DalsaBex.Meridian.WinApp.UI.DocOutline
                 }
 
                 // An empty selection passes an empty list to the properties panel, not null.
-                this.elementProperties.SelectedElements = experienceCollection;
+                this.elementProperties.SelectedElements = selectedElements;
             }
             catch (Exception e)
             {

@@ -260,11 +260,11 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Controls
             }
 
             //setup 
-            var recogliteHiwWin = Settings.Default.View.Recognized.ToColor();
+            var recognizedColor = Settings.Default.View.Recognized.ToColor();
             // Converts the stored drawing colour to a WPF colour channel by channel, keeping
             // alpha.
             RecognizedTextHilightColor = WinMedia.Color.FromArgb(
-                recogliteHiwWin.A, recogliteHiwWin.R, recogliteHiwWin.G, recogliteHiwWin.B);
+                recognizedColor.A, recognizedColor.R, recognizedColor.G, recognizedColor.B);
 
             // Every analyze creates a new task that fills the shared ScanResults collection, so
             // results must be cleared first.
