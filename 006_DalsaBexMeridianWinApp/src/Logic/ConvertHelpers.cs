@@ -575,8 +575,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
             if (iVol > 0 && iVol < 3)
                 strDocFile = strDocFile.Remove(iVol, 1);
 
-            string dfltFilename = string.Format("/{0}", strDocFile);
-            return dfltFilename;
+            return string.Format("/{0}", strDocFile);
         }
         #region Common File Support ...
         /// <summary>
@@ -787,7 +786,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
             foreach (var marName in markNames)
             {
                 locMark.LocationId = marName; // not great but we need to set the range!
-                if (Math.Abs((int)locMark.Start - (int)wdRange.Start) <= 2 && Math.Abs((int)locMark.End - (int)wdRange.End) <= 2)
+                if (Math.Abs(locMark.Start - wdRange.Start) <= 2 && Math.Abs(locMark.End - wdRange.End) <= 2)
                     return locMark;
             }
             return null;
@@ -913,7 +912,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
                 if (bmka == null || bmkb == null)
                     return 0;
                 // Orders by ascending start, so the first id is the earliest mark in the text.
-                return (int)bmka.Start - (int)bmkb.Start;
+                return bmka.Start - bmkb.Start;
             });
 
             foreach (BookmarkId bmkid in bmkIds)
@@ -1008,7 +1007,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
             if (range == null)
                 return false;
 
-            return (int)range.Start <= (int)wdRange.Start && ((int)range.End >= (int)wdRange.End);
+            return range.Start <= wdRange.Start && (range.End >= wdRange.End);
         }
         #endregion
 

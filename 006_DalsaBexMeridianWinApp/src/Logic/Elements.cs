@@ -697,8 +697,7 @@ namespace DalsaBex.Meridian.WinApp.Logic
 				return null;
 
 			// get the location finder
-			var lm = new LocationMark(wdDoc, element.ElementID);
-			return lm;
+			return new LocationMark(wdDoc, element.ElementID);
 		}
 
 

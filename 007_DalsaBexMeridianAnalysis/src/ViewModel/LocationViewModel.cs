@@ -126,8 +126,7 @@ namespace DalsaBex.Meridian.Analysis.ViewModel
         {
             // Only Title and Url come from the setting. The constructor runs first, so a default
             // Url set there, as the Tallatro constructor does, is overwritten by the saved value.
-            var o = new T() { Title = setting.Title, Url = setting.Url };
-            return o;
+            return new T() { Title = setting.Title, Url = setting.Url };
         } 
         #endregion 
         

@@ -395,8 +395,7 @@ namespace DalsaBex.Web.Tallatro
 
             string strUser = String.IsNullOrEmpty(strDomain) ? netCred.UserName : string.Format("{0}\\{1}", strDomain, netCred.UserName);
 
-            var userBO = m_prvDash.IUserPM_GetByLogonName(strUser);
-            return userBO;
+            return m_prvDash.IUserPM_GetByLogonName(strUser);
          }
          catch (InvalidOperationException)
          {

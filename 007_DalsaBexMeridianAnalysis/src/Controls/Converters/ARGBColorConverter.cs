@@ -41,8 +41,7 @@ namespace DalsaBex.Meridian.Analysis.Controls.Converters {
 				System.Windows.Media.Color c = (System.Windows.Media.Color) value;
 				// The colour's string form is "#AARRGGBB". Stripping '#' and parsing it as hex
 				// gives the packed ARGB int; for example "#FF0000FF" becomes -16776961.
-				int argb = Int32.Parse(TypeDescriptor.GetConverter(c).ConvertToString(c).TrimStart('#'), System.Globalization.NumberStyles.AllowHexSpecifier);
-				return argb;
+				return Int32.Parse(TypeDescriptor.GetConverter(c).ConvertToString(c).TrimStart('#'), System.Globalization.NumberStyles.AllowHexSpecifier);
 			}
 			catch (Exception exc) {
 				Debug.WriteLine(exc.ToString(), MethodBase.GetCurrentMethod().DeclaringType.FullName + "." + MethodBase.GetCurrentMethod().Name);

@@ -20,8 +20,7 @@ namespace DalsaBex.Meridian.Analysis.Controls.Converters {
 			Color c = Color.FromArgb(((XmlSerialColor)value).ARGB);
 			// Alpha is always set to 255, so the stored alpha is dropped and the colour shown is
 			// opaque.
-			System.Windows.Media.Color result = System.Windows.Media.Color.FromArgb(255, c.R, c.G, c.B);
-			return result;
+			return System.Windows.Media.Color.FromArgb(255, c.R, c.G, c.B);
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {

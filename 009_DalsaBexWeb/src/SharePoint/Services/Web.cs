@@ -38,8 +38,7 @@ namespace DalsaBex.Web.SharePoint.Services
 		{
 			get
 			{
-				string strUrl = m_urlb.Uri.AbsoluteUri;
-				return strUrl;
+				return m_urlb.Uri.AbsoluteUri;
 			}
 		}
 

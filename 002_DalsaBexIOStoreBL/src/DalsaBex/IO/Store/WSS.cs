@@ -177,8 +177,7 @@ namespace DalsaBex.IO.Store
             //Only supported for WSS sites. Means local directories will
             //return false, but urls pointing to WSS 2.0 or higher sites
             //are supported.
-            bool bRet = Path.IsUrl(strServerURL);
-            return bRet;
+            return Path.IsUrl(strServerURL);
         }
         /// <summary>
         /// Publishes the project to WSS.
