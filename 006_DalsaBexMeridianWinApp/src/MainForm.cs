@@ -261,7 +261,7 @@ namespace DalsaBex.Meridian.WinApp
 		{
 			// The limit counts every tab, including the table and reference tabs, so fewer than
 			// ten Word documents may fit.
-			return (this.tabCtlDocs.TabPages.Count < 10);
+			return (this.tabCtlDocs.TabPages.Count < DocTabPage.MAX_TAB_PAGES);
 		}
 
 		internal _Document OpenMdiDocument(string strFileName, string strFullPath, string strFileId)

@@ -186,7 +186,7 @@ namespace DalsaBex.Meridian.WinApp.UI
                 m_Value.Location = new Point(MARGIN_X, m_txtLabel.Height + MARGIN_Y);
                 m_Value.Name = "edValue";
                 // Six pixels narrower than the control, matching the 6-pixel left margin.
-                m_Value.Size = new Size(Width - 6, 20);
+                m_Value.Size = new Size(Width - MARGIN_X, 20);
                 m_Value.TabIndex = 1;
                 m_Value.Visible = true;
                 m_Value.Validated += new EventHandler(m_Value_Validated);

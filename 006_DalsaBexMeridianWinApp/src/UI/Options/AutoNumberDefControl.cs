@@ -17,7 +17,7 @@ namespace DalsaBex.Meridian.WinApp.UI.Options
         /// Eight entries at first, all null, until a caller sets AutoNumberStyles. The grid shows
         /// nothing until then.
         /// </summary>
-        AutoNumberDefinition[] m_autoNumDefs = new AutoNumberDefinition[8];
+        AutoNumberDefinition[] m_autoNumDefs = new AutoNumberDefinition[ProjectData.MAX_AUTONUMBER_DEFS];
         internal AutoNumberDefinition[] AutoNumberStyles
         {
             get { return m_autoNumDefs; }

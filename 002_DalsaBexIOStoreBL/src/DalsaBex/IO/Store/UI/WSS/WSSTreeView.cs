@@ -293,7 +293,7 @@ namespace DalsaBex.IO.Store.UI.WSS
             //documentlibraries only
             if (list == null 
                 || list.BaseType != SPList.SPBaseType.DocumentLibrary
-                || list.ServerTemplate != 101)
+                || list.ServerTemplate != SPList.DocumentLibraryServerTemplate)
                 return null;
 
             TreeNode node = new TreeNode(list.Title + ELLIPSE, 1, 1);
