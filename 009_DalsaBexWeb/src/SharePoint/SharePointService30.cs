@@ -774,7 +774,7 @@ namespace  DalsaBex.Web.SharePoint
             xmlDoc.LoadXml(XmlNodeToQuery.OuterXml);
 
             // First lets set up a namespace manager
-            // Bug 00000: Discovered that the namespace manager then originally added the namespace 
+            // Discovered that the namespace manager then originally added the namespace 
             // to the doc but every node selection would then have to be prefixed with the sp: or it would return no nodes
             // We only need sp as this is the only place we will be searching from 
             // when we select the nodes form the return of our call
