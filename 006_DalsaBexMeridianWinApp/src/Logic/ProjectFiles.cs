@@ -61,7 +61,6 @@ namespace DalsaBex.Meridian.WinApp.Logic
                                                 String strId)
         {
             String strUrl = strDataFile;
-            String szFilePath = DalsaBex.IO.Path.GetDirectoryName(strDataFile);
             // Stores the file relative to the project folder. The extra 1 in the removal also
             // strips the separator that follows the folder, so "C:\P\a.docx" under "C:\P" becomes
             // "a.docx".
