@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -124,6 +125,32 @@ namespace DalsaBex.Tests
                 XElement specs = server.Data.Elements("folder").Single(f => (string)f.Attribute("name") == "Specs");
                 Assert.Equal(server.Bids, (string)specs.Attribute("workspace"));
                 Assert.Equal(Path.Combine(Path.GetTempPath(), "127.0.0.1", (string)specs.Attribute("id")), args.FolderName);
+            }
+        }
+
+        [Fact]
+        public void TallatroPublishFailsWhenTheServerRefusesTheUpload()
+        {
+            using (TallatroStandIn server = new TallatroStandIn())
+            {
+                server.LogOn(TallatroStandIn.User, TallatroStandIn.Password);
+                server.Answer("cbAddress", f =>
+                {
+                    f.Find<ComboBox>("cbAddress").Text = server.Url + "/tallatro/";
+                    f.Find<Button>("pbConnect").PerformClick();
+                    TreeView tree = f.Find<TreeView>("tvFolders");
+                    tree.SelectedNode = Dialogs.Node(tree.Nodes, "Acme", "Bids", "Proposals");
+                    f.Find<Button>("pbOK").PerformClick();
+                });
+                // A new version of the file the folder holds already.
+                string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), file = Path.Combine(folder, "tender.rfp");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(file, "version 2");
+                server.RefuseUploads();
+
+                Assert.False(new Tallatro(null).PubishProject(new[] { file }, new StringCollection()));
+                Assert.Equal(server.TenderVersion, (string)server.Data.Elements("file").Single().Attribute("version"));
+                Directory.Delete(folder, true);
             }
         }
 

@@ -60,6 +60,12 @@ namespace DalsaBex.Tests
         /// <summary>The data file the server keeps its state in.</summary>
         public XElement Data { get { return XElement.Load(Path.Combine(m_data, "tallatro.xml")); } }
 
+        /// <summary>Makes the server fail every upload: the folder it keeps them in is removed.</summary>
+        public void RefuseUploads()
+        {
+            Directory.Delete(Path.Combine(m_data, "temp"), true);
+        }
+
         /// <summary>The download address of a file version, as the server serves it.</summary>
         public string FileUrl(string file, string version, string name)
         {

@@ -804,14 +804,14 @@ namespace DalsaBex.IO.Store
 						Application.DoEvents();
 					}
 					// The upload is registered with the server only when no errors were recorded;
-					// otherwise the partly uploaded version is left uncommitted.
-					if (!this.ProgressDlg.HasExceptions)
-						theLastestVersionFile = CompleteUpload(theLastestVersionFile);
+					// otherwise the partly uploaded version is left uncommitted and no file is returned.
+					theLastestVersionFile = this.ProgressDlg.HasExceptions ? null : CompleteUpload(theLastestVersionFile);
 				}
 				catch (Exception ex)
 				{
 					System.Reflection.MethodBase.GetCurrentMethod();
 					this.m_uploaderrors.Add(ex);
+					theLastestVersionFile = null;
 				}
 
 			}
