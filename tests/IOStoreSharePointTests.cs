@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using System.Xml;
 using DalsaBex.IO.Store;
@@ -28,6 +29,12 @@ namespace DalsaBex.Tests
             using (SharePointStandIn server = new SharePointStandIn())
             {
                 Common store = Open(server, server.FileUrl(SharePointStandIn.Library));
+                // Neither a file without an extension nor one whose extension begins the filter's is listed.
+                using (WebClient client = new WebClient { Credentials = new NetworkCredential(SharePointStandIn.User, SharePointStandIn.Password) })
+                {
+                    client.UploadString(server.FileUrl(SharePointStandIn.Folder + "/notes"), "PUT", "no extension");
+                    client.UploadString(server.FileUrl(SharePointStandIn.Folder + "/tender.rf"), "PUT", "shorter extension");
+                }
                 string[] site = null, library = null, listed = null;
                 Dialogs.Answer<Form>(f =>
                 {

@@ -143,12 +143,15 @@ namespace DalsaBex.Web.SharePoint.Services
         private bool MatchExtention(String extensionFilter)
         {
             if (String.IsNullOrEmpty(extensionFilter)) return true;
-            extensionFilter = extensionFilter.TrimStart('*');
-            // Besides a null or empty filter, only "*.*" or ".*" means match everything.
-            if (extensionFilter == ".*") return true;
-            // This is a substring test, so the filter "*.docx" (trimmed to ".docx") also matches
-            // an item of type ".doc".
-            return extensionFilter.Contains(FileType);
+            // The filter may list several patterns, as in "*.doc;*.docx"; the item's type must
+            // equal one of them. Besides a null or empty filter, only "*.*" or ".*" means match
+            // everything.
+            foreach (String pattern in extensionFilter.Split(';'))
+            {
+                String extension = pattern.Trim().TrimStart('*');
+                if (extension == ".*" || String.Compare(extension, FileType, true) == 0) return true;
+            }
+            return false;
         }
 
         #endregion
