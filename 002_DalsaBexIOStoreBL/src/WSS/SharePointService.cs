@@ -342,7 +342,7 @@ namespace DalsaBex.IO.Store.BL.WSS
 
 				// The list service is disposed only on the failure path; the success path leaves
 				// it undisposed.
-				listService.UpdateListItems( "listName", elBatch );
+				listService.UpdateListItems( file.ParentLibrary.Title, elBatch );
 			}
 			catch( Exception ex )
 			{
@@ -370,6 +370,7 @@ namespace DalsaBex.IO.Store.BL.WSS
 				
 				string folderUrl = folder is SPLibraryFolder ? ( (SPLibraryFolder)folder ).SiteUrl : ( (SPList)folder ).SiteUrl;
 				Uri url = folder is SPLibraryFolder ? ( (SPLibraryFolder)folder ).ows_EncodedAbsUrl : ( (SPList)folder ).Url;
+				SPList library = folder is SPLibraryFolder ? ( (SPLibraryFolder)folder ).ParentLibrary : (SPList)folder;
 				string refFileUrl;
 				if( Results != null )
 				{
@@ -385,7 +386,7 @@ namespace DalsaBex.IO.Store.BL.WSS
 							// A null folder URL (for example, an SPLibraryFolder without
 							// ows_EncodedAbsUrl) accepts every row.
 							if( url == null || Path.IsUrlEqual( url.AbsoluteUri, refFileUrl ) )
-								files.Add( new SPListItem( folderUrl, node ) );
+								files.Add( new SPListItem( folderUrl, node ) { ParentLibrary = library } );
 						}
 						catch( Exception )
 						{
