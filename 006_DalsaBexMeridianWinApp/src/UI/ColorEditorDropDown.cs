@@ -370,9 +370,6 @@ namespace DalsaBex.Meridian.WinApp.UI
 		/// ALWAYS KEEP!!!!!!!!
 		public ColorEditorDropDown() : this(Color.FromName(DefaultColorName))
 		{
-			// The chained constructor runs first, so the default color and the service exist
-			// before the designer controls are created.
-			InitializeComponent();
 		}
 
 
@@ -430,6 +427,8 @@ namespace DalsaBex.Meridian.WinApp.UI
 			// during construction.
 			this.SetColor( c );;
 			m_colorEditorService = new ColorEditorService( this );
+			// The designer controls are created here, so that both constructors have them.
+			InitializeComponent();
 		}
 
 
