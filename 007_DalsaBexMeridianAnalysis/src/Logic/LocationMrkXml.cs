@@ -871,10 +871,7 @@ namespace DalsaBex.Meridian.Analysis.Logic
             }
             finally
             {
-                if (wdApp != null && Marshal.IsComObject(wdApp))
-                {
-                    Marshal.ReleaseComObject(wdApp);
-                }
+                // The application wrapper is the one the program shares, so it is not released here.
                 wdApp = null;
             }
             try
