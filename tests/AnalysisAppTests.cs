@@ -256,6 +256,8 @@ namespace DalsaBex.Tests
                 solicitation.ElementTypesViewModel.SelectedItem.Name = "Clause";
                 worksheets.StoryboardTemplate = @"C:\Templates\Worksheet.dotx";
                 Assert.True(outline.IsDirty && solicitation.IsDirty && worksheets.IsDirty);
+                // Whether a field can be edited follows the editor's category, before any types are given too.
+                Assert.False(new ElementTypesEditorViewModel(solicitation, DataTypeCategory.RfpElement).CanEditStyle);
 
                 outline.SaveChanges();
                 solicitation.SaveChanges();

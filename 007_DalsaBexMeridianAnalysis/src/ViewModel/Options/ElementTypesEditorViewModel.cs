@@ -298,13 +298,12 @@ namespace DalsaBex.Meridian.Analysis.ViewModel.Options
         }
 
         /// <summary>
-        /// The category is read from the first item, so this throws on an empty collection.
         /// Solicitation types cannot edit Style or Indent; all other categories cannot edit the
         /// reference display property.
         /// </summary>
         private bool CanEditProperty(string propertyName)
         {
-            if (elementtypes[0].Category == DataTypeCategory.RfpElement)
+            if (elementCategory == DataTypeCategory.RfpElement)
             {
                 if (propertyName == "Style" || propertyName == "Indent")
                 {
